@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Web;
+using System.Web.Http;
+using DLMSWebAPI.Models;
+namespace DLMSWebAPI.Controllers
+{
+    /// <summary>
+    /// Returns all special events from the procedure. Any exception is swallowed, so the caller
+    /// gets an empty list or a partial list with no error status.
+    /// </summary>
+    public class SpecialEventsController : ApiController
+    {
+        /// <summary>
+        /// Get Special Event Details 
+        /// </summary>
+       [HttpGet]
+        public IEnumerable<Special_Event> GET()
+        {
+            List<Special_Event> objReturn = new List<Special_Event>();
+            try
+            {
+                // The context is created per request and not disposed here.
+                TALRATOEntities dsub = new TALRATOEntities();
+                List<SpecialEvent> res = dsub.FI_SpecialEvent().ToList();
+                foreach (SpecialEvent b in res)
+                    objReturn.Add(new DLMSWebAPI.Models.Special_Event(Convert.ToInt32(b.Special_Event_Id), b.Description));
+            }
+            catch (Exception)
+            {
+            }
+            return objReturn;
+        }
+
+    }
+}

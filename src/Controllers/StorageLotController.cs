@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Web;
+using System.Web.Http;
+using DLMSWebAPI.Models;
+
+namespace DLMSWebAPI.Controllers
+{
+    /// <summary>
+    /// Returns all storage lots. Exceptions are swallowed, so an empty list means either that there
+    /// are no lots or that the call failed.
+    /// </summary>
+    public class StorageLotController : ApiController
+    {
+        /// <summary>
+        /// Get Storage Lot Details 
+        /// </summary>
+        [HttpGet]
+        public IEnumerable<Storage_Lot> Get()
+        {
+            List<Storage_Lot> objReturn = new List<Storage_Lot>();
+            try
+            {
+                TALRATOEntities dsub = new TALRATOEntities();
+                List<StorageLot> res = dsub.FI_StorageLots().ToList();
+                foreach (StorageLot b in res)
+                    objReturn.Add(new DLMSWebAPI.Models.Storage_Lot(Convert.ToInt32(b.Storage_Id), b.Location_Name));
+            }
+            catch (Exception)
+            {
+            }
+            return objReturn;
+        }
+
+    }
+}

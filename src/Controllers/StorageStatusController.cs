@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Web;
+using System.Web.Http;
+using DLMSWebAPI.Models;
+
+namespace DLMSWebAPI.Controllers
+{
+    /// <summary>
+    /// Returns the storage statuses. An empty result becomes one entry with id -2 and an empty
+    /// description, so callers never receive an empty list unless an exception occurred.
+    /// </summary>
+    public class StorageStatusController : ApiController
+    {
+       [HttpGet]
+        public IEnumerable<StorageStatus> GET()
+        {
+            List<StorageStatus> objList = new List<StorageStatus>();
+            StorageStatus objReturn;
+            try
+            {
+                TALRATOEntities dsub = new TALRATOEntities();
+                List<MOB_Select_Storage_Status_Result> res = dsub.MOB_Select_Storage_Status().ToList();
+                if (res.Count > 0)
+                {
+                    foreach (MOB_Select_Storage_Status_Result b in res)
+                    {
+                        // A new instance is created per row, so the list entries never share
+                        // state.
+                        objReturn = new StorageStatus();
+                        objReturn.Status_Id = b.Status_id;
+                        objReturn.Description = b.Description;
+                        objList.Add(objReturn);
+                    }
+                }else
+                {
+                    // The id -2 with an empty description marks "no statuses", unlike the
+                    // "Failure:" text used elsewhere.
+                    objReturn = new StorageStatus();
+                    objReturn.Status_Id = -2;
+                    objReturn.Description = "";
+                    objList.Add(objReturn);
+                }
+            }
+
+            catch (Exception)
+            {
+                
+            }
+
+            return objList;
+            
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace DLMSWebAPI
+{
+    using System;
+    
+    public partial class GetReleasedSummaryTowReasonWise_Result
+    {
+        /// <summary>
+        /// Counts are nullable; use GetValueOrDefault where a plain number is needed.
+        /// </summary>
+        public Nullable<int> TowReasonCount { get; set; }
+        public string TowReason { get; set; }
+        public Nullable<int> TotalReleased { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Web;
+
+namespace DLMSWebAPI.Infrastructure.Util
+{
+    public class InitSecurityDb
+    {
+    }
+}
