@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Data.SqlClient;
 
-using DLMSWebAPI.APIUtility;
 using DLMSWebAPI.Models;
 
 namespace DLMSWebAPI

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Web.Http;
-using System.Web.Http.Cors;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization.Json;
 using System.Data.Entity.Core.Objects;

@@ -3,8 +3,6 @@ using System.Web.Http;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Http.Headers;
 using DLMSWebAPI.Models;
-using DLMSWebAPI.Utilities;
-using BusinessEntities.VO;
 using System.Drawing.Imaging;
 using System.Net.Mail;
 using System.Security.Cryptography;

@@ -3,18 +3,15 @@ using System.Net.Http;
 using System.Web.Http;
 using System.Data.SqlClient;
 using log4net;
-using WebMatrix.WebData;
 using System.Net.Mail;
 using System.Xml.Serialization;
 using System.Web;
 using System.Security.Cryptography;
 using System.Net.Http.Formatting;
 using System.Web.Security;
-using System.Web.Http.Cors;
 using System.Data.Entity;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using ImageProcessor;
 
 namespace DLMSWebAPI.Controllers
 {

@@ -1,4 +1,3 @@
-using DLMSWebAPI.Entity;
 using System;
 using System.Collections.Generic;
 using System.Configuration;

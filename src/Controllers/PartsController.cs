@@ -1,4 +1,3 @@
-using DLMSWebAPI.Entity;
 using DLMSWebAPI.Models;
 using System.Collections.Generic;
 using System.Linq;

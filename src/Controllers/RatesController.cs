@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Web.Http;
-using DLMSWebAPI.Entity;
 using DLMSWebAPI.Models;
 
 namespace DLMSWebAPI.Controllers

@@ -6,7 +6,6 @@ using System.Web;
 using System.Net.Http;
 using System.Web.Http;
 using DLMSWebAPI.DLMSBiztalkSrv;
-using DLMSWebAPI.Services;
 using DLMSWebAPI.Models;
 using System.Configuration;
 

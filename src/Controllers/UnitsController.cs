@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Web;
 using System.Web.Http;
-using DLMSWebAPI.Services;
 using DLMSWebAPI.Models;
 namespace DLMSWebAPI.Controllers
 {

@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using System.Web;
 using System.Web.Http;
-using DLMSWebAPI.Services;
 using Dapper;
 
 namespace DLMSWebAPI.Controllers

@@ -5,7 +5,6 @@ using System.Net.Http;
 using System.Web;
 using System.Web.Http;
 using DLMSWebAPI.Models;
-using DLMSWebAPI.Services;
 using System.ComponentModel.DataAnnotations;
 using ValidateInputAttribute = System.Web.Mvc.ValidateInputAttribute;
 

@@ -1,0 +1,77 @@
+#!/usr/bin/env bash
+# Builds and runs the DLMS Web API on this machine.
+#   ./run.sh test   builds everything, starts the site and its services, runs the tests, stops all
+#   ./run.sh start  builds everything and starts the site on http://127.0.0.1:8080/ until Ctrl-C
+set -euo pipefail
+cd "$(dirname "$0")"
+top=$(pwd)
+run="$top/.run"
+mode=${1:-}
+case "$mode" in test|start) ;; *) echo "usage: $0 test|start"; exit 2 ;; esac
+
+install_missing() {
+  local need=()
+  command -v mono >/dev/null || need+=(mono-complete)
+  command -v fastcgi-mono-server4 >/dev/null || need+=(mono-fastcgi-server4)
+  command -v nginx >/dev/null || need+=(nginx-light)
+  command -v curl >/dev/null || need+=(curl)
+  if [ ${#need[@]} -gt 0 ]; then
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
+  fi
+}
+
+pids=()
+stop_all() {
+  for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done
+  [ -f "$run/nginx.pid" ] && kill "$(cat "$run/nginx.pid")" 2>/dev/null || true
+  wait 2>/dev/null || true
+}
+
+start_site() {
+  mkdir -p "$run"
+  cat > "$run/nginx.conf" <<CONF
+worker_processes 1;
+pid $run/nginx.pid;
+error_log $run/nginx-error.log;
+events { worker_connections 64; }
+http {
+  access_log off;
+  client_body_temp_path $run;
+  fastcgi_temp_path $run;
+  client_max_body_size 50m;
+  server {
+    listen 127.0.0.1:8080;
+    root $top/src;
+    location / {
+      fastcgi_pass 127.0.0.1:9000;
+      include /etc/nginx/fastcgi_params;
+      fastcgi_param PATH_INFO "";
+      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+    }
+  }
+}
+CONF
+  MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$top/src/" /socket=tcp:127.0.0.1:9000 \
+    > "$run/fastcgi.log" 2>&1 &
+  pids+=($!)
+  nginx -c "$run/nginx.conf" -p "$run"
+  for _ in $(seq 1 180); do
+    if curl -s -o /dev/null -w '%{http_code}' http://127.0.0.1:8080/api/values | grep -q 200; then
+      echo "site up on http://127.0.0.1:8080/"; return 0
+    fi
+    sleep 1
+  done
+  echo "site did not start; see $run/fastcgi.log"; cat "$run/fastcgi.log"; return 1
+}
+
+install_missing
+trap stop_all EXIT
+dotnet build src/DLMSWebAPI.csproj -nologo -v q
+start_site
+if [ "$mode" = test ]; then
+  dotnet test tests/DLMSWebAPI.Tests.csproj -nologo
+else
+  echo "press Ctrl-C to stop"
+  wait
+fi
