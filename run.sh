@@ -15,6 +15,7 @@ install_missing() {
   command -v fastcgi-mono-server4 >/dev/null || need+=(mono-fastcgi-server4)
   command -v nginx >/dev/null || need+=(nginx-light)
   command -v curl >/dev/null || need+=(curl)
+  command -v pg_ctlcluster >/dev/null || need+=(postgresql)
   if [ ${#need[@]} -gt 0 ]; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
@@ -26,6 +27,41 @@ stop_all() {
   for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done
   [ -f "$run/nginx.pid" ] && kill "$(cat "$run/nginx.pid")" 2>/dev/null || true
   wait 2>/dev/null || true
+}
+
+# PostgreSQL holds the data: database dlms, role dlms, the tables and procedures of db/.
+# The test run makes the database anew; the start keeps its rows and reloads the procedures.
+start_db() {
+  pg_ctlcluster 15 main start 2>/dev/null || pg_ctlcluster 15 main status >/dev/null
+  local psql=(su postgres -c)
+  "${psql[@]}" "psql -qtAc \"SELECT 1 FROM pg_roles WHERE rolname='dlms'\"" | grep -q 1 ||
+    "${psql[@]}" "psql -qc \"CREATE ROLE dlms LOGIN PASSWORD 'dlms'\""
+  if [ "$mode" = test ]; then "${psql[@]}" "dropdb --if-exists dlms"; fi
+  if ! "${psql[@]}" "psql -qtAc \"SELECT 1 FROM pg_database WHERE datname='dlms'\"" | grep -q 1; then
+    "${psql[@]}" "createdb -O dlms dlms"
+    PGPASSWORD=dlms psql -q -h 127.0.0.1 -U dlms -d dlms -v ON_ERROR_STOP=1 -f db/schema.sql
+    load_functions
+    PGPASSWORD=dlms psql -q -h 127.0.0.1 -U dlms -d dlms -v ON_ERROR_STOP=1 -f db/seed.sql
+  else
+    load_functions
+  fi
+}
+load_functions() {
+  for f in db/functions/*.sql; do
+    PGPASSWORD=dlms psql -q -h 127.0.0.1 -U dlms -d dlms -v ON_ERROR_STOP=1 -f "$f"
+  done
+}
+
+# stubs/SqlServer: the SQL Server stand-in on 127.0.0.1:1433, handing each call on to PostgreSQL.
+start_stubs() {
+  mkdir -p "$run"
+  dotnet "$top/stubs/SqlServer/bin/Release/net10.0/SqlServer.dll" > "$run/sqlserver.log" 2>&1 &
+  pids+=($!)
+  for _ in $(seq 1 30); do
+    (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null && return 0
+    sleep 1
+  done
+  echo "the SQL Server stand-in did not start; see $run/sqlserver.log"; return 1
 }
 
 start_site() {
@@ -68,6 +104,9 @@ CONF
 install_missing
 trap stop_all EXIT
 dotnet build src/DLMSWebAPI.csproj -nologo -v q
+dotnet build stubs/SqlServer/SqlServer.csproj -c Release -nologo -v q
+start_db
+start_stubs
 start_site
 if [ "$mode" = test ]; then
   dotnet test tests/DLMSWebAPI.Tests.csproj -nologo

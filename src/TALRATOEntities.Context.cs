@@ -374,5 +374,36 @@ namespace DLMSWebAPI
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Users>("FI_ValidateUsers", userParameter, passwordParameter, pin_IdParameter);
         }
+    
+        public virtual ObjectResult<GetMailTemplates_Result> GetMailTemplates(string code)
+        {
+            var codeParameter = code != null ?
+                new ObjectParameter("Code", code) :
+                new ObjectParameter("Code", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetMailTemplates_Result>("GetMailTemplates", codeParameter);
+        }
+    
+        public virtual ObjectResult<Mob_ValidateUser_Result> Mob_ValidateUser(string userName)
+        {
+            var userNameParameter = userName != null ?
+                new ObjectParameter("UserName", userName) :
+                new ObjectParameter("UserName", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Mob_ValidateUser_Result>("Mob_ValidateUser", userNameParameter);
+        }
+    
+        public virtual int ResetPassword(string token, Nullable<int> userId)
+        {
+            var tokenParameter = token != null ?
+                new ObjectParameter("Token", token) :
+                new ObjectParameter("Token", typeof(string));
+    
+            var userIdParameter = userId.HasValue ?
+                new ObjectParameter("UserId", userId) :
+                new ObjectParameter("UserId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("ResetPassword", tokenParameter, userIdParameter);
+        }
     }
 }

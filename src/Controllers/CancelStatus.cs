@@ -15,7 +15,7 @@ namespace DLMSWebAPI.Controllers
         }
         public String TCN { get; set; }
     }
-    public class CancelStatusResponse
+    public class Response
     {
         public int Id { get; set; }
         public string result { get; set; }

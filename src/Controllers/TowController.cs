@@ -27,7 +27,7 @@ namespace DLMSWebAPI.Controllers
             Response objResponse = new Response();
             if (TowId > 0)
             {
-                objResponse.Id = TowActionId;
+                objResponse.Id = TowId;
                 objResponse.result = "Success";
                 return Request.CreateResponse(HttpStatusCode.OK, objResponse);
             }

@@ -155,7 +155,7 @@ namespace DLMSWebAPI.Models
                 // placeholder text would also be rewritten.
                 MailBody = MailBody.Replace("{ServiceManager}", AppName);
 
-                EmailEntity em = new EmailEntity();
+                EmailAttachmentEntity em = new EmailAttachmentEntity();
                 em.Subject = MailSubject;
                 em.Body = MailBody;
                 em.ToReceipent = Email;
@@ -213,7 +213,7 @@ namespace DLMSWebAPI.Models
                 MailBody = MailBody.Replace("{ServiceManagerUrl}", WebRoot);
                 MailBody = MailBody.Replace("{ServiceManager}", AppName);
 
-                EmailEntity em = new EmailEntity();
+                EmailAttachmentEntity em = new EmailAttachmentEntity();
                 em.Subject = MailSubject;
                 em.Body = MailBody;
                 em.ToReceipent = Email;
@@ -270,7 +270,7 @@ namespace DLMSWebAPI.Models
                 // WebRoot.
                 MailBody = MailBody.Replace("{ServiceManagerUrl}", WebRoot);
 
-                EmailEntity em = new EmailEntity();
+                EmailAttachmentEntity em = new EmailAttachmentEntity();
                 em.Subject = MailSubject;
                 em.Body = MailBody;
                 em.ToReceipent = Email;
@@ -313,7 +313,7 @@ namespace DLMSWebAPI.Models
 
                 var url = System.Web.HttpContext.Current.Request.Url.PathAndQuery;
 
-                EmailEntity em = new EmailEntity();
+                EmailAttachmentEntity em = new EmailAttachmentEntity();
                 em.Subject = MailSubject;
                 em.Body = MailBody;
                 em.ToReceipent = Email;
@@ -367,7 +367,7 @@ namespace DLMSWebAPI.Models
         /// Blocks on Result until the service answers or the three-minute timeout passes; a timeout
         /// or connection failure surfaces as an exception to the calling Send method.
         /// </summary>
-        private void SendEmailApi(EmailEntity entity)
+        private void SendEmailApi(EmailAttachmentEntity entity)
         {
             // Constructing SmtpMail reads configuration and opens a new data context, so a missing
             // SmtpUserName, SmtpPass or SmtpPort key makes every send fail here.
@@ -383,7 +383,7 @@ namespace DLMSWebAPI.Models
             client.DefaultRequestHeaders.Accept.Add(
                 new MediaTypeWithQualityHeaderValue("application/json"));
 
-            Task<HttpResponseMessage> response = client.PostAsJsonAsync<EmailEntity>("api/email/sendemail", entity);
+            Task<HttpResponseMessage> response = client.PostAsJsonAsync<EmailAttachmentEntity>("api/email/sendemail", entity);
 
             // The response body is read but discarded and the status code is never checked, so a
             // 4xx or 5xx reply still counts as sent.
