@@ -156,7 +156,7 @@ sealed class PgSession(NpgsqlDataSource dataSource, Action<string> log) : IAsync
         }
         catch (Exception e)
         {
-            if (e is PostgresException) Functions.TryRemove(key, out _);   // the function may have been redefined
+            if (e is PostgresException) { Functions.TryRemove(key, out _); Composites.Clear(); }   // db/ may have been reloaded
             if (savepoint != null && c.State == ConnectionState.Open)
                 try { await savepoint.RollbackAsync("tds_call"); } catch (Exception re) { log("rollback to savepoint failed: " + re.Message); }
             throw;
