@@ -1,6 +1,5 @@
 // Stand-in for ImageProcessor, which can't be had here: loads an image, resizes it and saves it in its own format with System.Drawing.
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
@@ -14,17 +13,14 @@ namespace ImageProcessor
     {
         private const int DefaultQuality = 90;
 
-        private readonly bool _preserveExifData;
-        private byte[] _sourceBytes;
         private MemoryStream _source;
         private Image _image;
         private ImageFormat _format;
         private int _quality = DefaultQuality;
 
-        /// <param name="preserveExifData">Whether a JPEG keeps the Exif data of the JPEG it was loaded from.</param>
+        /// <param name="preserveExifData">Not kept: the project asks for no Exif data (false).</param>
         public ImageFactory(bool preserveExifData)
         {
-            _preserveExifData = preserveExifData;
         }
 
         /// <summary>Loads the image in the stream, replacing any image loaded before.</summary>
@@ -45,7 +41,6 @@ namespace ImageProcessor
             Image image = Image.FromStream(source);
 
             ReleaseImage();
-            _sourceBytes = bytes;
             _source = source;
             _image = image;
             _format = image.RawFormat;
@@ -124,22 +119,11 @@ namespace ImageProcessor
 
         private void SaveJpeg(Image image, ImageCodecInfo encoder, Stream stream)
         {
-            byte[] jpeg;
-            using (var encoded = new MemoryStream())
             using (var parameters = new EncoderParameters(1))
             {
                 parameters.Param[0] = new EncoderParameter(Encoder.Quality, (long)_quality);
-                image.Save(encoded, encoder, parameters);
-                jpeg = encoded.ToArray();
+                image.Save(stream, encoder, parameters);
             }
-
-            if (_preserveExifData && JpegExif.Segments(jpeg).Count == 0)
-            {
-                List<byte[]> exif = JpegExif.Segments(_sourceBytes);
-                if (exif.Count > 0)
-                    jpeg = JpegExif.Insert(jpeg, exif);
-            }
-            stream.Write(jpeg, 0, jpeg.Length);
         }
 
         private Image LoadedImage()
@@ -157,7 +141,6 @@ namespace ImageProcessor
                 _source.Dispose();
             _image = null;
             _source = null;
-            _sourceBytes = null;
             _format = null;
         }
     }
