@@ -125,3 +125,80 @@ CREATE TABLE dbo.tms_tow (
     status_id          int,
     status_date        timestamp
 );
+
+-- Lookups, yard places and damages (issue 4)
+CREATE TABLE dbo.country (
+    country_id   serial PRIMARY KEY,
+    country_name text NOT NULL
+);
+
+CREATE TABLE dbo.state (
+    state_id   serial PRIMARY KEY,
+    country_id int NOT NULL REFERENCES dbo.country,
+    state_code text NOT NULL,
+    state_name text NOT NULL
+);
+
+CREATE TABLE dbo.crane_type (
+    crane_type_id serial PRIMARY KEY,
+    description   text NOT NULL,
+    delete_flag   boolean NOT NULL DEFAULT false
+);
+
+-- The trucks of the wreckers, with the unit name the CAD system knows them by.
+CREATE TABLE dbo.wrecker_unit (
+    unit_id   serial PRIMARY KEY,
+    unit_name text NOT NULL,
+    cad_unit  text
+);
+
+CREATE TABLE dbo.vehicle_part (
+    part_id     serial PRIMARY KEY,
+    description text NOT NULL
+);
+
+CREATE TABLE dbo.special_event (
+    special_event_id serial PRIMARY KEY,
+    description      text NOT NULL
+);
+
+CREATE TABLE dbo.waive_reason (
+    waive_reason_id serial PRIMARY KEY,
+    description     text NOT NULL
+);
+
+CREATE TABLE dbo.ticket_type (
+    ticket_type_id serial PRIMARY KEY,
+    description    text NOT NULL
+);
+
+-- Application switches, such as the DMV lookup.
+CREATE TABLE dbo.config_detail (
+    config_id        serial PRIMARY KEY,
+    name             text NOT NULL UNIQUE,
+    value            text,
+    is_mobile_active boolean,
+    is_web_active    boolean
+);
+
+CREATE TABLE dbo.damage_type (
+    damage_id   serial PRIMARY KEY,
+    description text NOT NULL
+);
+
+-- The damages noted on a tow: a kind of damage on a part of the vehicle.
+CREATE TABLE dbo.damage_noted (
+    damage_noted_id serial PRIMARY KEY,
+    towing_id       int NOT NULL REFERENCES dbo.towing,
+    damage_id       int NOT NULL REFERENCES dbo.damage_type,
+    part_id         int NOT NULL REFERENCES dbo.vehicle_part,
+    created_by      int REFERENCES dbo.users,
+    created_date    timestamp NOT NULL DEFAULT now(),
+    UNIQUE (towing_id, damage_id, part_id)
+);
+
+-- The tow module's code and the CAD system's reason for each towing reason.
+ALTER TABLE dbo.towing_reason
+    ADD COLUMN tow_module_code text,
+    ADD COLUMN cad_reason      text,
+    ADD COLUMN category_id     int NOT NULL DEFAULT 0;

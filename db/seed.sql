@@ -16,3 +16,36 @@ INSERT INTO dbo.towing (tcn, tag, lic_state, vin, year_of_make, make_id, model_i
        towing_reason_id, wrecker_id, storage_id, towed_from, tow_date, created_by)
 VALUES ('T26000001', 'ABC1234', 'NY', '1FTFW1ET5DFC10312', 2013, 1, 1, 1, 1, 1, 1, 1, '100 MAIN ST',
         '2026-12-01 08:30', 1);
+
+-- Lookups, yard places and damages (issue 4)
+INSERT INTO dbo.make (description) VALUES ('HONDA');
+UPDATE dbo.towing_reason SET tow_module_code = 'ACC', cad_reason = 'ACCIDENT TOW', category_id = 1 WHERE description = 'ACCIDENT';
+UPDATE dbo.towing_reason SET tow_module_code = 'ABD', cad_reason = 'ABANDONED VEHICLE', category_id = 2 WHERE description = 'ABANDONED';
+UPDATE dbo.towing_reason SET tow_module_code = 'ILP', cad_reason = 'PARKING VIOLATION', category_id = 2 WHERE description = 'ILLEGALLY PARKED';
+INSERT INTO dbo.country (country_name) VALUES ('UNITED STATES');
+INSERT INTO dbo.state (country_id, state_code, state_name) VALUES (1, 'NY', 'NEW YORK'), (1, 'NJ', 'NEW JERSEY');
+INSERT INTO dbo.crane_type (description) VALUES ('FLATBED'), ('WHEEL LIFT');
+INSERT INTO dbo.wrecker_unit (unit_name, cad_unit) VALUES ('TRUCK 7', 'ACE07');
+INSERT INTO dbo.vehicle_part (description) VALUES ('FRONT BUMPER'), ('HOOD'), ('REAR BUMPER');
+INSERT INTO dbo.special_event (description) VALUES ('CITY MARATHON');
+INSERT INTO dbo.waive_reason (description) VALUES ('OWNER HARDSHIP'), ('TOWED IN ERROR');
+INSERT INTO dbo.ticket_type (description) VALUES ('MOVING VIOLATION'), ('PARKING');
+INSERT INTO dbo.config_detail (name, value, is_mobile_active, is_web_active) VALUES ('DMVLookup', 'ON', true, false);
+INSERT INTO dbo.damage_type (description) VALUES ('BROKEN GLASS'), ('DENT'), ('SCRATCH');
+-- a crane operator (role 3); password Tow#2026
+INSERT INTO dbo.users (user_name, password, role_id, wrecker_id, first_name, last_name)
+VALUES ('wdriver', 'AAABAgMEBQYHCAkKCwwNDg8Ny5MctOp1Pvx95MHT51+idJCMjsMro5jO+zjg6pdUOg==', 3, 1, 'Wes', 'Driver');
+-- a row of lot NORTH LOT, section B, and three received tows (ids 901-903, apart from the numbered rows):
+-- 901 parked in B2-01, 902 not parked yet, 903 for noting damages
+INSERT INTO dbo.section_row (row_id, section_id, row_name) VALUES (901, 2, 'B2');
+INSERT INTO dbo.row_space (space_id, row_id, space_name) VALUES (901, 901, 'B2-01'), (902, 901, 'B2-02');
+INSERT INTO dbo.towing (towing_id, tcn, tag, lic_state, vin, year_of_make, make_id, model_id, color_id,
+       storage_status_id, towing_reason_id, wrecker_id, storage_id, space_id, towed_from, tow_date, received_date,
+       created_by)
+VALUES (901, 'T26000901', 'YRD901', 'NJ', '4T1BF1FK5HU300901', 2017, 2, 3, 2, 2, 2, 1, 1, 901, '5 PARK AVE',
+        '2026-12-02 10:00', '2026-12-02 11:00', 1),
+       (902, 'T26000902', 'YRD902', 'NY', '1FADP3F21JL200902', 2018, 1, 2, 3, 2, 3, 1, 1, NULL, '9 ELM ST',
+        '2026-12-03 10:00', '2026-12-03 11:00', 1),
+       (903, 'T26000903', 'YRD903', 'NY', '1FTFW1ET5DFC10903', 2013, 1, 1, 1, 2, 1, 1, 1, NULL, '12 OAK ST',
+        '2026-12-04 10:00', '2026-12-04 11:00', 1);
+UPDATE dbo.row_space SET towing_id = 901 WHERE space_id = 901;

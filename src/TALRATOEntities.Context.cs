@@ -405,5 +405,157 @@ namespace DLMSWebAPI
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("ResetPassword", tokenParameter, userIdParameter);
         }
+    
+        public virtual ObjectResult<Color> FI_Color()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Color>("FI_Color");
+        }
+    
+        public virtual ObjectResult<Make> FI_Make()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Make>("FI_Make");
+        }
+    
+        public virtual ObjectResult<Model> FI_Model(Nullable<int> makeId)
+        {
+            var makeIdParameter = makeId.HasValue ?
+                new ObjectParameter("MakeId", makeId) :
+                new ObjectParameter("MakeId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Model>("FI_Model", makeIdParameter);
+        }
+    
+        public virtual ObjectResult<TowStates> FI_States(Nullable<int> countryId)
+        {
+            var countryIdParameter = countryId.HasValue ?
+                new ObjectParameter("CountryId", countryId) :
+                new ObjectParameter("CountryId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<TowStates>("FI_States", countryIdParameter);
+        }
+    
+        public virtual ObjectResult<CraneOperater> FI_CraneOperaters(Nullable<int> roleId)
+        {
+            var roleIdParameter = roleId.HasValue ?
+                new ObjectParameter("RoleId", roleId) :
+                new ObjectParameter("RoleId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<CraneOperater>("FI_CraneOperaters", roleIdParameter);
+        }
+    
+        public virtual ObjectResult<CraneTypes> FI_CraneTypes()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<CraneTypes>("FI_CraneTypes");
+        }
+    
+        public virtual ObjectResult<TowUnits> FI_Units()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<TowUnits>("FI_Units");
+        }
+    
+        public virtual ObjectResult<Parts> FI_Parts()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Parts>("FI_Parts");
+        }
+    
+        public virtual ObjectResult<SpecialEvent> FI_SpecialEvent()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<SpecialEvent>("FI_SpecialEvent");
+        }
+    
+        public virtual ObjectResult<MOB_Select_Storage_Status_Result> MOB_Select_Storage_Status()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<MOB_Select_Storage_Status_Result>("MOB_Select_Storage_Status");
+        }
+    
+        public virtual ObjectResult<Get_WaiveReason_Result> Get_WaiveReason(Nullable<int> waiveReason_Id)
+        {
+            var waiveReason_IdParameter = waiveReason_Id.HasValue ?
+                new ObjectParameter("WaiveReason_Id", waiveReason_Id) :
+                new ObjectParameter("WaiveReason_Id", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Get_WaiveReason_Result>("Get_WaiveReason", waiveReason_IdParameter);
+        }
+    
+        public virtual ObjectResult<GetTicketTypes_Result> GetTicketTypes()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetTicketTypes_Result>("GetTicketTypes");
+        }
+    
+        public virtual ObjectResult<Mob_CheckVIN_Result> Mob_CheckVIN(string vIN_Num)
+        {
+            var vIN_NumParameter = vIN_Num != null ?
+                new ObjectParameter("VIN_Num", vIN_Num) :
+                new ObjectParameter("VIN_Num", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Mob_CheckVIN_Result>("Mob_CheckVIN", vIN_NumParameter);
+        }
+    
+        public virtual ObjectResult<GetConfigDetails_Result> GetConfigDetails()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetConfigDetails_Result>("GetConfigDetails");
+        }
+    
+        public virtual ObjectResult<CurrentStorageLocation> FI_CurrentTowLoc(Nullable<int> towing_Id)
+        {
+            var towing_IdParameter = towing_Id.HasValue ?
+                new ObjectParameter("Towing_Id", towing_Id) :
+                new ObjectParameter("Towing_Id", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<CurrentStorageLocation>("FI_CurrentTowLoc", towing_IdParameter);
+        }
+    
+        public virtual ObjectResult<CurrentStorageLocation> FI_SaveSpace(Nullable<int> towing_Id, Nullable<int> space_Id)
+        {
+            var towing_IdParameter = towing_Id.HasValue ?
+                new ObjectParameter("Towing_Id", towing_Id) :
+                new ObjectParameter("Towing_Id", typeof(int));
+    
+            var space_IdParameter = space_Id.HasValue ?
+                new ObjectParameter("Space_Id", space_Id) :
+                new ObjectParameter("Space_Id", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<CurrentStorageLocation>("FI_SaveSpace", towing_IdParameter, space_IdParameter);
+        }
+    
+        public virtual ObjectResult<DamageTypes> FI_DamageTypes()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<DamageTypes>("FI_DamageTypes");
+        }
+    
+        public virtual ObjectResult<DamageDetails> FI_DamageDetails(Nullable<int> towingId)
+        {
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<DamageDetails>("FI_DamageDetails", towingIdParameter);
+        }
+    
+        public virtual int FI_SaveDamages(Nullable<int> towingId, Nullable<int> damageId, Nullable<int> partId, Nullable<int> userId)
+        {
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            var damageIdParameter = damageId.HasValue ?
+                new ObjectParameter("DamageId", damageId) :
+                new ObjectParameter("DamageId", typeof(int));
+    
+            var partIdParameter = partId.HasValue ?
+                new ObjectParameter("PartId", partId) :
+                new ObjectParameter("PartId", typeof(int));
+    
+            var userIdParameter = userId.HasValue ?
+                new ObjectParameter("UserId", userId) :
+                new ObjectParameter("UserId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("FI_SaveDamages", towingIdParameter, damageIdParameter, partIdParameter, userIdParameter);
+        }
+    
+        public virtual ObjectResult<TowingReasons> FI_TowingReasons()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<TowingReasons>("FI_TowingReasons");
+        }
     }
 }
