@@ -125,3 +125,79 @@ CREATE TABLE dbo.tms_tow (
     status_id          int,
     status_date        timestamp
 );
+
+-- Releases, payments and fees (issue 8).
+CREATE TABLE dbo.payment_type (
+    payment_type_id int PRIMARY KEY,
+    description     text NOT NULL
+);
+
+CREATE TABLE dbo.charge_type (
+    charge_type_id int PRIMARY KEY,
+    description    text NOT NULL,
+    tow_fee        numeric(10,2)            -- the charge's standard amount
+);
+
+-- The release of a tow to its owner or agent; one a tow, saved again on a later release save.
+CREATE SEQUENCE dbo.release_receipt_no;
+CREATE TABLE dbo.towing_release (
+    towing_id        int PRIMARY KEY REFERENCES dbo.towing,
+    released_by      text,
+    released_date    text,                  -- as the release form gave it, beside released_time
+    released_time    text,
+    released_to      text,
+    owner_first_name text,
+    owner_id         int,
+    address1         text,
+    dl_number        text,
+    city_name        text,
+    zip              text,
+    phone_num        text,
+    state_id         int,
+    signature        bytea,
+    action_taken     text,
+    receipt_no       text NOT NULL,
+    created_date     timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE dbo.towing_payment (
+    payment_id      serial PRIMARY KEY,
+    towing_id       int NOT NULL REFERENCES dbo.towing,
+    payment_type_id int NOT NULL REFERENCES dbo.payment_type,
+    amount          numeric(10,2),
+    payee_type      int,
+    payee_id        int,
+    other_payee     text,
+    created_by      int,
+    created_date    timestamp NOT NULL DEFAULT now()
+);
+
+-- A tow released from the impound lot: driven out by its driver or towed out (driver_mode).
+CREATE TABLE dbo.impound_release (
+    towing_id    int PRIMARY KEY REFERENCES dbo.towing,
+    driver_mode  text,
+    release_date timestamp,
+    user_id      int,
+    created_date timestamp NOT NULL DEFAULT now()
+);
+
+-- The fee lines (charges) of a tow; a deleted line is kept with is_deleted set.
+CREATE TABLE dbo.release_fee (
+    fee_id            serial PRIMARY KEY,
+    towing_id         int NOT NULL REFERENCES dbo.towing,
+    charge_type_id    int,
+    description       text,
+    rate              numeric(10,2),
+    quantity          text,
+    amount            numeric(10,2),
+    tax               numeric(10,2),
+    total             numeric(10,2),
+    admin_fees        numeric(10,2),
+    waive_amount      numeric(10,2),
+    exact_amount      numeric(10,2),
+    waive_reason      text,
+    other_waivereason text,
+    is_deleted        boolean NOT NULL DEFAULT false,
+    modified_by       int,
+    modified_date     timestamp NOT NULL DEFAULT now()
+);

@@ -405,5 +405,158 @@ namespace DLMSWebAPI
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("ResetPassword", tokenParameter, userIdParameter);
         }
+    
+        public virtual ObjectResult<MobGetVehicleDetail_Result> MobGetVehicleDetail(Nullable<int> towingId)
+        {
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<MobGetVehicleDetail_Result>("MobGetVehicleDetail", towingIdParameter);
+        }
+    
+        public virtual ObjectResult<Mob_Select_Towing_Release_Details_Result> Mob_Select_Towing_Release_Details(Nullable<int> towingId)
+        {
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Mob_Select_Towing_Release_Details_Result>("Mob_Select_Towing_Release_Details", towingIdParameter);
+        }
+    
+        public virtual ObjectResult<GetPaymentDetail_Result> GetPaymentDetail(Nullable<int> towingId)
+        {
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetPaymentDetail_Result>("GetPaymentDetail", towingIdParameter);
+        }
+    
+        public virtual ObjectResult<Select_Payment_Charge_Types_Result> Select_Payment_Charge_Types()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Select_Payment_Charge_Types_Result>("Select_Payment_Charge_Types");
+        }
+    
+        public virtual int FI_SaveImpRelease(Nullable<int> towingId, string driverMode, string impReleaseDate, Nullable<int> userId)
+        {
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            var driverModeParameter = driverMode != null ?
+                new ObjectParameter("DriverMode", driverMode) :
+                new ObjectParameter("DriverMode", typeof(string));
+    
+            var impReleaseDateParameter = impReleaseDate != null ?
+                new ObjectParameter("ImpReleaseDate", impReleaseDate) :
+                new ObjectParameter("ImpReleaseDate", typeof(string));
+    
+            var userIdParameter = userId.HasValue ?
+                new ObjectParameter("UserId", userId) :
+                new ObjectParameter("UserId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("FI_SaveImpRelease", towingIdParameter, driverModeParameter, impReleaseDateParameter, userIdParameter);
+        }
+    
+        public virtual ObjectResult<Select_Rates1_Result> Select_Rates1(Nullable<int> towingId)
+        {
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Select_Rates1_Result>("Select_Rates1", towingIdParameter);
+        }
+    
+        public virtual int MobSaveReleaseFee(Nullable<int> actual_Id, Nullable<int> towing_Id, Nullable<int> charge_Id, Nullable<int> modified_By, Nullable<decimal> total, string waive_Reason, Nullable<decimal> waive_Amount, Nullable<decimal> exact_Amount, Nullable<decimal> admin_Fees, Nullable<decimal> rate, Nullable<decimal> amount, Nullable<decimal> tax, string quantity, string description, Nullable<bool> is_Deleted, string other_WaiveReason)
+        {
+            var actual_IdParameter = actual_Id.HasValue ?
+                new ObjectParameter("Actual_Id", actual_Id) :
+                new ObjectParameter("Actual_Id", typeof(int));
+    
+            var towing_IdParameter = towing_Id.HasValue ?
+                new ObjectParameter("Towing_Id", towing_Id) :
+                new ObjectParameter("Towing_Id", typeof(int));
+    
+            var charge_IdParameter = charge_Id.HasValue ?
+                new ObjectParameter("Charge_Id", charge_Id) :
+                new ObjectParameter("Charge_Id", typeof(int));
+    
+            var modified_ByParameter = modified_By.HasValue ?
+                new ObjectParameter("Modified_By", modified_By) :
+                new ObjectParameter("Modified_By", typeof(int));
+    
+            var totalParameter = total.HasValue ?
+                new ObjectParameter("Total", total) :
+                new ObjectParameter("Total", typeof(decimal));
+    
+            var waive_ReasonParameter = waive_Reason != null ?
+                new ObjectParameter("Waive_Reason", waive_Reason) :
+                new ObjectParameter("Waive_Reason", typeof(string));
+    
+            var waive_AmountParameter = waive_Amount.HasValue ?
+                new ObjectParameter("Waive_Amount", waive_Amount) :
+                new ObjectParameter("Waive_Amount", typeof(decimal));
+    
+            var exact_AmountParameter = exact_Amount.HasValue ?
+                new ObjectParameter("Exact_Amount", exact_Amount) :
+                new ObjectParameter("Exact_Amount", typeof(decimal));
+    
+            var admin_FeesParameter = admin_Fees.HasValue ?
+                new ObjectParameter("Admin_Fees", admin_Fees) :
+                new ObjectParameter("Admin_Fees", typeof(decimal));
+    
+            var rateParameter = rate.HasValue ?
+                new ObjectParameter("Rate", rate) :
+                new ObjectParameter("Rate", typeof(decimal));
+    
+            var amountParameter = amount.HasValue ?
+                new ObjectParameter("Amount", amount) :
+                new ObjectParameter("Amount", typeof(decimal));
+    
+            var taxParameter = tax.HasValue ?
+                new ObjectParameter("Tax", tax) :
+                new ObjectParameter("Tax", typeof(decimal));
+    
+            var quantityParameter = quantity != null ?
+                new ObjectParameter("Quantity", quantity) :
+                new ObjectParameter("Quantity", typeof(string));
+    
+            var descriptionParameter = description != null ?
+                new ObjectParameter("Description", description) :
+                new ObjectParameter("Description", typeof(string));
+    
+            var is_DeletedParameter = is_Deleted.HasValue ?
+                new ObjectParameter("Is_Deleted", is_Deleted) :
+                new ObjectParameter("Is_Deleted", typeof(bool));
+    
+            var other_WaiveReasonParameter = other_WaiveReason != null ?
+                new ObjectParameter("Other_WaiveReason", other_WaiveReason) :
+                new ObjectParameter("Other_WaiveReason", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("MobSaveReleaseFee", actual_IdParameter, towing_IdParameter, charge_IdParameter, modified_ByParameter, totalParameter, waive_ReasonParameter, waive_AmountParameter, exact_AmountParameter, admin_FeesParameter, rateParameter, amountParameter, taxParameter, quantityParameter, descriptionParameter, is_DeletedParameter, other_WaiveReasonParameter);
+        }
+    
+        public virtual ObjectResult<ChargeTypes> Select_Charge_Details(Nullable<int> charge_Type_Id, string description)
+        {
+            var charge_Type_IdParameter = charge_Type_Id.HasValue ?
+                new ObjectParameter("Charge_Type_Id", charge_Type_Id) :
+                new ObjectParameter("Charge_Type_Id", typeof(int));
+    
+            var descriptionParameter = description != null ?
+                new ObjectParameter("Description", description) :
+                new ObjectParameter("Description", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<ChargeTypes>("Select_Charge_Details", charge_Type_IdParameter, descriptionParameter);
+        }
+    
+        public virtual int MobReleaseFeeDelete(Nullable<int> id, ObjectParameter outputId)
+        {
+            var idParameter = id.HasValue ?
+                new ObjectParameter("Id", id) :
+                new ObjectParameter("Id", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("MobReleaseFeeDelete", idParameter, outputId);
+        }
     }
 }
