@@ -125,3 +125,160 @@ CREATE TABLE dbo.tms_tow (
     status_id          int,
     status_date        timestamp
 );
+
+-- Dispatch: dispatches from agencies and tow companies, their status history, rejection reasons,
+-- wrecker types, towed-to places, zones with their wrecker rotations, and the CAD log.
+CREATE TABLE dbo.zone (
+    zone_id   serial PRIMARY KEY,
+    zone_name text NOT NULL
+);
+
+CREATE TABLE dbo.wrecker_type (
+    wrecker_type_id serial PRIMARY KEY,
+    description     text NOT NULL
+);
+
+CREATE TABLE dbo.towed_to (
+    towed_to_id serial PRIMARY KEY,
+    description text NOT NULL
+);
+
+CREATE TABLE dbo.rejection_reason (
+    id     serial PRIMARY KEY,
+    reason text NOT NULL
+);
+
+CREATE TABLE dbo.dispatch_status (
+    status_id   int PRIMARY KEY,
+    description text NOT NULL
+);
+
+-- The lot serves a zone: a dispatch to the lot takes its wrecker from that zone's rotation.
+ALTER TABLE dbo.storage_lot ADD COLUMN IF NOT EXISTS zone_id int REFERENCES dbo.zone;
+ALTER TABLE dbo.storage_lot ADD COLUMN IF NOT EXISTS lot_guid text NOT NULL DEFAULT gen_random_uuid()::text;
+ALTER TABLE dbo.wrecker ADD COLUMN IF NOT EXISTS wrecker_guid text NOT NULL DEFAULT gen_random_uuid()::text;
+ALTER TABLE dbo.wrecker ADD COLUMN IF NOT EXISTS telephone text;
+ALTER TABLE dbo.towing ADD COLUMN IF NOT EXISTS barcode bytea;
+
+-- A zone's wrecker rotation, effective from a date: its wreckers in rotation order.
+CREATE TABLE dbo.wrecker_rotation (
+    rr_id           serial PRIMARY KEY,
+    zone_id         int NOT NULL REFERENCES dbo.zone,
+    is_regular      int NOT NULL DEFAULT 1,
+    effective_date  timestamp NOT NULL,
+    rot_days        int,
+    created_by      int,
+    created_date    timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE dbo.wrecker_rotation_order (
+    rr_id          int NOT NULL REFERENCES dbo.wrecker_rotation,
+    wrecker_id     int NOT NULL REFERENCES dbo.wrecker,
+    rotation_order int NOT NULL,
+    PRIMARY KEY (rr_id, wrecker_id)
+);
+
+-- Numbers of new tows' TCNs (T + two-digit year + six digits); the seed tow holds number 1.
+CREATE SEQUENCE dbo.tcn_seq START 2;
+
+CREATE TABLE dbo.dispatch (
+    dispatch_id               serial PRIMARY KEY,
+    towing_id                 int REFERENCES dbo.towing,
+    record_id                 text UNIQUE,          -- the agency's record number
+    agency_guid               text NOT NULL DEFAULT gen_random_uuid()::text,
+    external_id               text,
+    tow_company_record_id     text,
+    status_id                 int REFERENCES dbo.dispatch_status,
+    zone_id                   int REFERENCES dbo.zone,
+    rr_id                     int REFERENCES dbo.wrecker_rotation,
+    tow_rotation_type         text,                 -- R: by rotation, M: chosen
+    wrecker_id                int REFERENCES dbo.wrecker,
+    wrecker_type_id           int REFERENCES dbo.wrecker_type,
+    wrecker_unit_id           int,
+    unit_id                   int,
+    crane_type_id             int,
+    crane_operater_id         int,
+    operater_name             text,
+    tow_reason_id             int REFERENCES dbo.towing_reason,
+    special_event_id          int,
+    other_event               text,
+    license_state             int,
+    tag_no                    text,
+    vin_num                   text,
+    year                      int,
+    make_id                   int REFERENCES dbo.make,
+    model_id                  int REFERENCES dbo.model,
+    color_id                  int REFERENCES dbo.color,
+    second_color              text,
+    other_make                text,
+    other_model               text,
+    damage_notified           boolean,
+    tow_from                  text,
+    tow_to                    text,
+    towed_to_id               int REFERENCES dbo.towed_to,
+    towed_to_other_loc        text,
+    towed_location_type       text,
+    storage_lot_id            int REFERENCES dbo.storage_lot,
+    towed_frm_lat             text,
+    towed_frm_long            text,
+    towed_to_lat              text,
+    towed_to_long             text,
+    dispatch_type_id          int,
+    tow_type                  text,
+    violation_info            text,
+    comments                  text,
+    ticket_number             text,
+    request_date_time         timestamp,
+    accept_date_time          timestamp,
+    dispatch_arrival_date_time timestamp,
+    dispatch_depart_date_time timestamp,
+    delivery_arrival_date_time timestamp,
+    delivery_depart_date_time timestamp,
+    unit                      text,
+    officer_name              text,
+    officer_badge             text,
+    event_id                  text,
+    crash_id                  text,
+    case_id                   text,
+    agency_name               text,
+    initiated_by              text,
+    requester_name            text,
+    requester_email           text,
+    requester_phone           text,
+    state_lic_num             text,
+    vsf_num                   text,
+    rejection_reason          text,
+    delete_flag               boolean NOT NULL DEFAULT false,
+    created_by                int REFERENCES dbo.users,
+    created_date              timestamp NOT NULL DEFAULT now(),
+    modified_by               text,
+    modified_date             timestamp
+);
+
+-- Each status a dispatch was given, with when and by whom.
+CREATE TABLE dbo.dispatch_status_history (
+    history_id       serial PRIMARY KEY,
+    dispatch_id      int NOT NULL REFERENCES dbo.dispatch,
+    status_id        int NOT NULL REFERENCES dbo.dispatch_status,
+    status_date      timestamp NOT NULL,
+    rejection_reason text,
+    modified_by      text,
+    created_date     timestamp NOT NULL DEFAULT now()
+);
+
+-- Requests sent to CAD through the BizTalk service and CAD's answers (written by the CAD side).
+CREATE TABLE dbo.cad_log (
+    cad_log_id           serial PRIMARY KEY,
+    towing_id            int,
+    event_type_code      text,
+    request              text,
+    status_code          text,
+    cad_response_message text,
+    tcn                  text,
+    update_status        boolean,
+    reference_id         text,
+    created_by           int,
+    created_date         timestamp NOT NULL DEFAULT now(),
+    modified_by          int,
+    modified_date        timestamp
+);

@@ -16,3 +16,18 @@ INSERT INTO dbo.towing (tcn, tag, lic_state, vin, year_of_make, make_id, model_i
        towing_reason_id, wrecker_id, storage_id, towed_from, tow_date, created_by)
 VALUES ('T26000001', 'ABC1234', 'NY', '1FTFW1ET5DFC10312', 2013, 1, 1, 1, 1, 1, 1, 1, '100 MAIN ST',
         '2026-12-01 08:30', 1);
+-- Dispatch: lookups, a zone served by the north lot, a second wrecker and the zone's rotation.
+INSERT INTO dbo.zone (zone_name) VALUES ('NORTH ZONE'), ('SOUTH ZONE');
+UPDATE dbo.storage_lot SET zone_id = 1 WHERE storage_id = 1;
+INSERT INTO dbo.wrecker_type (description) VALUES ('LIGHT DUTY'), ('HEAVY DUTY');
+INSERT INTO dbo.towed_to (description) VALUES ('IMPOUND LOT'), ('OTHER LOCATION');
+INSERT INTO dbo.rejection_reason (reason) VALUES ('NO TRUCK AVAILABLE'), ('OUT OF SERVICE AREA');
+INSERT INTO dbo.dispatch_status VALUES (1, 'Requested'), (2, 'Assigned'), (3, 'Arrived'), (4, 'Departed'),
+       (5, 'Accepted'), (6, 'Rejected'), (7, 'Completed'), (8, 'Cancelled');
+UPDATE dbo.wrecker SET telephone = '555-0100' WHERE wrecker_id = 1;
+INSERT INTO dbo.wrecker (wrecker_name, telephone) VALUES ('BEST WRECKERS', '555-0200');
+WITH r AS (INSERT INTO dbo.wrecker_rotation (zone_id, is_regular, effective_date, rot_days, created_by)
+           VALUES (1, 1, '2026-01-01', 7, 1) RETURNING rr_id)
+INSERT INTO dbo.wrecker_rotation_order
+SELECT r.rr_id, w.wrecker_id, CASE w.wrecker_name WHEN 'ACE TOWING' THEN 1 ELSE 2 END
+  FROM r, dbo.wrecker w WHERE w.wrecker_name IN ('ACE TOWING', 'BEST WRECKERS');

@@ -405,5 +405,868 @@ namespace DLMSWebAPI
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("ResetPassword", tokenParameter, userIdParameter);
         }
+    
+        public virtual int FI_SaveDispatch(Nullable<int> dispatch_Id, Nullable<int> wrecker_Id, string operater_Name, Nullable<int> tow_Reason_Id, Nullable<int> special_Event_Id, string tag_No, Nullable<int> license_State, string vin_Num, Nullable<int> year, Nullable<int> make, Nullable<int> model, Nullable<int> color, Nullable<int> damage_Notified, string tow_From, string tow_To, Nullable<int> storage_Lot_Id, Nullable<System.DateTime> dispatch_Arrival_Date_Time, Nullable<System.DateTime> dispatch_Depart_Date_Time, Nullable<int> delete_Flag, Nullable<int> created_By, Nullable<int> modified_By, Nullable<System.DateTime> delivery_Arrival_Date_Time, Nullable<System.DateTime> delivery_Depart_Date_Time, Nullable<int> dispatch_Type_Id, string tow_Type, Nullable<int> unit_Id, Nullable<int> crane_Type_Id, Nullable<int> rotationalType, string other_Event, string violation_Info, string comments, string towed_To_Location, Nullable<int> state_Id, string tCN, Nullable<int> crane_Operater_Id, string ticketNumber, Nullable<int> wreckerUnitId, string towedFrm_Lat, string towedFrm_Long, Nullable<System.DateTime> acceptDateTime, Nullable<System.DateTime> requestDateTime, string unit, string officer_Name, string officerBadge, Nullable<int> wreckerTypeId, Nullable<int> towedTo, string towedToOtherLoc, string event_Id, string crash_Id, string case_Id, ObjectParameter aId, ObjectParameter towing_Id, ObjectParameter newTCN, ObjectParameter assignedWreckerId)
+        {
+            var dispatch_IdParameter = dispatch_Id.HasValue ?
+                new ObjectParameter("Dispatch_Id", dispatch_Id) :
+                new ObjectParameter("Dispatch_Id", typeof(int));
+    
+            var wrecker_IdParameter = wrecker_Id.HasValue ?
+                new ObjectParameter("Wrecker_Id", wrecker_Id) :
+                new ObjectParameter("Wrecker_Id", typeof(int));
+    
+            var operater_NameParameter = operater_Name != null ?
+                new ObjectParameter("Operater_Name", operater_Name) :
+                new ObjectParameter("Operater_Name", typeof(string));
+    
+            var tow_Reason_IdParameter = tow_Reason_Id.HasValue ?
+                new ObjectParameter("Tow_Reason_Id", tow_Reason_Id) :
+                new ObjectParameter("Tow_Reason_Id", typeof(int));
+    
+            var special_Event_IdParameter = special_Event_Id.HasValue ?
+                new ObjectParameter("Special_Event_Id", special_Event_Id) :
+                new ObjectParameter("Special_Event_Id", typeof(int));
+    
+            var tag_NoParameter = tag_No != null ?
+                new ObjectParameter("Tag_No", tag_No) :
+                new ObjectParameter("Tag_No", typeof(string));
+    
+            var license_StateParameter = license_State.HasValue ?
+                new ObjectParameter("License_State", license_State) :
+                new ObjectParameter("License_State", typeof(int));
+    
+            var vin_NumParameter = vin_Num != null ?
+                new ObjectParameter("Vin_Num", vin_Num) :
+                new ObjectParameter("Vin_Num", typeof(string));
+    
+            var yearParameter = year.HasValue ?
+                new ObjectParameter("Year", year) :
+                new ObjectParameter("Year", typeof(int));
+    
+            var makeParameter = make.HasValue ?
+                new ObjectParameter("Make", make) :
+                new ObjectParameter("Make", typeof(int));
+    
+            var modelParameter = model.HasValue ?
+                new ObjectParameter("Model", model) :
+                new ObjectParameter("Model", typeof(int));
+    
+            var colorParameter = color.HasValue ?
+                new ObjectParameter("Color", color) :
+                new ObjectParameter("Color", typeof(int));
+    
+            var damage_NotifiedParameter = damage_Notified.HasValue ?
+                new ObjectParameter("Damage_Notified", damage_Notified) :
+                new ObjectParameter("Damage_Notified", typeof(int));
+    
+            var tow_FromParameter = tow_From != null ?
+                new ObjectParameter("Tow_From", tow_From) :
+                new ObjectParameter("Tow_From", typeof(string));
+    
+            var tow_ToParameter = tow_To != null ?
+                new ObjectParameter("Tow_To", tow_To) :
+                new ObjectParameter("Tow_To", typeof(string));
+    
+            var storage_Lot_IdParameter = storage_Lot_Id.HasValue ?
+                new ObjectParameter("Storage_Lot_Id", storage_Lot_Id) :
+                new ObjectParameter("Storage_Lot_Id", typeof(int));
+    
+            var dispatch_Arrival_Date_TimeParameter = dispatch_Arrival_Date_Time.HasValue ?
+                new ObjectParameter("Dispatch_Arrival_Date_Time", dispatch_Arrival_Date_Time) :
+                new ObjectParameter("Dispatch_Arrival_Date_Time", typeof(System.DateTime));
+    
+            var dispatch_Depart_Date_TimeParameter = dispatch_Depart_Date_Time.HasValue ?
+                new ObjectParameter("Dispatch_Depart_Date_Time", dispatch_Depart_Date_Time) :
+                new ObjectParameter("Dispatch_Depart_Date_Time", typeof(System.DateTime));
+    
+            var delete_FlagParameter = delete_Flag.HasValue ?
+                new ObjectParameter("Delete_Flag", delete_Flag) :
+                new ObjectParameter("Delete_Flag", typeof(int));
+    
+            var created_ByParameter = created_By.HasValue ?
+                new ObjectParameter("Created_By", created_By) :
+                new ObjectParameter("Created_By", typeof(int));
+    
+            var modified_ByParameter = modified_By.HasValue ?
+                new ObjectParameter("Modified_By", modified_By) :
+                new ObjectParameter("Modified_By", typeof(int));
+    
+            var delivery_Arrival_Date_TimeParameter = delivery_Arrival_Date_Time.HasValue ?
+                new ObjectParameter("Delivery_Arrival_Date_Time", delivery_Arrival_Date_Time) :
+                new ObjectParameter("Delivery_Arrival_Date_Time", typeof(System.DateTime));
+    
+            var delivery_Depart_Date_TimeParameter = delivery_Depart_Date_Time.HasValue ?
+                new ObjectParameter("Delivery_Depart_Date_Time", delivery_Depart_Date_Time) :
+                new ObjectParameter("Delivery_Depart_Date_Time", typeof(System.DateTime));
+    
+            var dispatch_Type_IdParameter = dispatch_Type_Id.HasValue ?
+                new ObjectParameter("Dispatch_Type_Id", dispatch_Type_Id) :
+                new ObjectParameter("Dispatch_Type_Id", typeof(int));
+    
+            var tow_TypeParameter = tow_Type != null ?
+                new ObjectParameter("Tow_Type", tow_Type) :
+                new ObjectParameter("Tow_Type", typeof(string));
+    
+            var unit_IdParameter = unit_Id.HasValue ?
+                new ObjectParameter("Unit_Id", unit_Id) :
+                new ObjectParameter("Unit_Id", typeof(int));
+    
+            var crane_Type_IdParameter = crane_Type_Id.HasValue ?
+                new ObjectParameter("Crane_Type_Id", crane_Type_Id) :
+                new ObjectParameter("Crane_Type_Id", typeof(int));
+    
+            var rotationalTypeParameter = rotationalType.HasValue ?
+                new ObjectParameter("RotationalType", rotationalType) :
+                new ObjectParameter("RotationalType", typeof(int));
+    
+            var other_EventParameter = other_Event != null ?
+                new ObjectParameter("Other_Event", other_Event) :
+                new ObjectParameter("Other_Event", typeof(string));
+    
+            var violation_InfoParameter = violation_Info != null ?
+                new ObjectParameter("Violation_Info", violation_Info) :
+                new ObjectParameter("Violation_Info", typeof(string));
+    
+            var commentsParameter = comments != null ?
+                new ObjectParameter("Comments", comments) :
+                new ObjectParameter("Comments", typeof(string));
+    
+            var towed_To_LocationParameter = towed_To_Location != null ?
+                new ObjectParameter("Towed_To_Location", towed_To_Location) :
+                new ObjectParameter("Towed_To_Location", typeof(string));
+    
+            var state_IdParameter = state_Id.HasValue ?
+                new ObjectParameter("State_Id", state_Id) :
+                new ObjectParameter("State_Id", typeof(int));
+    
+            var tCNParameter = tCN != null ?
+                new ObjectParameter("TCN", tCN) :
+                new ObjectParameter("TCN", typeof(string));
+    
+            var crane_Operater_IdParameter = crane_Operater_Id.HasValue ?
+                new ObjectParameter("Crane_Operater_Id", crane_Operater_Id) :
+                new ObjectParameter("Crane_Operater_Id", typeof(int));
+    
+            var ticketNumberParameter = ticketNumber != null ?
+                new ObjectParameter("TicketNumber", ticketNumber) :
+                new ObjectParameter("TicketNumber", typeof(string));
+    
+            var wreckerUnitIdParameter = wreckerUnitId.HasValue ?
+                new ObjectParameter("WreckerUnitId", wreckerUnitId) :
+                new ObjectParameter("WreckerUnitId", typeof(int));
+    
+            var towedFrm_LatParameter = towedFrm_Lat != null ?
+                new ObjectParameter("TowedFrm_Lat", towedFrm_Lat) :
+                new ObjectParameter("TowedFrm_Lat", typeof(string));
+    
+            var towedFrm_LongParameter = towedFrm_Long != null ?
+                new ObjectParameter("TowedFrm_Long", towedFrm_Long) :
+                new ObjectParameter("TowedFrm_Long", typeof(string));
+    
+            var acceptDateTimeParameter = acceptDateTime.HasValue ?
+                new ObjectParameter("AcceptDateTime", acceptDateTime) :
+                new ObjectParameter("AcceptDateTime", typeof(System.DateTime));
+    
+            var requestDateTimeParameter = requestDateTime.HasValue ?
+                new ObjectParameter("RequestDateTime", requestDateTime) :
+                new ObjectParameter("RequestDateTime", typeof(System.DateTime));
+    
+            var unitParameter = unit != null ?
+                new ObjectParameter("Unit", unit) :
+                new ObjectParameter("Unit", typeof(string));
+    
+            var officer_NameParameter = officer_Name != null ?
+                new ObjectParameter("Officer_Name", officer_Name) :
+                new ObjectParameter("Officer_Name", typeof(string));
+    
+            var officerBadgeParameter = officerBadge != null ?
+                new ObjectParameter("OfficerBadge", officerBadge) :
+                new ObjectParameter("OfficerBadge", typeof(string));
+    
+            var wreckerTypeIdParameter = wreckerTypeId.HasValue ?
+                new ObjectParameter("WreckerTypeId", wreckerTypeId) :
+                new ObjectParameter("WreckerTypeId", typeof(int));
+    
+            var towedToParameter = towedTo.HasValue ?
+                new ObjectParameter("TowedTo", towedTo) :
+                new ObjectParameter("TowedTo", typeof(int));
+    
+            var towedToOtherLocParameter = towedToOtherLoc != null ?
+                new ObjectParameter("TowedToOtherLoc", towedToOtherLoc) :
+                new ObjectParameter("TowedToOtherLoc", typeof(string));
+    
+            var event_IdParameter = event_Id != null ?
+                new ObjectParameter("Event_Id", event_Id) :
+                new ObjectParameter("Event_Id", typeof(string));
+    
+            var crash_IdParameter = crash_Id != null ?
+                new ObjectParameter("Crash_Id", crash_Id) :
+                new ObjectParameter("Crash_Id", typeof(string));
+    
+            var case_IdParameter = case_Id != null ?
+                new ObjectParameter("Case_Id", case_Id) :
+                new ObjectParameter("Case_Id", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("FI_SaveDispatch", dispatch_IdParameter, wrecker_IdParameter, operater_NameParameter, tow_Reason_IdParameter, special_Event_IdParameter, tag_NoParameter, license_StateParameter, vin_NumParameter, yearParameter, makeParameter, modelParameter, colorParameter, damage_NotifiedParameter, tow_FromParameter, tow_ToParameter, storage_Lot_IdParameter, dispatch_Arrival_Date_TimeParameter, dispatch_Depart_Date_TimeParameter, delete_FlagParameter, created_ByParameter, modified_ByParameter, delivery_Arrival_Date_TimeParameter, delivery_Depart_Date_TimeParameter, dispatch_Type_IdParameter, tow_TypeParameter, unit_IdParameter, crane_Type_IdParameter, rotationalTypeParameter, other_EventParameter, violation_InfoParameter, commentsParameter, towed_To_LocationParameter, state_IdParameter, tCNParameter, crane_Operater_IdParameter, ticketNumberParameter, wreckerUnitIdParameter, towedFrm_LatParameter, towedFrm_LongParameter, acceptDateTimeParameter, requestDateTimeParameter, unitParameter, officer_NameParameter, officerBadgeParameter, wreckerTypeIdParameter, towedToParameter, towedToOtherLocParameter, event_IdParameter, crash_IdParameter, case_IdParameter, aId, towing_Id, newTCN, assignedWreckerId);
+        }
+    
+        public virtual ObjectResult<SP_Select_Dispatch_Result> FI_SP_Select_Dispatch(Nullable<int> dispatch_Id, Nullable<int> userId)
+        {
+            var dispatch_IdParameter = dispatch_Id.HasValue ?
+                new ObjectParameter("Dispatch_Id", dispatch_Id) :
+                new ObjectParameter("Dispatch_Id", typeof(int));
+    
+            var userIdParameter = userId.HasValue ?
+                new ObjectParameter("UserId", userId) :
+                new ObjectParameter("UserId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<SP_Select_Dispatch_Result>("FI_SP_Select_Dispatch", dispatch_IdParameter, userIdParameter);
+        }
+    
+        public virtual ObjectResult<GetRejectionReason_Result> GetRejectionReason()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetRejectionReason_Result>("GetRejectionReason");
+        }
+    
+        public virtual int SaveDispatchStatus(Nullable<int> dispatchId, Nullable<int> statusId, string date, string modifiedBy)
+        {
+            var dispatchIdParameter = dispatchId.HasValue ?
+                new ObjectParameter("DispatchId", dispatchId) :
+                new ObjectParameter("DispatchId", typeof(int));
+    
+            var statusIdParameter = statusId.HasValue ?
+                new ObjectParameter("StatusId", statusId) :
+                new ObjectParameter("StatusId", typeof(int));
+    
+            var dateParameter = date != null ?
+                new ObjectParameter("Date", date) :
+                new ObjectParameter("Date", typeof(string));
+    
+            var modifiedByParameter = modifiedBy != null ?
+                new ObjectParameter("ModifiedBy", modifiedBy) :
+                new ObjectParameter("ModifiedBy", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("SaveDispatchStatus", dispatchIdParameter, statusIdParameter, dateParameter, modifiedByParameter);
+        }
+    
+        public virtual ObjectResult<GetDispatchTimings_Result> GetDispatchTimings(Nullable<int> dispatchId)
+        {
+            var dispatchIdParameter = dispatchId.HasValue ?
+                new ObjectParameter("DispatchId", dispatchId) :
+                new ObjectParameter("DispatchId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetDispatchTimings_Result>("GetDispatchTimings", dispatchIdParameter);
+        }
+    
+        public virtual ObjectResult<GetWreckerType_Result> GetWreckerType()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetWreckerType_Result>("GetWreckerType");
+        }
+    
+        public virtual ObjectResult<GetTowedTo_Result> GetTowedTo()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetTowedTo_Result>("GetTowedTo");
+        }
+    
+        public virtual int SPSaveDispatchStatus(string tCN, Nullable<int> status, string rejectionReason, string externalId, ObjectParameter wrecker, ObjectParameter agencyOut, ObjectParameter tCGuid, ObjectParameter sLGuid, ObjectParameter recordId, ObjectParameter towedFrom, ObjectParameter phone)
+        {
+            var tCNParameter = tCN != null ?
+                new ObjectParameter("TCN", tCN) :
+                new ObjectParameter("TCN", typeof(string));
+    
+            var statusParameter = status.HasValue ?
+                new ObjectParameter("Status", status) :
+                new ObjectParameter("Status", typeof(int));
+    
+            var rejectionReasonParameter = rejectionReason != null ?
+                new ObjectParameter("RejectionReason", rejectionReason) :
+                new ObjectParameter("RejectionReason", typeof(string));
+    
+            var externalIdParameter = externalId != null ?
+                new ObjectParameter("ExternalId", externalId) :
+                new ObjectParameter("ExternalId", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("SPSaveDispatchStatus", tCNParameter, statusParameter, rejectionReasonParameter, externalIdParameter, wrecker, agencyOut, tCGuid, sLGuid, recordId, towedFrom, phone);
+        }
+    
+        public virtual int SaveDispatchStatusByRecord(string agencyGuid, Nullable<int> statusId, Nullable<System.DateTime> date)
+        {
+            var agencyGuidParameter = agencyGuid != null ?
+                new ObjectParameter("AgencyGuid", agencyGuid) :
+                new ObjectParameter("AgencyGuid", typeof(string));
+    
+            var statusIdParameter = statusId.HasValue ?
+                new ObjectParameter("StatusId", statusId) :
+                new ObjectParameter("StatusId", typeof(int));
+    
+            var dateParameter = date.HasValue ?
+                new ObjectParameter("Date", date) :
+                new ObjectParameter("Date", typeof(System.DateTime));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("SaveDispatchStatusByRecord", agencyGuidParameter, statusIdParameter, dateParameter);
+        }
+    
+        public virtual int SaveVehicleInfoDispatch(string recordNum, string licensePlate, string vin, string state, string make, string otherMake, string model, string otherModel, Nullable<int> year, string topColor, string secondColor, string towCompany, ObjectParameter requestId)
+        {
+            var recordNumParameter = recordNum != null ?
+                new ObjectParameter("RecordNum", recordNum) :
+                new ObjectParameter("RecordNum", typeof(string));
+    
+            var licensePlateParameter = licensePlate != null ?
+                new ObjectParameter("LicensePlate", licensePlate) :
+                new ObjectParameter("LicensePlate", typeof(string));
+    
+            var vinParameter = vin != null ?
+                new ObjectParameter("Vin", vin) :
+                new ObjectParameter("Vin", typeof(string));
+    
+            var stateParameter = state != null ?
+                new ObjectParameter("State", state) :
+                new ObjectParameter("State", typeof(string));
+    
+            var makeParameter = make != null ?
+                new ObjectParameter("Make", make) :
+                new ObjectParameter("Make", typeof(string));
+    
+            var otherMakeParameter = otherMake != null ?
+                new ObjectParameter("OtherMake", otherMake) :
+                new ObjectParameter("OtherMake", typeof(string));
+    
+            var modelParameter = model != null ?
+                new ObjectParameter("Model", model) :
+                new ObjectParameter("Model", typeof(string));
+    
+            var otherModelParameter = otherModel != null ?
+                new ObjectParameter("OtherModel", otherModel) :
+                new ObjectParameter("OtherModel", typeof(string));
+    
+            var yearParameter = year.HasValue ?
+                new ObjectParameter("Year", year) :
+                new ObjectParameter("Year", typeof(int));
+    
+            var topColorParameter = topColor != null ?
+                new ObjectParameter("TopColor", topColor) :
+                new ObjectParameter("TopColor", typeof(string));
+    
+            var secondColorParameter = secondColor != null ?
+                new ObjectParameter("SecondColor", secondColor) :
+                new ObjectParameter("SecondColor", typeof(string));
+    
+            var towCompanyParameter = towCompany != null ?
+                new ObjectParameter("TowCompany", towCompany) :
+                new ObjectParameter("TowCompany", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("SaveVehicleInfoDispatch", recordNumParameter, licensePlateParameter, vinParameter, stateParameter, makeParameter, otherMakeParameter, modelParameter, otherModelParameter, yearParameter, topColorParameter, secondColorParameter, towCompanyParameter, requestId);
+        }
+    
+        public virtual int SaveDispatchTow(string towCompanyRecordId, Nullable<int> dispatchStatusId, string towCompanyName, string towReasonName, string towLocationTypeName, string wreckerTypeName, string towedFromLocation, string towedToName, string impoundLotName, string towedToOtherLoc, string userName, string userFirstName, string userLastName, string unitNum, string eventNum, string crashNum, string caseNum, string officerName, string officerBadge, string licensePlate, string vIN, string makeName, string modelName, string unknownMake, string unknownModel, string topColorName, string secondColorName, string towedFromLat, string towedFromLong, Nullable<System.DateTime> dispatchArrivalDateTime, Nullable<System.DateTime> dispatchDepartDateTime, Nullable<System.DateTime> acceptDate, Nullable<System.DateTime> createdDate, Nullable<int> deleteFlag, Nullable<int> year, string licenseStateName, string stateLicNum, string vSFNum, string initiatedBy, string agencyName, string towedToLat, string towedToLong, string requesterName, string requesterEmail, string requesterPh, string zoneName, string externalId, ObjectParameter dispatchRecordId, ObjectParameter towingId, ObjectParameter towGUID)
+        {
+            var towCompanyRecordIdParameter = towCompanyRecordId != null ?
+                new ObjectParameter("TowCompanyRecordId", towCompanyRecordId) :
+                new ObjectParameter("TowCompanyRecordId", typeof(string));
+    
+            var dispatchStatusIdParameter = dispatchStatusId.HasValue ?
+                new ObjectParameter("DispatchStatusId", dispatchStatusId) :
+                new ObjectParameter("DispatchStatusId", typeof(int));
+    
+            var towCompanyNameParameter = towCompanyName != null ?
+                new ObjectParameter("TowCompanyName", towCompanyName) :
+                new ObjectParameter("TowCompanyName", typeof(string));
+    
+            var towReasonNameParameter = towReasonName != null ?
+                new ObjectParameter("TowReasonName", towReasonName) :
+                new ObjectParameter("TowReasonName", typeof(string));
+    
+            var towLocationTypeNameParameter = towLocationTypeName != null ?
+                new ObjectParameter("TowLocationTypeName", towLocationTypeName) :
+                new ObjectParameter("TowLocationTypeName", typeof(string));
+    
+            var wreckerTypeNameParameter = wreckerTypeName != null ?
+                new ObjectParameter("WreckerTypeName", wreckerTypeName) :
+                new ObjectParameter("WreckerTypeName", typeof(string));
+    
+            var towedFromLocationParameter = towedFromLocation != null ?
+                new ObjectParameter("TowedFromLocation", towedFromLocation) :
+                new ObjectParameter("TowedFromLocation", typeof(string));
+    
+            var towedToNameParameter = towedToName != null ?
+                new ObjectParameter("TowedToName", towedToName) :
+                new ObjectParameter("TowedToName", typeof(string));
+    
+            var impoundLotNameParameter = impoundLotName != null ?
+                new ObjectParameter("ImpoundLotName", impoundLotName) :
+                new ObjectParameter("ImpoundLotName", typeof(string));
+    
+            var towedToOtherLocParameter = towedToOtherLoc != null ?
+                new ObjectParameter("TowedToOtherLoc", towedToOtherLoc) :
+                new ObjectParameter("TowedToOtherLoc", typeof(string));
+    
+            var userNameParameter = userName != null ?
+                new ObjectParameter("UserName", userName) :
+                new ObjectParameter("UserName", typeof(string));
+    
+            var userFirstNameParameter = userFirstName != null ?
+                new ObjectParameter("UserFirstName", userFirstName) :
+                new ObjectParameter("UserFirstName", typeof(string));
+    
+            var userLastNameParameter = userLastName != null ?
+                new ObjectParameter("UserLastName", userLastName) :
+                new ObjectParameter("UserLastName", typeof(string));
+    
+            var unitNumParameter = unitNum != null ?
+                new ObjectParameter("UnitNum", unitNum) :
+                new ObjectParameter("UnitNum", typeof(string));
+    
+            var eventNumParameter = eventNum != null ?
+                new ObjectParameter("EventNum", eventNum) :
+                new ObjectParameter("EventNum", typeof(string));
+    
+            var crashNumParameter = crashNum != null ?
+                new ObjectParameter("CrashNum", crashNum) :
+                new ObjectParameter("CrashNum", typeof(string));
+    
+            var caseNumParameter = caseNum != null ?
+                new ObjectParameter("CaseNum", caseNum) :
+                new ObjectParameter("CaseNum", typeof(string));
+    
+            var officerNameParameter = officerName != null ?
+                new ObjectParameter("OfficerName", officerName) :
+                new ObjectParameter("OfficerName", typeof(string));
+    
+            var officerBadgeParameter = officerBadge != null ?
+                new ObjectParameter("OfficerBadge", officerBadge) :
+                new ObjectParameter("OfficerBadge", typeof(string));
+    
+            var licensePlateParameter = licensePlate != null ?
+                new ObjectParameter("LicensePlate", licensePlate) :
+                new ObjectParameter("LicensePlate", typeof(string));
+    
+            var vINParameter = vIN != null ?
+                new ObjectParameter("VIN", vIN) :
+                new ObjectParameter("VIN", typeof(string));
+    
+            var makeNameParameter = makeName != null ?
+                new ObjectParameter("MakeName", makeName) :
+                new ObjectParameter("MakeName", typeof(string));
+    
+            var modelNameParameter = modelName != null ?
+                new ObjectParameter("ModelName", modelName) :
+                new ObjectParameter("ModelName", typeof(string));
+    
+            var unknownMakeParameter = unknownMake != null ?
+                new ObjectParameter("UnknownMake", unknownMake) :
+                new ObjectParameter("UnknownMake", typeof(string));
+    
+            var unknownModelParameter = unknownModel != null ?
+                new ObjectParameter("UnknownModel", unknownModel) :
+                new ObjectParameter("UnknownModel", typeof(string));
+    
+            var topColorNameParameter = topColorName != null ?
+                new ObjectParameter("TopColorName", topColorName) :
+                new ObjectParameter("TopColorName", typeof(string));
+    
+            var secondColorNameParameter = secondColorName != null ?
+                new ObjectParameter("SecondColorName", secondColorName) :
+                new ObjectParameter("SecondColorName", typeof(string));
+    
+            var towedFromLatParameter = towedFromLat != null ?
+                new ObjectParameter("TowedFromLat", towedFromLat) :
+                new ObjectParameter("TowedFromLat", typeof(string));
+    
+            var towedFromLongParameter = towedFromLong != null ?
+                new ObjectParameter("TowedFromLong", towedFromLong) :
+                new ObjectParameter("TowedFromLong", typeof(string));
+    
+            var dispatchArrivalDateTimeParameter = dispatchArrivalDateTime.HasValue ?
+                new ObjectParameter("DispatchArrivalDateTime", dispatchArrivalDateTime) :
+                new ObjectParameter("DispatchArrivalDateTime", typeof(System.DateTime));
+    
+            var dispatchDepartDateTimeParameter = dispatchDepartDateTime.HasValue ?
+                new ObjectParameter("DispatchDepartDateTime", dispatchDepartDateTime) :
+                new ObjectParameter("DispatchDepartDateTime", typeof(System.DateTime));
+    
+            var acceptDateParameter = acceptDate.HasValue ?
+                new ObjectParameter("AcceptDate", acceptDate) :
+                new ObjectParameter("AcceptDate", typeof(System.DateTime));
+    
+            var createdDateParameter = createdDate.HasValue ?
+                new ObjectParameter("CreatedDate", createdDate) :
+                new ObjectParameter("CreatedDate", typeof(System.DateTime));
+    
+            var deleteFlagParameter = deleteFlag.HasValue ?
+                new ObjectParameter("DeleteFlag", deleteFlag) :
+                new ObjectParameter("DeleteFlag", typeof(int));
+    
+            var yearParameter = year.HasValue ?
+                new ObjectParameter("Year", year) :
+                new ObjectParameter("Year", typeof(int));
+    
+            var licenseStateNameParameter = licenseStateName != null ?
+                new ObjectParameter("LicenseStateName", licenseStateName) :
+                new ObjectParameter("LicenseStateName", typeof(string));
+    
+            var stateLicNumParameter = stateLicNum != null ?
+                new ObjectParameter("StateLicNum", stateLicNum) :
+                new ObjectParameter("StateLicNum", typeof(string));
+    
+            var vSFNumParameter = vSFNum != null ?
+                new ObjectParameter("VSFNum", vSFNum) :
+                new ObjectParameter("VSFNum", typeof(string));
+    
+            var initiatedByParameter = initiatedBy != null ?
+                new ObjectParameter("InitiatedBy", initiatedBy) :
+                new ObjectParameter("InitiatedBy", typeof(string));
+    
+            var agencyNameParameter = agencyName != null ?
+                new ObjectParameter("AgencyName", agencyName) :
+                new ObjectParameter("AgencyName", typeof(string));
+    
+            var towedToLatParameter = towedToLat != null ?
+                new ObjectParameter("TowedToLat", towedToLat) :
+                new ObjectParameter("TowedToLat", typeof(string));
+    
+            var towedToLongParameter = towedToLong != null ?
+                new ObjectParameter("TowedToLong", towedToLong) :
+                new ObjectParameter("TowedToLong", typeof(string));
+    
+            var requesterNameParameter = requesterName != null ?
+                new ObjectParameter("RequesterName", requesterName) :
+                new ObjectParameter("RequesterName", typeof(string));
+    
+            var requesterEmailParameter = requesterEmail != null ?
+                new ObjectParameter("RequesterEmail", requesterEmail) :
+                new ObjectParameter("RequesterEmail", typeof(string));
+    
+            var requesterPhParameter = requesterPh != null ?
+                new ObjectParameter("RequesterPh", requesterPh) :
+                new ObjectParameter("RequesterPh", typeof(string));
+    
+            var zoneNameParameter = zoneName != null ?
+                new ObjectParameter("ZoneName", zoneName) :
+                new ObjectParameter("ZoneName", typeof(string));
+    
+            var externalIdParameter = externalId != null ?
+                new ObjectParameter("ExternalId", externalId) :
+                new ObjectParameter("ExternalId", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("SaveDispatchTow", towCompanyRecordIdParameter, dispatchStatusIdParameter, towCompanyNameParameter, towReasonNameParameter, towLocationTypeNameParameter, wreckerTypeNameParameter, towedFromLocationParameter, towedToNameParameter, impoundLotNameParameter, towedToOtherLocParameter, userNameParameter, userFirstNameParameter, userLastNameParameter, unitNumParameter, eventNumParameter, crashNumParameter, caseNumParameter, officerNameParameter, officerBadgeParameter, licensePlateParameter, vINParameter, makeNameParameter, modelNameParameter, unknownMakeParameter, unknownModelParameter, topColorNameParameter, secondColorNameParameter, towedFromLatParameter, towedFromLongParameter, dispatchArrivalDateTimeParameter, dispatchDepartDateTimeParameter, acceptDateParameter, createdDateParameter, deleteFlagParameter, yearParameter, licenseStateNameParameter, stateLicNumParameter, vSFNumParameter, initiatedByParameter, agencyNameParameter, towedToLatParameter, towedToLongParameter, requesterNameParameter, requesterEmailParameter, requesterPhParameter, zoneNameParameter, externalIdParameter, dispatchRecordId, towingId, towGUID);
+        }
+    
+        public virtual int WTSaveTowingDetails(Nullable<int> towingId, Nullable<int> storageStatusId, string vehicleTypeName, string record_Id, string externalId, string officerName, string unitNum, string vin, string licensePlate, string stateName, string registrationYear, string registrationMonth, string year, string makeName, string modelName, string topColorName, string secondColorName, Nullable<bool> isStolen, Nullable<bool> keysInVehicle, string mileage, string userName, string userFirstName, string userLastName, string towedFromAddress, string otherStorage, string storageLotName, string officer_Badge, string towTypeName, string towReasonName, string towCompanyName, string driverFirstName, string driverLastName, string styleName, string towedFromLat, string towedFromLong, string towedLocationTypeName, string officerBadge, string wreckerTypeName, string towedToName, string towedToOtherLoc, string eventNum, string crashNum, string caseNum, string wreckerInvoiceNum, string unknownMake, string unknownModel, Nullable<int> keysInVeh, string vehicleTowedDateTime, string deliveryArrivalDateTime, string deliveryDepartureDateTime, string acceptDateTime, string vehicleReceivedDateTime, string stateLicNum, string vSFNum, Nullable<bool> extraLaborFee, Nullable<bool> extraDistanceFee, Nullable<bool> isMileageExceeds, Nullable<bool> isNotActualMileage, Nullable<bool> isSalvage, Nullable<bool> isNonRepairable, Nullable<bool> isFloodDamaged, string notificationDateTime, Nullable<bool> noPlate, Nullable<bool> noVin, string towTruckLicensePlate, string space, string city, string state, string zip, string wTGUID, ObjectParameter towId, ObjectParameter recordId)
+        {
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            var storageStatusIdParameter = storageStatusId.HasValue ?
+                new ObjectParameter("StorageStatusId", storageStatusId) :
+                new ObjectParameter("StorageStatusId", typeof(int));
+    
+            var vehicleTypeNameParameter = vehicleTypeName != null ?
+                new ObjectParameter("VehicleTypeName", vehicleTypeName) :
+                new ObjectParameter("VehicleTypeName", typeof(string));
+    
+            var record_IdParameter = record_Id != null ?
+                new ObjectParameter("Record_Id", record_Id) :
+                new ObjectParameter("Record_Id", typeof(string));
+    
+            var externalIdParameter = externalId != null ?
+                new ObjectParameter("ExternalId", externalId) :
+                new ObjectParameter("ExternalId", typeof(string));
+    
+            var officerNameParameter = officerName != null ?
+                new ObjectParameter("OfficerName", officerName) :
+                new ObjectParameter("OfficerName", typeof(string));
+    
+            var unitNumParameter = unitNum != null ?
+                new ObjectParameter("UnitNum", unitNum) :
+                new ObjectParameter("UnitNum", typeof(string));
+    
+            var vinParameter = vin != null ?
+                new ObjectParameter("Vin", vin) :
+                new ObjectParameter("Vin", typeof(string));
+    
+            var licensePlateParameter = licensePlate != null ?
+                new ObjectParameter("LicensePlate", licensePlate) :
+                new ObjectParameter("LicensePlate", typeof(string));
+    
+            var stateNameParameter = stateName != null ?
+                new ObjectParameter("StateName", stateName) :
+                new ObjectParameter("StateName", typeof(string));
+    
+            var registrationYearParameter = registrationYear != null ?
+                new ObjectParameter("RegistrationYear", registrationYear) :
+                new ObjectParameter("RegistrationYear", typeof(string));
+    
+            var registrationMonthParameter = registrationMonth != null ?
+                new ObjectParameter("RegistrationMonth", registrationMonth) :
+                new ObjectParameter("RegistrationMonth", typeof(string));
+    
+            var yearParameter = year != null ?
+                new ObjectParameter("Year", year) :
+                new ObjectParameter("Year", typeof(string));
+    
+            var makeNameParameter = makeName != null ?
+                new ObjectParameter("MakeName", makeName) :
+                new ObjectParameter("MakeName", typeof(string));
+    
+            var modelNameParameter = modelName != null ?
+                new ObjectParameter("ModelName", modelName) :
+                new ObjectParameter("ModelName", typeof(string));
+    
+            var topColorNameParameter = topColorName != null ?
+                new ObjectParameter("TopColorName", topColorName) :
+                new ObjectParameter("TopColorName", typeof(string));
+    
+            var secondColorNameParameter = secondColorName != null ?
+                new ObjectParameter("SecondColorName", secondColorName) :
+                new ObjectParameter("SecondColorName", typeof(string));
+    
+            var isStolenParameter = isStolen.HasValue ?
+                new ObjectParameter("IsStolen", isStolen) :
+                new ObjectParameter("IsStolen", typeof(bool));
+    
+            var keysInVehicleParameter = keysInVehicle.HasValue ?
+                new ObjectParameter("KeysInVehicle", keysInVehicle) :
+                new ObjectParameter("KeysInVehicle", typeof(bool));
+    
+            var mileageParameter = mileage != null ?
+                new ObjectParameter("Mileage", mileage) :
+                new ObjectParameter("Mileage", typeof(string));
+    
+            var userNameParameter = userName != null ?
+                new ObjectParameter("UserName", userName) :
+                new ObjectParameter("UserName", typeof(string));
+    
+            var userFirstNameParameter = userFirstName != null ?
+                new ObjectParameter("UserFirstName", userFirstName) :
+                new ObjectParameter("UserFirstName", typeof(string));
+    
+            var userLastNameParameter = userLastName != null ?
+                new ObjectParameter("UserLastName", userLastName) :
+                new ObjectParameter("UserLastName", typeof(string));
+    
+            var towedFromAddressParameter = towedFromAddress != null ?
+                new ObjectParameter("TowedFromAddress", towedFromAddress) :
+                new ObjectParameter("TowedFromAddress", typeof(string));
+    
+            var otherStorageParameter = otherStorage != null ?
+                new ObjectParameter("OtherStorage", otherStorage) :
+                new ObjectParameter("OtherStorage", typeof(string));
+    
+            var storageLotNameParameter = storageLotName != null ?
+                new ObjectParameter("StorageLotName", storageLotName) :
+                new ObjectParameter("StorageLotName", typeof(string));
+    
+            var officer_BadgeParameter = officer_Badge != null ?
+                new ObjectParameter("Officer_Badge", officer_Badge) :
+                new ObjectParameter("Officer_Badge", typeof(string));
+    
+            var towTypeNameParameter = towTypeName != null ?
+                new ObjectParameter("TowTypeName", towTypeName) :
+                new ObjectParameter("TowTypeName", typeof(string));
+    
+            var towReasonNameParameter = towReasonName != null ?
+                new ObjectParameter("TowReasonName", towReasonName) :
+                new ObjectParameter("TowReasonName", typeof(string));
+    
+            var towCompanyNameParameter = towCompanyName != null ?
+                new ObjectParameter("TowCompanyName", towCompanyName) :
+                new ObjectParameter("TowCompanyName", typeof(string));
+    
+            var driverFirstNameParameter = driverFirstName != null ?
+                new ObjectParameter("DriverFirstName", driverFirstName) :
+                new ObjectParameter("DriverFirstName", typeof(string));
+    
+            var driverLastNameParameter = driverLastName != null ?
+                new ObjectParameter("DriverLastName", driverLastName) :
+                new ObjectParameter("DriverLastName", typeof(string));
+    
+            var styleNameParameter = styleName != null ?
+                new ObjectParameter("StyleName", styleName) :
+                new ObjectParameter("StyleName", typeof(string));
+    
+            var towedFromLatParameter = towedFromLat != null ?
+                new ObjectParameter("TowedFromLat", towedFromLat) :
+                new ObjectParameter("TowedFromLat", typeof(string));
+    
+            var towedFromLongParameter = towedFromLong != null ?
+                new ObjectParameter("TowedFromLong", towedFromLong) :
+                new ObjectParameter("TowedFromLong", typeof(string));
+    
+            var towedLocationTypeNameParameter = towedLocationTypeName != null ?
+                new ObjectParameter("TowedLocationTypeName", towedLocationTypeName) :
+                new ObjectParameter("TowedLocationTypeName", typeof(string));
+    
+            var officerBadgeParameter = officerBadge != null ?
+                new ObjectParameter("OfficerBadge", officerBadge) :
+                new ObjectParameter("OfficerBadge", typeof(string));
+    
+            var wreckerTypeNameParameter = wreckerTypeName != null ?
+                new ObjectParameter("WreckerTypeName", wreckerTypeName) :
+                new ObjectParameter("WreckerTypeName", typeof(string));
+    
+            var towedToNameParameter = towedToName != null ?
+                new ObjectParameter("TowedToName", towedToName) :
+                new ObjectParameter("TowedToName", typeof(string));
+    
+            var towedToOtherLocParameter = towedToOtherLoc != null ?
+                new ObjectParameter("TowedToOtherLoc", towedToOtherLoc) :
+                new ObjectParameter("TowedToOtherLoc", typeof(string));
+    
+            var eventNumParameter = eventNum != null ?
+                new ObjectParameter("EventNum", eventNum) :
+                new ObjectParameter("EventNum", typeof(string));
+    
+            var crashNumParameter = crashNum != null ?
+                new ObjectParameter("CrashNum", crashNum) :
+                new ObjectParameter("CrashNum", typeof(string));
+    
+            var caseNumParameter = caseNum != null ?
+                new ObjectParameter("CaseNum", caseNum) :
+                new ObjectParameter("CaseNum", typeof(string));
+    
+            var wreckerInvoiceNumParameter = wreckerInvoiceNum != null ?
+                new ObjectParameter("WreckerInvoiceNum", wreckerInvoiceNum) :
+                new ObjectParameter("WreckerInvoiceNum", typeof(string));
+    
+            var unknownMakeParameter = unknownMake != null ?
+                new ObjectParameter("UnknownMake", unknownMake) :
+                new ObjectParameter("UnknownMake", typeof(string));
+    
+            var unknownModelParameter = unknownModel != null ?
+                new ObjectParameter("UnknownModel", unknownModel) :
+                new ObjectParameter("UnknownModel", typeof(string));
+    
+            var keysInVehParameter = keysInVeh.HasValue ?
+                new ObjectParameter("KeysInVeh", keysInVeh) :
+                new ObjectParameter("KeysInVeh", typeof(int));
+    
+            var vehicleTowedDateTimeParameter = vehicleTowedDateTime != null ?
+                new ObjectParameter("VehicleTowedDateTime", vehicleTowedDateTime) :
+                new ObjectParameter("VehicleTowedDateTime", typeof(string));
+    
+            var deliveryArrivalDateTimeParameter = deliveryArrivalDateTime != null ?
+                new ObjectParameter("DeliveryArrivalDateTime", deliveryArrivalDateTime) :
+                new ObjectParameter("DeliveryArrivalDateTime", typeof(string));
+    
+            var deliveryDepartureDateTimeParameter = deliveryDepartureDateTime != null ?
+                new ObjectParameter("DeliveryDepartureDateTime", deliveryDepartureDateTime) :
+                new ObjectParameter("DeliveryDepartureDateTime", typeof(string));
+    
+            var acceptDateTimeParameter = acceptDateTime != null ?
+                new ObjectParameter("AcceptDateTime", acceptDateTime) :
+                new ObjectParameter("AcceptDateTime", typeof(string));
+    
+            var vehicleReceivedDateTimeParameter = vehicleReceivedDateTime != null ?
+                new ObjectParameter("VehicleReceivedDateTime", vehicleReceivedDateTime) :
+                new ObjectParameter("VehicleReceivedDateTime", typeof(string));
+    
+            var stateLicNumParameter = stateLicNum != null ?
+                new ObjectParameter("StateLicNum", stateLicNum) :
+                new ObjectParameter("StateLicNum", typeof(string));
+    
+            var vSFNumParameter = vSFNum != null ?
+                new ObjectParameter("VSFNum", vSFNum) :
+                new ObjectParameter("VSFNum", typeof(string));
+    
+            var extraLaborFeeParameter = extraLaborFee.HasValue ?
+                new ObjectParameter("ExtraLaborFee", extraLaborFee) :
+                new ObjectParameter("ExtraLaborFee", typeof(bool));
+    
+            var extraDistanceFeeParameter = extraDistanceFee.HasValue ?
+                new ObjectParameter("ExtraDistanceFee", extraDistanceFee) :
+                new ObjectParameter("ExtraDistanceFee", typeof(bool));
+    
+            var isMileageExceedsParameter = isMileageExceeds.HasValue ?
+                new ObjectParameter("IsMileageExceeds", isMileageExceeds) :
+                new ObjectParameter("IsMileageExceeds", typeof(bool));
+    
+            var isNotActualMileageParameter = isNotActualMileage.HasValue ?
+                new ObjectParameter("IsNotActualMileage", isNotActualMileage) :
+                new ObjectParameter("IsNotActualMileage", typeof(bool));
+    
+            var isSalvageParameter = isSalvage.HasValue ?
+                new ObjectParameter("IsSalvage", isSalvage) :
+                new ObjectParameter("IsSalvage", typeof(bool));
+    
+            var isNonRepairableParameter = isNonRepairable.HasValue ?
+                new ObjectParameter("IsNonRepairable", isNonRepairable) :
+                new ObjectParameter("IsNonRepairable", typeof(bool));
+    
+            var isFloodDamagedParameter = isFloodDamaged.HasValue ?
+                new ObjectParameter("IsFloodDamaged", isFloodDamaged) :
+                new ObjectParameter("IsFloodDamaged", typeof(bool));
+    
+            var notificationDateTimeParameter = notificationDateTime != null ?
+                new ObjectParameter("NotificationDateTime", notificationDateTime) :
+                new ObjectParameter("NotificationDateTime", typeof(string));
+    
+            var noPlateParameter = noPlate.HasValue ?
+                new ObjectParameter("NoPlate", noPlate) :
+                new ObjectParameter("NoPlate", typeof(bool));
+    
+            var noVinParameter = noVin.HasValue ?
+                new ObjectParameter("NoVin", noVin) :
+                new ObjectParameter("NoVin", typeof(bool));
+    
+            var towTruckLicensePlateParameter = towTruckLicensePlate != null ?
+                new ObjectParameter("TowTruckLicensePlate", towTruckLicensePlate) :
+                new ObjectParameter("TowTruckLicensePlate", typeof(string));
+    
+            var spaceParameter = space != null ?
+                new ObjectParameter("Space", space) :
+                new ObjectParameter("Space", typeof(string));
+    
+            var cityParameter = city != null ?
+                new ObjectParameter("City", city) :
+                new ObjectParameter("City", typeof(string));
+    
+            var stateParameter = state != null ?
+                new ObjectParameter("State", state) :
+                new ObjectParameter("State", typeof(string));
+    
+            var zipParameter = zip != null ?
+                new ObjectParameter("Zip", zip) :
+                new ObjectParameter("Zip", typeof(string));
+    
+            var wTGUIDParameter = wTGUID != null ?
+                new ObjectParameter("WTGUID", wTGUID) :
+                new ObjectParameter("WTGUID", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("WTSaveTowingDetails", towingIdParameter, storageStatusIdParameter, vehicleTypeNameParameter, record_IdParameter, externalIdParameter, officerNameParameter, unitNumParameter, vinParameter, licensePlateParameter, stateNameParameter, registrationYearParameter, registrationMonthParameter, yearParameter, makeNameParameter, modelNameParameter, topColorNameParameter, secondColorNameParameter, isStolenParameter, keysInVehicleParameter, mileageParameter, userNameParameter, userFirstNameParameter, userLastNameParameter, towedFromAddressParameter, otherStorageParameter, storageLotNameParameter, officer_BadgeParameter, towTypeNameParameter, towReasonNameParameter, towCompanyNameParameter, driverFirstNameParameter, driverLastNameParameter, styleNameParameter, towedFromLatParameter, towedFromLongParameter, towedLocationTypeNameParameter, officerBadgeParameter, wreckerTypeNameParameter, towedToNameParameter, towedToOtherLocParameter, eventNumParameter, crashNumParameter, caseNumParameter, wreckerInvoiceNumParameter, unknownMakeParameter, unknownModelParameter, keysInVehParameter, vehicleTowedDateTimeParameter, deliveryArrivalDateTimeParameter, deliveryDepartureDateTimeParameter, acceptDateTimeParameter, vehicleReceivedDateTimeParameter, stateLicNumParameter, vSFNumParameter, extraLaborFeeParameter, extraDistanceFeeParameter, isMileageExceedsParameter, isNotActualMileageParameter, isSalvageParameter, isNonRepairableParameter, isFloodDamagedParameter, notificationDateTimeParameter, noPlateParameter, noVinParameter, towTruckLicensePlateParameter, spaceParameter, cityParameter, stateParameter, zipParameter, wTGUIDParameter, towId, recordId);
+        }
+    
+        public virtual int Save_TCNBarCode(Nullable<int> towingId, byte[] barCode)
+        {
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            var barCodeParameter = barCode != null ?
+                new ObjectParameter("BarCode", barCode) :
+                new ObjectParameter("BarCode", typeof(byte[]));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("Save_TCNBarCode", towingIdParameter, barCodeParameter);
+        }
+    
+        public virtual ObjectResult<Mob_SP_Get_DispatchTow_Result> Mob_SP_Get_DispatchTow(Nullable<int> towingId)
+        {
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Mob_SP_Get_DispatchTow_Result>("Mob_SP_Get_DispatchTow", towingIdParameter);
+        }
+    
+        public virtual ObjectResult<Mob_CAD_Get_CADResponse_Result> Mob_CAD_Get_CADResponse(Nullable<int> cADLogId)
+        {
+            var cADLogIdParameter = cADLogId.HasValue ?
+                new ObjectParameter("CADLogId", cADLogId) :
+                new ObjectParameter("CADLogId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Mob_CAD_Get_CADResponse_Result>("Mob_CAD_Get_CADResponse", cADLogIdParameter);
+        }
     }
 }

@@ -6,6 +6,7 @@ namespace DLMSWebAPI
     {
         public static void Register(HttpConfiguration config)
         {
+            config.MessageHandlers.Add(new ApplicationAuthenticationHandler());
             config.MapHttpAttributeRoutes();
 
             config.Routes.MapHttpRoute(

@@ -68,6 +68,7 @@ namespace DLMSWebAPI.Controllers
                         objV.Vin = td.Vin;
                         objV.Year = td.Year.ToString();
                         objV.UserId = td.Operater_Id;
+                        objV.TowingId = Convert.ToInt32(Towing_Id.Value);
                         cadS = objCAD.CADServiceCall(objV, true);
                     }
                     else
@@ -177,6 +178,9 @@ namespace DLMSWebAPI.Controllers
         public List<MasterData> GetRejectionReason()
         {
             List<MasterData> mat = new List<MasterData>();
+            TALRATOEntities db = new TALRATOEntities();
+            foreach (GetRejectionReason_Result reason in db.GetRejectionReason())
+                mat.Add(new MasterData(reason.Id, reason.Reason));
             return mat;
         }
 

@@ -1,0 +1,8 @@
+namespace DLMSWebAPI
+{
+    public partial class GetWreckerType_Result
+    {
+        public int WreckerTypeId { get; set; }
+        public string Description { get; set; }
+    }
+}
