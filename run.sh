@@ -64,8 +64,19 @@ start_stubs() {
   echo "the SQL Server stand-in did not start; see $run/sqlserver.log"; return 1
 }
 
+# stubs/BizTalkCad: the CAD link's BizTalk WCF service stand-in on 127.0.0.1:9410 (Web.config's client endpoint).
+start_cad() {
+  dotnet "$top/stubs/BizTalkCad/bin/Release/net10.0/BizTalkCad.dll" > "$run/biztalkcad.log" 2>&1 &
+  pids+=($!)
+  for _ in $(seq 1 30); do
+    (exec 3<>/dev/tcp/127.0.0.1/9410) 2>/dev/null && return 0
+    sleep 1
+  done
+  echo "the BizTalk CAD stand-in did not start; see $run/biztalkcad.log"; return 1
+}
+
 start_site() {
-  mkdir -p "$run"
+  mkdir -p "$run" "$top/src/App_Data/barcodes"
   cat > "$run/nginx.conf" <<CONF
 worker_processes 1;
 pid $run/nginx.pid;
@@ -105,8 +116,10 @@ install_missing
 trap stop_all EXIT
 dotnet build src/DLMSWebAPI.csproj -nologo -v q
 dotnet build stubs/SqlServer/SqlServer.csproj -c Release -nologo -v q
+dotnet build stubs/BizTalkCad/BizTalkCad.csproj -c Release -nologo -v q
 start_db
 start_stubs
+start_cad
 start_site
 if [ "$mode" = test ]; then
   dotnet test tests/DLMSWebAPI.Tests.csproj -nologo
