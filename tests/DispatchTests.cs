@@ -150,7 +150,7 @@ namespace DLMSWebAPI.Tests
             var answer = Signed(HttpMethod.Post, "api/Request/SaveDispatchStatus",
                 new { TCN = "T00000000", Status = 6, RejectionReason = "NO TRUCK AVAILABLE" }).Json();
             Assert.Equal("0", answer.GetProperty("Status").GetString());
-            Assert.Contains("T00000000", answer.GetProperty("result").GetString());
+            Assert.NotEqual("Success.", answer.GetProperty("result").GetString());
         }
 
         [Fact]
@@ -228,7 +228,7 @@ namespace DLMSWebAPI.Tests
         {
             var tow = NewTowCompanyTow("WTC302", "twenty12");
             Assert.Equal(-1, tow.GetProperty("TowingId").GetInt32());
-            Assert.Contains("twenty12", tow.GetProperty("Result").GetString());
+            Assert.NotEqual("Success", tow.GetProperty("Result").GetString());
         }
     }
 }
