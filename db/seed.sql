@@ -62,3 +62,18 @@ VALUES (801, 'T26000801', 'REL801', 'NY', '4T1BF1FK5CU000801', 2012, 2, 3, 2, 2,
         '2026-12-02 11:00', '2026-12-02 12:00', 1),
        (803, 'T26000803', 'FEE803', 'NJ', '1FTFW1ET5DFC00803', 2013, 1, 1, 1, 2, 1, 1, 2, '10 PINE RD',
         '2026-12-03 08:00', '2026-12-03 09:00', 1);
+-- Dispatch: lookups, a zone served by the north lot, a second wrecker and the zone's rotation.
+INSERT INTO dbo.zone (zone_name) VALUES ('NORTH ZONE'), ('SOUTH ZONE');
+UPDATE dbo.storage_lot SET zone_id = 1 WHERE storage_id = 1;
+INSERT INTO dbo.wrecker_type (description) VALUES ('LIGHT DUTY'), ('HEAVY DUTY');
+INSERT INTO dbo.towed_to (description) VALUES ('IMPOUND LOT'), ('OTHER LOCATION');
+INSERT INTO dbo.rejection_reason (reason) VALUES ('NO TRUCK AVAILABLE'), ('OUT OF SERVICE AREA');
+INSERT INTO dbo.dispatch_status VALUES (1, 'Requested'), (2, 'Assigned'), (3, 'Arrived'), (4, 'Departed'),
+       (5, 'Accepted'), (6, 'Rejected'), (7, 'Completed'), (8, 'Cancelled');
+UPDATE dbo.wrecker SET telephone = '555-0100' WHERE wrecker_id = 1;
+INSERT INTO dbo.wrecker (wrecker_name, telephone) VALUES ('BEST WRECKERS', '555-0200');
+WITH r AS (INSERT INTO dbo.wrecker_rotation (zone_id, is_regular, effective_date, rot_days, created_by)
+           VALUES (1, 1, '2026-01-01', 7, 1) RETURNING rr_id)
+INSERT INTO dbo.wrecker_rotation_order
+SELECT r.rr_id, w.wrecker_id, CASE w.wrecker_name WHEN 'ACE TOWING' THEN 1 ELSE 2 END
+  FROM r, dbo.wrecker w WHERE w.wrecker_name IN ('ACE TOWING', 'BEST WRECKERS');
