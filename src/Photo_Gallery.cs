@@ -5,6 +5,17 @@ namespace DLMSWebAPI
 {
     public class Photo_Gallery
     {
+        public Photo_Gallery()
+        {
+        }
+
+        public Photo_Gallery(long imageId, string imageType, string tcn)
+        {
+            mImageId = imageId;
+            mImageType = imageType;
+            mTCN = tcn;
+        }
+
         long mImageId;
 
         public long Image_Id

@@ -405,5 +405,154 @@ namespace DLMSWebAPI
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("ResetPassword", tokenParameter, userIdParameter);
         }
+    
+        public virtual ObjectResult<Mob_SP_Select_Image_Result> Mob_SP_Select_Image(Nullable<int> imageId, Nullable<int> towingId)
+        {
+            var imageIdParameter = imageId.HasValue ?
+                new ObjectParameter("ImageId", imageId) :
+                new ObjectParameter("ImageId", typeof(int));
+    
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Mob_SP_Select_Image_Result>("Mob_SP_Select_Image", imageIdParameter, towingIdParameter);
+        }
+    
+        public virtual int Mob_SP_Save_PhotoGallery(byte[] image, Nullable<int> towingId, string imageType, ObjectParameter imageId)
+        {
+            var imageParameter = image != null ?
+                new ObjectParameter("Image", image) :
+                new ObjectParameter("Image", typeof(byte[]));
+    
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            var imageTypeParameter = imageType != null ?
+                new ObjectParameter("ImageType", imageType) :
+                new ObjectParameter("ImageType", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("Mob_SP_Save_PhotoGallery", imageParameter, towingIdParameter, imageTypeParameter, imageId);
+        }
+    
+        public virtual ObjectResult<Photo_Gallery> FI_PhotoGallery(string tCN)
+        {
+            var tCNParameter = tCN != null ?
+                new ObjectParameter("TCN", tCN) :
+                new ObjectParameter("TCN", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Photo_Gallery>("FI_PhotoGallery", tCNParameter);
+        }
+    
+        public virtual int SaveDMV(string response, Nullable<int> towingId, Nullable<int> dMVRequestId)
+        {
+            var responseParameter = response != null ?
+                new ObjectParameter("Response", response) :
+                new ObjectParameter("Response", typeof(string));
+    
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            var dMVRequestIdParameter = dMVRequestId.HasValue ?
+                new ObjectParameter("DMVRequestId", dMVRequestId) :
+                new ObjectParameter("DMVRequestId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("SaveDMV", responseParameter, towingIdParameter, dMVRequestIdParameter);
+        }
+    
+        public virtual ObjectResult<SaveDMVRequest1_Result> SaveDMVRequest1(string licensePlate, string vin, string licMonth, string licYear, string make, string model, string year, string color, string style, string ownerName, string ownerAddr1, string ownerAddr2, string lienName, string lienAddr1, string lienAddr2, string lastResponse, string owner2Name, string owner2Addr1, string owner2Addr2, Nullable<int> towingId, Nullable<bool> stolen, Nullable<int> userId)
+        {
+            var licensePlateParameter = licensePlate != null ?
+                new ObjectParameter("LicensePlate", licensePlate) :
+                new ObjectParameter("LicensePlate", typeof(string));
+    
+            var vinParameter = vin != null ?
+                new ObjectParameter("Vin", vin) :
+                new ObjectParameter("Vin", typeof(string));
+    
+            var licMonthParameter = licMonth != null ?
+                new ObjectParameter("LicMonth", licMonth) :
+                new ObjectParameter("LicMonth", typeof(string));
+    
+            var licYearParameter = licYear != null ?
+                new ObjectParameter("LicYear", licYear) :
+                new ObjectParameter("LicYear", typeof(string));
+    
+            var makeParameter = make != null ?
+                new ObjectParameter("Make", make) :
+                new ObjectParameter("Make", typeof(string));
+    
+            var modelParameter = model != null ?
+                new ObjectParameter("Model", model) :
+                new ObjectParameter("Model", typeof(string));
+    
+            var yearParameter = year != null ?
+                new ObjectParameter("Year", year) :
+                new ObjectParameter("Year", typeof(string));
+    
+            var colorParameter = color != null ?
+                new ObjectParameter("Color", color) :
+                new ObjectParameter("Color", typeof(string));
+    
+            var styleParameter = style != null ?
+                new ObjectParameter("Style", style) :
+                new ObjectParameter("Style", typeof(string));
+    
+            var ownerNameParameter = ownerName != null ?
+                new ObjectParameter("OwnerName", ownerName) :
+                new ObjectParameter("OwnerName", typeof(string));
+    
+            var ownerAddr1Parameter = ownerAddr1 != null ?
+                new ObjectParameter("OwnerAddr1", ownerAddr1) :
+                new ObjectParameter("OwnerAddr1", typeof(string));
+    
+            var ownerAddr2Parameter = ownerAddr2 != null ?
+                new ObjectParameter("OwnerAddr2", ownerAddr2) :
+                new ObjectParameter("OwnerAddr2", typeof(string));
+    
+            var lienNameParameter = lienName != null ?
+                new ObjectParameter("LienName", lienName) :
+                new ObjectParameter("LienName", typeof(string));
+    
+            var lienAddr1Parameter = lienAddr1 != null ?
+                new ObjectParameter("LienAddr1", lienAddr1) :
+                new ObjectParameter("LienAddr1", typeof(string));
+    
+            var lienAddr2Parameter = lienAddr2 != null ?
+                new ObjectParameter("LienAddr2", lienAddr2) :
+                new ObjectParameter("LienAddr2", typeof(string));
+    
+            var lastResponseParameter = lastResponse != null ?
+                new ObjectParameter("LastResponse", lastResponse) :
+                new ObjectParameter("LastResponse", typeof(string));
+    
+            var owner2NameParameter = owner2Name != null ?
+                new ObjectParameter("Owner2Name", owner2Name) :
+                new ObjectParameter("Owner2Name", typeof(string));
+    
+            var owner2Addr1Parameter = owner2Addr1 != null ?
+                new ObjectParameter("Owner2Addr1", owner2Addr1) :
+                new ObjectParameter("Owner2Addr1", typeof(string));
+    
+            var owner2Addr2Parameter = owner2Addr2 != null ?
+                new ObjectParameter("Owner2Addr2", owner2Addr2) :
+                new ObjectParameter("Owner2Addr2", typeof(string));
+    
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            var stolenParameter = stolen.HasValue ?
+                new ObjectParameter("Stolen", stolen) :
+                new ObjectParameter("Stolen", typeof(bool));
+    
+            var userIdParameter = userId.HasValue ?
+                new ObjectParameter("UserId", userId) :
+                new ObjectParameter("UserId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<SaveDMVRequest1_Result>("SaveDMVRequest1", licensePlateParameter, vinParameter, licMonthParameter, licYearParameter, makeParameter, modelParameter, yearParameter, colorParameter, styleParameter, ownerNameParameter, ownerAddr1Parameter, ownerAddr2Parameter, lienNameParameter, lienAddr1Parameter, lienAddr2Parameter, lastResponseParameter, owner2NameParameter, owner2Addr1Parameter, owner2Addr2Parameter, towingIdParameter, stolenParameter, userIdParameter);
+        }
     }
 }

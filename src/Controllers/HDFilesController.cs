@@ -141,20 +141,20 @@ namespace DLMSWebAPI.Controllers
 
         [System.Web.Http.HttpGet]
         [ValidateInput(true)]
-        public List<PhotoGallery> GET(
+        public List<Photo_Gallery> GET(
         [Required]
         [Display(Description = "Get Photo Gallery Details", ShortName = "Get Photo Gallery Details")]
         [System.ComponentModel.DataAnnotations.DataType(DataType.Text, ErrorMessage = "Input type must be string")]
         string TCN)
         {
-            List<PhotoGallery> Ret = new List<PhotoGallery>();
+            List<Photo_Gallery> Ret = new List<Photo_Gallery>();
             try
             {
                 TALRATOEntities objDataContext = new TALRATOEntities();
                 List<Photo_Gallery> objPhotoGallery = objDataContext.FI_PhotoGallery(TCN).ToList();
                 foreach (Photo_Gallery item in objPhotoGallery)
                 {
-                    Ret.Add(new PhotoGallery(item.Image_Id, item.Image_Type, TCN));
+                    Ret.Add(new Photo_Gallery(item.Image_Id, item.Image_Type, TCN));
                 }
             }
             catch (Exception ex)

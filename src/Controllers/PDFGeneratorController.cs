@@ -29,7 +29,7 @@ namespace DLMSWebAPI.Controllers
         public HttpResponseMessage GetTowDetails(int TowingId, int userId)        {
             
             //get data by specified Id
-            var towDetails = pdfRepo.GetTowDetails(TowingId, userId)[0];
+            var towDetails = pdfRepo.GetTowDetails(TowingId, userId).First();
             
             //calling the PDF Generator Function
             byte[] bytes = ExportVehicleInfoPdf(towDetails, TowingId);        
@@ -65,12 +65,12 @@ namespace DLMSWebAPI.Controllers
                         reportIdTbl.DefaultCell.BorderWidth = 0;
                         reportIdTbl.SpacingAfter = 6f;
 
-                        Font boldTableFont = new Font(Font.FontFamily.TIMES_ROMAN, 13f, Font.BOLD);
+                        Font boldTableFont = new Font(Font.TIMES_ROMAN, 13f, Font.BOLD);
                         Phrase reportIdChunk = new Phrase();
                         var reportIdBoldChunk = new Chunk("Record Id " + data.impound_num, boldTableFont);
                         reportIdChunk.Add(reportIdBoldChunk);
                         reportIdTbl.AddCell(reportIdChunk);
-                        LineSeparator ls = new LineSeparator(0.5F, 90, iTextSharp.text.BaseColor.BLACK, Element.ALIGN_CENTER, 1);
+                        LineSeparator ls = new LineSeparator(0.5F, 90, iTextSharp.text.BaseColor.Black, Element.ALIGN_CENTER, 1);
 
                         var mainheaderData = new PdfPTable(1);
                         mainheaderData.WidthPercentage = 90f;
@@ -80,7 +80,7 @@ namespace DLMSWebAPI.Controllers
                         mainheaderData.SpacingBefore = 6f;
                         mainheaderData.SpacingAfter = 10;
 
-                        Font headerFont = new Font(Font.FontFamily.TIMES_ROMAN, 18f, Font.BOLD);
+                        Font headerFont = new Font(Font.TIMES_ROMAN, 18f, Font.BOLD);
                         var HeaderChunk = new Chunk("Vehicle Information Report", headerFont);
                         Phrase mainheaderDataChunk = new Phrase();
 
@@ -92,9 +92,9 @@ namespace DLMSWebAPI.Controllers
 
                         vehicleInfoTable.DefaultCell.Padding = 5;
                         vehicleInfoTable.WidthPercentage = 90f;
-                        vehicleInfoTable.DefaultCell.BorderColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                        vehicleInfoTable.DefaultCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
 
-                        Font boldSectionFont = new Font(Font.FontFamily.TIMES_ROMAN, 11f, Font.BOLD);
+                        Font boldSectionFont = new Font(Font.TIMES_ROMAN, 11f, Font.BOLD);
 
                         // -- License Plate ----
                         vehicleInfoTable.AddCell(new Phrase("License Plate", boldSectionFont));
@@ -158,22 +158,22 @@ namespace DLMSWebAPI.Controllers
                         PdfPTable OwnerInfoTable1 = new PdfPTable(4);
                         OwnerInfoTable1.DefaultCell.Padding = 5;
                         OwnerInfoTable1.WidthPercentage = 90f;
-                        OwnerInfoTable1.DefaultCell.BorderColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                        OwnerInfoTable1.DefaultCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
 
                         OwnerInfoTable1.AddCell(new Phrase("Name", boldSectionFont));
                         PdfPCell OwnNameCell = new PdfPCell(new Phrase(data.Owner_Name, userProfile)) { Colspan = 3 };
-                        OwnNameCell.BorderColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                        OwnNameCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
                         OwnerInfoTable1.AddCell(OwnNameCell);
 
                         OwnerInfoTable1.AddCell(new Phrase("Address", boldSectionFont));
                         PdfPCell OwnAddCell = new PdfPCell(new Phrase(data.OwnerAddress, userProfile)) { Colspan = 3 };
-                        OwnAddCell.BorderColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                        OwnAddCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
                         OwnerInfoTable1.AddCell(OwnAddCell);
 
 
                         OwnerInfoTable1.AddCell(new Phrase("Notification Date", boldSectionFont));
                         PdfPCell OwnNotiCell = new PdfPCell(new Phrase(Convert.ToString(data.OwnerNotDate), userProfile)) { Colspan = 3 };
-                        OwnNotiCell.BorderColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                        OwnNotiCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
                         OwnerInfoTable1.AddCell(OwnNotiCell);
 
 
@@ -200,21 +200,21 @@ namespace DLMSWebAPI.Controllers
                         PdfPTable LienInfoTable1 = new PdfPTable(4);
                         LienInfoTable1.WidthPercentage = 90f;
                         LienInfoTable1.DefaultCell.Padding = 5;
-                        LienInfoTable1.DefaultCell.BorderColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                        LienInfoTable1.DefaultCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
 
                         LienInfoTable1.AddCell(new Phrase("Name", boldSectionFont));
                         PdfPCell LNameCell = new PdfPCell(new Phrase(data.Lien_Holder_Name, userProfile)) { Colspan = 3 };
-                        LNameCell.BorderColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                        LNameCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
                         LienInfoTable1.AddCell(LNameCell);
 
                         LienInfoTable1.AddCell(new Phrase("Address", boldSectionFont));
                         PdfPCell LAddCell = new PdfPCell(new Phrase(data.LienAddress, userProfile)) { Colspan = 3 };
-                        LAddCell.BorderColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                        LAddCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
                         LienInfoTable1.AddCell(LAddCell);
 
                         LienInfoTable1.AddCell(new Phrase("Notification Date", boldSectionFont));
                         PdfPCell LNotiCell = new PdfPCell(new Phrase((Convert.ToString(data.LienNotDate)), userProfile)) { Colspan = 3 };
-                        LNotiCell.BorderColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                        LNotiCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
                         LienInfoTable1.AddCell(LNotiCell);
 
 
@@ -314,7 +314,7 @@ namespace DLMSWebAPI.Controllers
                             cell.MinimumHeight = 20f;
                             cell.Image = jpg;
                             cell.Border = 15;
-                            cell.BorderColor = BaseColor.WHITE;
+                            cell.BorderColor = BaseColor.White;
                             cell.Padding = ToPoints(2.5f);
 
                             // Center the image horizontally within the cell
@@ -411,9 +411,9 @@ namespace DLMSWebAPI.Controllers
             public override void OnEndPage(PdfWriter writer, Document document)
             {
                 base.OnEndPage(writer, document);
-                Font blackFont = new Font(Font.FontFamily.TIMES_ROMAN, 12, Font.NORMAL, BaseColor.BLACK);
-                Font blackFont1 = new Font(Font.FontFamily.TIMES_ROMAN, 10, Font.NORMAL, BaseColor.BLACK);
-                Font blackFontBold = new Font(Font.FontFamily.TIMES_ROMAN, 12, Font.BOLD, BaseColor.BLACK);
+                Font blackFont = new Font(Font.TIMES_ROMAN, 12, Font.NORMAL, BaseColor.Black);
+                Font blackFont1 = new Font(Font.TIMES_ROMAN, 10, Font.NORMAL, BaseColor.Black);
+                Font blackFontBold = new Font(Font.TIMES_ROMAN, 12, Font.BOLD, BaseColor.Black);
                 //Footer Defintion
                 string pageN = "Page " + writer.PageNumber.ToString() + " of ";
                 Phrase ph = new Phrase("BELTERIA Vehicle Impound Lot", blackFontBold);

@@ -336,6 +336,40 @@ namespace DLMSWebAPI.Models
             return b;
         }
 
+        /// <summary>
+        /// Sends the vehicle information report with the PDF attached to the user who asked for it;
+        /// as with the other sends, false means only that building or posting the mail threw.
+        /// </summary>
+        public bool SendVehicleInfoEmailWithPdf(string Name, string Subject, string Body, string Email, byte[] Pdf, string FileName)
+        {
+            bool b = true;
+            try
+            {
+                EmailAttachmentEntity em = new EmailAttachmentEntity();
+                em.Subject = Subject;
+                em.Body = Body;
+                em.ToReceipent = Email;
+                em.Application = AppName;
+                em.FromEmail = SmtpFromEmail;
+
+                em.Code = string.Empty;
+                em.Guid = string.Empty;
+
+                em.screenType = string.Empty;
+                em.PersonName = Name;
+                em.attachment = Pdf;
+                em.fileName = FileName;
+
+                SendEmailWithAttachmentApi(em);
+
+            }
+            catch (Exception ex)
+            {
+                b = false;
+            }
+            return b;
+        }
+
         #region "HELPERS"
         /// <summary>
         /// Inlines table styles because many mail clients drop style blocks; only bare tags with no
@@ -387,6 +421,25 @@ namespace DLMSWebAPI.Models
 
             // The response body is read but discarded and the status code is never checked, so a
             // 4xx or 5xx reply still counts as sent.
+            var r = response.Result.Content.ReadAsStringAsync().Result;
+        }
+
+        /// <summary>
+        /// Posts a mail with its attachment to the e-mail service's attachment path, in the same
+        /// blocking way as SendEmailApi.
+        /// </summary>
+        private void SendEmailWithAttachmentApi(EmailAttachmentEntity entity)
+        {
+            var EmailApi = System.Configuration.ConfigurationManager.AppSettings["EmailApi"];
+            HttpClient client = new HttpClient();
+            client.BaseAddress = new Uri(EmailApi);
+            client.Timeout = TimeSpan.FromMinutes(3);
+
+            client.DefaultRequestHeaders.Accept.Add(
+                new MediaTypeWithQualityHeaderValue("application/json"));
+
+            Task<HttpResponseMessage> response = client.PostAsJsonAsync<EmailAttachmentEntity>("api/email/sendemailwithattachment", entity);
+
             var r = response.Result.Content.ReadAsStringAsync().Result;
         }
     }
