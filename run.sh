@@ -53,8 +53,15 @@ load_functions() {
 }
 
 # stubs/SqlServer: the SQL Server stand-in on 127.0.0.1:1433, handing each call on to PostgreSQL.
+# stubs/EmailApi: the e-mail API stand-in on 127.0.0.1:8025, writing each mail as files into $DLMS_MAIL_DIR.
+export DLMS_MAIL_DIR="$run/mail"
 start_stubs() {
   mkdir -p "$run"
+  if [ "$mode" = test ]; then rm -rf "$DLMS_MAIL_DIR"; fi
+  dotnet "$top/stubs/EmailApi/bin/Release/net10.0/EmailApi.dll" > "$run/emailapi.log" 2>&1 &
+  pids+=($!)
+  for _ in $(seq 1 30); do (exec 3<>/dev/tcp/127.0.0.1/8025) 2>/dev/null && break; sleep 1; done
+  (exec 3<>/dev/tcp/127.0.0.1/8025) 2>/dev/null || { echo "the e-mail stand-in did not start; see $run/emailapi.log"; return 1; }
   dotnet "$top/stubs/SqlServer/bin/Release/net10.0/SqlServer.dll" > "$run/sqlserver.log" 2>&1 &
   pids+=($!)
   for _ in $(seq 1 30); do
@@ -105,6 +112,7 @@ install_missing
 trap stop_all EXIT
 dotnet build src/DLMSWebAPI.csproj -nologo -v q
 dotnet build stubs/SqlServer/SqlServer.csproj -c Release -nologo -v q
+dotnet build stubs/EmailApi/EmailApi.csproj -c Release -nologo -v q
 start_db
 start_stubs
 start_site

@@ -125,3 +125,65 @@ CREATE TABLE dbo.tms_tow (
     status_id          int,
     status_date        timestamp
 );
+
+-- Photos of tows, the vehicle information report and the DMV owner lookup.
+-- A photo of a tow, one a photo type (front, rear, ...); the content is the resized image.
+CREATE TABLE dbo.photo_gallery (
+    image_id      bigserial PRIMARY KEY,
+    towing_id     int NOT NULL REFERENCES dbo.towing,
+    image_type    text NOT NULL,
+    image_content bytea NOT NULL,
+    image_size    int NOT NULL,
+    status        int NOT NULL DEFAULT 1,
+    view_add      boolean NOT NULL DEFAULT true,
+    created_date  timestamp NOT NULL DEFAULT now()
+);
+
+-- Where the photos are served from: the report reads each photo from url || image_id.
+CREATE TABLE dbo.media_setting (
+    setting text PRIMARY KEY,
+    value   text NOT NULL
+);
+
+-- The owner, second owner and lien holder of a tow's vehicle as the DMV registration gives them,
+-- with the dates they were notified of the tow.
+CREATE TABLE dbo.dmv_request (
+    dmv_request_id      serial PRIMARY KEY,
+    towing_id           int REFERENCES dbo.towing,   -- NULL for a lookup made without a tow
+    license_plate       text,
+    vin                 text,
+    license_month       text,
+    license_year        text,
+    make                text,
+    model               text,
+    year                text,
+    color               text,
+    style               text,
+    owner_name          text,
+    owner_address1      text,
+    owner_address2      text,
+    owner2_name         text,
+    owner2_address1     text,
+    owner2_address2     text,
+    lien_name           text,
+    lien_address1       text,
+    lien_address2       text,
+    stolen              boolean NOT NULL DEFAULT false,
+    last_response       text,
+    owner_notified_date timestamp,
+    lien_notified_date  timestamp,
+    requested_by        int REFERENCES dbo.users,
+    created_date        timestamp NOT NULL DEFAULT now()
+);
+
+-- The DMV page's answer as it came, kept against the tow.
+CREATE TABLE dbo.dmv_response (
+    dmv_response_id serial PRIMARY KEY,
+    towing_id       int NOT NULL REFERENCES dbo.towing,
+    dmv_request_id  int REFERENCES dbo.dmv_request,
+    response        text,
+    created_date    timestamp NOT NULL DEFAULT now()
+);
+
+-- The report is mailed to the user who asks for it.
+ALTER TABLE dbo.users ADD COLUMN IF NOT EXISTS email text;
