@@ -79,11 +79,11 @@ namespace DLMSWebAPI.Controllers
                         filename = filename.Replace("%22", "");
                         filename = filename.Replace("'", "");
                         filename = filename.Replace("\"", "");                        
-                        string photoType = file.Headers.ContentDisposition.FileName;
+                        string photoType = file.Headers.ContentDisposition.FileName.Replace("\"", "");
 
                         Mob_SP_Select_Image_Result _Mob_SP_Select_Image_Result = null;
                         List<Mob_SP_Select_Image_Result> _Images_Result = objDataContext.Mob_SP_Select_Image(0, Convert.ToInt32(filename)).ToList();
-                        Mob_SP_Select_Image_Result prevrecord = _Images_Result.Where(x => x.Image_Type == file.Headers.ContentDisposition.FileName.ToString().ToString()).FirstOrDefault();
+                        Mob_SP_Select_Image_Result prevrecord = _Images_Result.Where(x => x.Image_Type == photoType).FirstOrDefault();
                         if (prevrecord != null)
                         {
                             result = 0; message = "Duplicate Image";
@@ -110,7 +110,7 @@ namespace DLMSWebAPI.Controllers
                             }
 
                             ObjectParameter imageId = new ObjectParameter("imageId", typeof(int));
-                            objDataContext.Mob_SP_Save_PhotoGallery(dataStreamValue, Convert.ToInt32(filename), file.Headers.ContentDisposition.FileName, imageId);
+                            objDataContext.Mob_SP_Save_PhotoGallery(dataStreamValue, Convert.ToInt32(filename), photoType, imageId);
                             if (Convert.ToInt32(imageId.Value) > 0)
                             {
                                 result = 1; message = "Success";

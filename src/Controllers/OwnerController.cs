@@ -39,6 +39,9 @@ namespace DLMSWebAPI.Controllers
             try
             {
                 Thread t;
+                // An error on the browser's thread is handed to this one, which answers it as an error
+                // (left on that thread it would end the whole process).
+                Exception browserError = null;
                 string _url = System.Configuration.ConfigurationManager.AppSettings.Get("QuickVTRURL");
                 
                 TowId = TowingId;
@@ -46,6 +49,7 @@ namespace DLMSWebAPI.Controllers
                 UserId = UsrId;
                 t = new Thread(() =>
                  {
+                     try {
                      webBrowser1 = new WebBrowser();
                      using (webBrowser1)
                      {
@@ -55,10 +59,12 @@ namespace DLMSWebAPI.Controllers
                          while (webBrowser1.ReadyState != WebBrowserReadyState.Complete)
                              System.Windows.Forms.Application.DoEvents();
                     }
+                     } catch (Exception ex) { browserError = ex; }
                 });
                 t.SetApartmentState(ApartmentState.STA);
                 t.Start();
                 t.Join();
+                if (browserError != null) throw browserError;
 
                 if (lstDmvResponse == null)
                 {
@@ -68,6 +74,7 @@ namespace DLMSWebAPI.Controllers
 
                     Thread t1 = new Thread(() =>
                 {
+                    try {
                     webBrowser1 = new WebBrowser();
                     using (webBrowser1)
                     {
@@ -77,11 +84,13 @@ namespace DLMSWebAPI.Controllers
                         while (webBrowser1.ReadyState != WebBrowserReadyState.Complete)
                             System.Windows.Forms.Application.DoEvents();
                     }
+                    } catch (Exception ex) { browserError = ex; }
                 });
 
                     t1.SetApartmentState(ApartmentState.STA);
                     t1.Start();
                     t1.Join();
+                    if (browserError != null) throw browserError;
                 }
 
 

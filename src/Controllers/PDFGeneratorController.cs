@@ -511,10 +511,10 @@ namespace DLMSWebAPI.Controllers
                 footerTemplate.BeginText();
                 footerTemplate.SetFontAndSize(bf, 12);
                 footerTemplate.SetTextMatrix(0, 0);
-                // This is used when we dont have images.. Page count needs to be deducted by 1
-                // This is because no images doesnt have the white space..
+                // Closing has already begun the page after the last one, so the count is one less
+                // (an empty image page is not begun again and so is not counted either).
                 
-                footerTemplate.ShowText((imgCount==0)?(writer.PageNumber-1).ToString():writer.PageNumber.ToString());
+                footerTemplate.ShowText((writer.PageNumber-1).ToString());
                 footerTemplate.EndText();
             }
         }
