@@ -39,9 +39,10 @@ namespace DLMSWebAPI.Controllers
             try
             {
                 Thread t;
-                // An error on the browser's thread is handed to this one, which answers it as an error
-                // (left on that thread it would end the whole process).
-                Exception browserError = null;
+                // Under Mono, WinForms needs a display. Without one, making the browser fails on its
+                // thread, and the half-made control then ends the process when it is finalized: this
+                // fails here first, before any control is made, and the lookup answers an error.
+                System.Windows.Forms.Application.DoEvents();
                 string _url = System.Configuration.ConfigurationManager.AppSettings.Get("QuickVTRURL");
                 
                 TowId = TowingId;
@@ -49,7 +50,6 @@ namespace DLMSWebAPI.Controllers
                 UserId = UsrId;
                 t = new Thread(() =>
                  {
-                     try {
                      webBrowser1 = new WebBrowser();
                      using (webBrowser1)
                      {
@@ -59,12 +59,10 @@ namespace DLMSWebAPI.Controllers
                          while (webBrowser1.ReadyState != WebBrowserReadyState.Complete)
                              System.Windows.Forms.Application.DoEvents();
                     }
-                     } catch (Exception ex) { browserError = ex; }
                 });
                 t.SetApartmentState(ApartmentState.STA);
                 t.Start();
                 t.Join();
-                if (browserError != null) throw browserError;
 
                 if (lstDmvResponse == null)
                 {
@@ -74,7 +72,6 @@ namespace DLMSWebAPI.Controllers
 
                     Thread t1 = new Thread(() =>
                 {
-                    try {
                     webBrowser1 = new WebBrowser();
                     using (webBrowser1)
                     {
@@ -84,13 +81,11 @@ namespace DLMSWebAPI.Controllers
                         while (webBrowser1.ReadyState != WebBrowserReadyState.Complete)
                             System.Windows.Forms.Application.DoEvents();
                     }
-                    } catch (Exception ex) { browserError = ex; }
                 });
 
                     t1.SetApartmentState(ApartmentState.STA);
                     t1.Start();
                     t1.Join();
-                    if (browserError != null) throw browserError;
                 }
 
 
