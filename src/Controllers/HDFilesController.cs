@@ -79,11 +79,11 @@ namespace DLMSWebAPI.Controllers
                         filename = filename.Replace("%22", "");
                         filename = filename.Replace("'", "");
                         filename = filename.Replace("\"", "");                        
-                        string photoType = file.Headers.ContentDisposition.FileName;
+                        string photoType = file.Headers.ContentDisposition.FileName.Replace("\"", "");
 
                         Mob_SP_Select_Image_Result _Mob_SP_Select_Image_Result = null;
                         List<Mob_SP_Select_Image_Result> _Images_Result = objDataContext.Mob_SP_Select_Image(0, Convert.ToInt32(filename)).ToList();
-                        Mob_SP_Select_Image_Result prevrecord = _Images_Result.Where(x => x.Image_Type == file.Headers.ContentDisposition.FileName.ToString().ToString()).FirstOrDefault();
+                        Mob_SP_Select_Image_Result prevrecord = _Images_Result.Where(x => x.Image_Type == photoType).FirstOrDefault();
                         if (prevrecord != null)
                         {
                             result = 0; message = "Duplicate Image";
@@ -110,7 +110,7 @@ namespace DLMSWebAPI.Controllers
                             }
 
                             ObjectParameter imageId = new ObjectParameter("imageId", typeof(int));
-                            objDataContext.Mob_SP_Save_PhotoGallery(dataStreamValue, Convert.ToInt32(filename), file.Headers.ContentDisposition.FileName, imageId);
+                            objDataContext.Mob_SP_Save_PhotoGallery(dataStreamValue, Convert.ToInt32(filename), photoType, imageId);
                             if (Convert.ToInt32(imageId.Value) > 0)
                             {
                                 result = 1; message = "Success";
@@ -141,20 +141,20 @@ namespace DLMSWebAPI.Controllers
 
         [System.Web.Http.HttpGet]
         [ValidateInput(true)]
-        public List<PhotoGallery> GET(
+        public List<Photo_Gallery> GET(
         [Required]
         [Display(Description = "Get Photo Gallery Details", ShortName = "Get Photo Gallery Details")]
         [System.ComponentModel.DataAnnotations.DataType(DataType.Text, ErrorMessage = "Input type must be string")]
         string TCN)
         {
-            List<PhotoGallery> Ret = new List<PhotoGallery>();
+            List<Photo_Gallery> Ret = new List<Photo_Gallery>();
             try
             {
                 TALRATOEntities objDataContext = new TALRATOEntities();
                 List<Photo_Gallery> objPhotoGallery = objDataContext.FI_PhotoGallery(TCN).ToList();
                 foreach (Photo_Gallery item in objPhotoGallery)
                 {
-                    Ret.Add(new PhotoGallery(item.Image_Id, item.Image_Type, TCN));
+                    Ret.Add(new Photo_Gallery(item.Image_Id, item.Image_Type, TCN));
                 }
             }
             catch (Exception ex)

@@ -39,6 +39,10 @@ namespace DLMSWebAPI.Controllers
             try
             {
                 Thread t;
+                // Under Mono, WinForms needs a display. Without one, making the browser fails on its
+                // thread, and the half-made control then ends the process when it is finalized: this
+                // fails here first, before any control is made, and the lookup answers an error.
+                System.Windows.Forms.Application.DoEvents();
                 string _url = System.Configuration.ConfigurationManager.AppSettings.Get("QuickVTRURL");
                 
                 TowId = TowingId;
