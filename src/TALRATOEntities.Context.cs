@@ -1722,5 +1722,275 @@ namespace DLMSWebAPI
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<SaveDMVRequest1_Result>("SaveDMVRequest1", licensePlateParameter, vinParameter, licMonthParameter, licYearParameter, makeParameter, modelParameter, yearParameter, colorParameter, styleParameter, ownerNameParameter, ownerAddr1Parameter, ownerAddr2Parameter, lienNameParameter, lienAddr1Parameter, lienAddr2Parameter, lastResponseParameter, owner2NameParameter, owner2Addr1Parameter, owner2Addr2Parameter, towingIdParameter, stolenParameter, userIdParameter);
         }
+    
+        public virtual ObjectResult<MobSelectAuctionDetails_Result> MobSelectAuctionDetails(Nullable<int> schedule_Id, string storageId)
+        {
+            var schedule_IdParameter = schedule_Id.HasValue ?
+                new ObjectParameter("Schedule_Id", schedule_Id) :
+                new ObjectParameter("Schedule_Id", typeof(int));
+    
+            var storageIdParameter = storageId != null ?
+                new ObjectParameter("StorageId", storageId) :
+                new ObjectParameter("StorageId", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<MobSelectAuctionDetails_Result>("MobSelectAuctionDetails", schedule_IdParameter, storageIdParameter);
+        }
+    
+        public virtual int SaveAuctionAdvDate(Nullable<int> scheduleId, string advDate, string storageId, Nullable<int> towingId, ObjectParameter errorLine, ObjectParameter errorMessage)
+        {
+            var scheduleIdParameter = scheduleId.HasValue ?
+                new ObjectParameter("ScheduleId", scheduleId) :
+                new ObjectParameter("ScheduleId", typeof(int));
+    
+            var advDateParameter = advDate != null ?
+                new ObjectParameter("AdvDate", advDate) :
+                new ObjectParameter("AdvDate", typeof(string));
+    
+            var storageIdParameter = storageId != null ?
+                new ObjectParameter("StorageId", storageId) :
+                new ObjectParameter("StorageId", typeof(string));
+    
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("SaveAuctionAdvDate", scheduleIdParameter, advDateParameter, storageIdParameter, towingIdParameter, errorLine, errorMessage);
+        }
+    
+        public virtual ObjectResult<Check_Bidder_Exists_Result> Check_Bidder_Exists(string driver_License, string dL_State, string passport_Num, string country, string other_Id, string agency)
+        {
+            var driver_LicenseParameter = driver_License != null ?
+                new ObjectParameter("Driver_License", driver_License) :
+                new ObjectParameter("Driver_License", typeof(string));
+    
+            var dL_StateParameter = dL_State != null ?
+                new ObjectParameter("DL_State", dL_State) :
+                new ObjectParameter("DL_State", typeof(string));
+    
+            var passport_NumParameter = passport_Num != null ?
+                new ObjectParameter("Passport_Num", passport_Num) :
+                new ObjectParameter("Passport_Num", typeof(string));
+    
+            var countryParameter = country != null ?
+                new ObjectParameter("Country", country) :
+                new ObjectParameter("Country", typeof(string));
+    
+            var other_IdParameter = other_Id != null ?
+                new ObjectParameter("Other_Id", other_Id) :
+                new ObjectParameter("Other_Id", typeof(string));
+    
+            var agencyParameter = agency != null ?
+                new ObjectParameter("Agency", agency) :
+                new ObjectParameter("Agency", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Check_Bidder_Exists_Result>("Check_Bidder_Exists", driver_LicenseParameter, dL_StateParameter, passport_NumParameter, countryParameter, other_IdParameter, agencyParameter);
+        }
+    
+        public virtual int SaveAuctionBidder(Nullable<int> schedule_Id, Nullable<int> towing_Id, string first_Name, string last_Name, string middle_Name, string city, string state, string zip, string driver_License, string phone_Number, string address, string address1, string emailAddress, Nullable<int> created_By, Nullable<decimal> bid_Amount, Nullable<int> bidder_Id, ObjectParameter errorLine, ObjectParameter errorMessage)
+        {
+            var schedule_IdParameter = schedule_Id.HasValue ?
+                new ObjectParameter("Schedule_Id", schedule_Id) :
+                new ObjectParameter("Schedule_Id", typeof(int));
+    
+            var towing_IdParameter = towing_Id.HasValue ?
+                new ObjectParameter("Towing_Id", towing_Id) :
+                new ObjectParameter("Towing_Id", typeof(int));
+    
+            var first_NameParameter = first_Name != null ?
+                new ObjectParameter("First_Name", first_Name) :
+                new ObjectParameter("First_Name", typeof(string));
+    
+            var last_NameParameter = last_Name != null ?
+                new ObjectParameter("Last_Name", last_Name) :
+                new ObjectParameter("Last_Name", typeof(string));
+    
+            var middle_NameParameter = middle_Name != null ?
+                new ObjectParameter("Middle_Name", middle_Name) :
+                new ObjectParameter("Middle_Name", typeof(string));
+    
+            var cityParameter = city != null ?
+                new ObjectParameter("City", city) :
+                new ObjectParameter("City", typeof(string));
+    
+            var stateParameter = state != null ?
+                new ObjectParameter("State", state) :
+                new ObjectParameter("State", typeof(string));
+    
+            var zipParameter = zip != null ?
+                new ObjectParameter("Zip", zip) :
+                new ObjectParameter("Zip", typeof(string));
+    
+            var driver_LicenseParameter = driver_License != null ?
+                new ObjectParameter("Driver_License", driver_License) :
+                new ObjectParameter("Driver_License", typeof(string));
+    
+            var phone_NumberParameter = phone_Number != null ?
+                new ObjectParameter("Phone_Number", phone_Number) :
+                new ObjectParameter("Phone_Number", typeof(string));
+    
+            var addressParameter = address != null ?
+                new ObjectParameter("Address", address) :
+                new ObjectParameter("Address", typeof(string));
+    
+            var address1Parameter = address1 != null ?
+                new ObjectParameter("Address1", address1) :
+                new ObjectParameter("Address1", typeof(string));
+    
+            var emailAddressParameter = emailAddress != null ?
+                new ObjectParameter("EmailAddress", emailAddress) :
+                new ObjectParameter("EmailAddress", typeof(string));
+    
+            var created_ByParameter = created_By.HasValue ?
+                new ObjectParameter("Created_By", created_By) :
+                new ObjectParameter("Created_By", typeof(int));
+    
+            var bid_AmountParameter = bid_Amount.HasValue ?
+                new ObjectParameter("Bid_Amount", bid_Amount) :
+                new ObjectParameter("Bid_Amount", typeof(decimal));
+    
+            var bidder_IdParameter = bidder_Id.HasValue ?
+                new ObjectParameter("Bidder_Id", bidder_Id) :
+                new ObjectParameter("Bidder_Id", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("SaveAuctionBidder", schedule_IdParameter, towing_IdParameter, first_NameParameter, last_NameParameter, middle_NameParameter, cityParameter, stateParameter, zipParameter, driver_LicenseParameter, phone_NumberParameter, addressParameter, address1Parameter, emailAddressParameter, created_ByParameter, bid_AmountParameter, bidder_IdParameter, errorLine, errorMessage);
+        }
+    
+        public virtual ObjectResult<Select_RevertReason_List_Result> Select_RevertReason_List()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Select_RevertReason_List_Result>("Select_RevertReason_List");
+        }
+    
+        public virtual ObjectResult<GetRevertAuctionDates_Result> GetRevertAuctionDates(string auctionDate)
+        {
+            var auctionDateParameter = auctionDate != null ?
+                new ObjectParameter("AuctionDate", auctionDate) :
+                new ObjectParameter("AuctionDate", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetRevertAuctionDates_Result>("GetRevertAuctionDates", auctionDateParameter);
+        }
+    
+        public virtual int SPCloseAuctionNew(Nullable<int> auction_Id, ObjectParameter error_Line, ObjectParameter error_Message)
+        {
+            var auction_IdParameter = auction_Id.HasValue ?
+                new ObjectParameter("Auction_Id", auction_Id) :
+                new ObjectParameter("Auction_Id", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("SPCloseAuctionNew", auction_IdParameter, error_Line, error_Message);
+        }
+    
+        public virtual int Revert_Auction(Nullable<int> towing_Id, Nullable<int> schedule_Id, Nullable<int> reason_Id, Nullable<int> created_By, string reason, Nullable<int> bidder_Id, Nullable<int> nextSchedule_Id, ObjectParameter aId)
+        {
+            var towing_IdParameter = towing_Id.HasValue ?
+                new ObjectParameter("Towing_Id", towing_Id) :
+                new ObjectParameter("Towing_Id", typeof(int));
+    
+            var schedule_IdParameter = schedule_Id.HasValue ?
+                new ObjectParameter("Schedule_Id", schedule_Id) :
+                new ObjectParameter("Schedule_Id", typeof(int));
+    
+            var reason_IdParameter = reason_Id.HasValue ?
+                new ObjectParameter("Reason_Id", reason_Id) :
+                new ObjectParameter("Reason_Id", typeof(int));
+    
+            var created_ByParameter = created_By.HasValue ?
+                new ObjectParameter("Created_By", created_By) :
+                new ObjectParameter("Created_By", typeof(int));
+    
+            var reasonParameter = reason != null ?
+                new ObjectParameter("Reason", reason) :
+                new ObjectParameter("Reason", typeof(string));
+    
+            var bidder_IdParameter = bidder_Id.HasValue ?
+                new ObjectParameter("Bidder_Id", bidder_Id) :
+                new ObjectParameter("Bidder_Id", typeof(int));
+    
+            var nextSchedule_IdParameter = nextSchedule_Id.HasValue ?
+                new ObjectParameter("NextSchedule_Id", nextSchedule_Id) :
+                new ObjectParameter("NextSchedule_Id", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("Revert_Auction", towing_IdParameter, schedule_IdParameter, reason_IdParameter, created_ByParameter, reasonParameter, bidder_IdParameter, nextSchedule_IdParameter, aId);
+        }
+    
+        public virtual int Move_Vehicle(Nullable<int> towing_Id, Nullable<int> schedule_Id, Nullable<int> created_By, Nullable<int> nextSchedule_Id, ObjectParameter errorLine, ObjectParameter errorMessage)
+        {
+            var towing_IdParameter = towing_Id.HasValue ?
+                new ObjectParameter("Towing_Id", towing_Id) :
+                new ObjectParameter("Towing_Id", typeof(int));
+    
+            var schedule_IdParameter = schedule_Id.HasValue ?
+                new ObjectParameter("Schedule_Id", schedule_Id) :
+                new ObjectParameter("Schedule_Id", typeof(int));
+    
+            var created_ByParameter = created_By.HasValue ?
+                new ObjectParameter("Created_By", created_By) :
+                new ObjectParameter("Created_By", typeof(int));
+    
+            var nextSchedule_IdParameter = nextSchedule_Id.HasValue ?
+                new ObjectParameter("NextSchedule_Id", nextSchedule_Id) :
+                new ObjectParameter("NextSchedule_Id", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("Move_Vehicle", towing_IdParameter, schedule_IdParameter, created_ByParameter, nextSchedule_IdParameter, errorLine, errorMessage);
+        }
+    
+        public virtual ObjectResult<AuctionDates> FI_AuctionDates()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<AuctionDates>("FI_AuctionDates");
+        }
+    
+        public virtual ObjectResult<AuctionSchedule> FI_Auction_Schedule(Nullable<int> auctionId, string storageIds)
+        {
+            var auctionIdParameter = auctionId.HasValue ?
+                new ObjectParameter("AuctionId", auctionId) :
+                new ObjectParameter("AuctionId", typeof(int));
+    
+            var storageIdsParameter = storageIds != null ?
+                new ObjectParameter("StorageIds", storageIds) :
+                new ObjectParameter("StorageIds", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<AuctionSchedule>("FI_Auction_Schedule", auctionIdParameter, storageIdsParameter);
+        }
+    
+        public virtual int FI_SaveAuctionSchedule(Nullable<int> auctionId, Nullable<int> towingId, string auctionDate, string saleNum, Nullable<int> userId, Nullable<int> conditionId)
+        {
+            var auctionIdParameter = auctionId.HasValue ?
+                new ObjectParameter("AuctionId", auctionId) :
+                new ObjectParameter("AuctionId", typeof(int));
+    
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            var auctionDateParameter = auctionDate != null ?
+                new ObjectParameter("AuctionDate", auctionDate) :
+                new ObjectParameter("AuctionDate", typeof(string));
+    
+            var saleNumParameter = saleNum != null ?
+                new ObjectParameter("SaleNum", saleNum) :
+                new ObjectParameter("SaleNum", typeof(string));
+    
+            var userIdParameter = userId.HasValue ?
+                new ObjectParameter("UserId", userId) :
+                new ObjectParameter("UserId", typeof(int));
+    
+            var conditionIdParameter = conditionId.HasValue ?
+                new ObjectParameter("ConditionId", conditionId) :
+                new ObjectParameter("ConditionId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("FI_SaveAuctionSchedule", auctionIdParameter, towingIdParameter, auctionDateParameter, saleNumParameter, userIdParameter, conditionIdParameter);
+        }
+    
+        public virtual ObjectResult<Mob_Select_Towing_Auction_Details_Result> Mob_Select_Towing_Auction_Details(Nullable<int> towingId)
+        {
+            var towingIdParameter = towingId.HasValue ?
+                new ObjectParameter("TowingId", towingId) :
+                new ObjectParameter("TowingId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Mob_Select_Towing_Auction_Details_Result>("Mob_Select_Towing_Auction_Details", towingIdParameter);
+        }
+    
+        public virtual ObjectResult<GetCondition_Result> GetCondition()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetCondition_Result>("GetCondition");
+        }
     }
 }
