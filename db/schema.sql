@@ -497,3 +497,79 @@ CREATE TABLE dbo.dmv_response (
 
 -- The report is mailed to the user who asks for it.
 ALTER TABLE dbo.users ADD COLUMN IF NOT EXISTS email text;
+
+-- Auctions (issue 7): the auctions (sale days), the tows put on them with their sale numbers,
+-- advertisement dates and winning bids, the bidders, vehicle conditions, and reverted sales.
+CREATE TABLE dbo.vehicle_condition (
+    condition_id serial PRIMARY KEY,
+    name         text NOT NULL,
+    is_salvage   boolean NOT NULL DEFAULT false
+);
+
+CREATE TABLE dbo.auction (
+    auction_id   serial PRIMARY KEY,
+    auction_date timestamp NOT NULL,
+    is_closed    boolean NOT NULL DEFAULT false,
+    closed_date  timestamp,
+    created_by   int,
+    created_date timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE dbo.bidder (
+    bidder_id      serial PRIMARY KEY,
+    first_name     text,
+    last_name      text,
+    middle_name    text,
+    address        text,
+    address1       text,
+    city           text,
+    state          text,
+    zip            text,
+    driver_license text,
+    phone_number   text,
+    email_address  text,
+    is_blocked     boolean NOT NULL DEFAULT false,
+    created_by     int,
+    created_date   timestamp NOT NULL DEFAULT now(),
+    modified_by    int,
+    modified_date  timestamp
+);
+
+-- A tow put on an auction; the bidder and bid are those of its sale, the sale price is set when the
+-- auction closes.
+CREATE TABLE dbo.auction_detail (
+    auction_detail_id  serial PRIMARY KEY,
+    auction_id         int NOT NULL REFERENCES dbo.auction,
+    towing_id          int NOT NULL REFERENCES dbo.towing,
+    sale_num           text,
+    condition_id       int REFERENCES dbo.vehicle_condition,
+    advertisement_date date,
+    bidder_id          int REFERENCES dbo.bidder,
+    bid_amount         numeric(10,2),
+    sale_price         numeric(10,2),
+    created_by         int,
+    created_date       timestamp NOT NULL DEFAULT now(),
+    modified_by        int,
+    modified_date      timestamp,
+    UNIQUE (auction_id, towing_id)
+);
+
+CREATE TABLE dbo.revert_reason (
+    reason_id   serial PRIMARY KEY,
+    reason_desc text NOT NULL
+);
+
+-- A sale taken back: the tow, the auction it was sold on, the bidder and bid, why, by whom, and the
+-- auction the tow went on next.
+CREATE TABLE dbo.auction_revert (
+    revert_id       serial PRIMARY KEY,
+    towing_id       int NOT NULL REFERENCES dbo.towing,
+    auction_id      int NOT NULL REFERENCES dbo.auction,
+    next_auction_id int REFERENCES dbo.auction,
+    bidder_id       int REFERENCES dbo.bidder,
+    bid_amount      numeric(10,2),
+    reason_id       int REFERENCES dbo.revert_reason,
+    reason          text,
+    created_by      int,
+    created_date    timestamp NOT NULL DEFAULT now()
+);
