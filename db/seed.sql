@@ -94,7 +94,7 @@ INSERT INTO dbo.dmv_request (towing_id, license_plate, vin, license_month, licen
 VALUES (9003, 'RPT9003', '1FTFW1ET5DFC09003', '06', '2027', 'FORD', 'F15', '2013', 'BLK', 'PK', 'DOE JANE', '22 BIRCH LN',
         'SAMPLETOWN ST 00000', 'FIRST EXAMPLE BANK', 'PO BOX 100', 'SAMPLETOWN ST 00000', '2026-12-05', '2026-12-06');
 -- Auctions (issue 7): vehicle conditions, revert reasons, and received tows to put on auctions
--- (7001-7010; 7001 parked in NORTH LOT A1-70, 7002 in SOUTH LOT).
+-- (7001-7012; 7001 parked in NORTH LOT A1-70, 7002 in SOUTH LOT).
 INSERT INTO dbo.vehicle_condition (name, is_salvage) VALUES ('RUNS AND DRIVES', false), ('DOES NOT RUN', false),
        ('SALVAGE', true);
 INSERT INTO dbo.revert_reason (reason_desc) VALUES ('BUYER DID NOT PAY'), ('OWNER CLAIMED THE VEHICLE'),
@@ -103,6 +103,6 @@ INSERT INTO dbo.towing (towing_id, tcn, tag, lic_state, vin, year_of_make, make_
        storage_status_id, towing_reason_id, wrecker_id, storage_id, towed_from, tow_date, received_date, created_by)
 SELECT n, 'T2600' || n, 'AUC' || n, 'NY', '1FADP3F2XEL00' || n, 2010 + n % 10, 1, 2, 1, 2, 2, 1,
        CASE n WHEN 7002 THEN 2 ELSE 1 END, n || ' HARBOR RD', '2026-11-01 09:00', '2026-11-01 10:00', 1
-  FROM generate_series(7001, 7010) n;
+  FROM generate_series(7001, 7012) n;
 INSERT INTO dbo.row_space (space_id, row_id, space_name, towing_id) VALUES (7001, 1, 'A1-70', 7001);
 UPDATE dbo.towing SET space_id = 7001 WHERE towing_id = 7001;
