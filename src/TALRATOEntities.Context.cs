@@ -1722,5 +1722,588 @@ namespace DLMSWebAPI
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<SaveDMVRequest1_Result>("SaveDMVRequest1", licensePlateParameter, vinParameter, licMonthParameter, licYearParameter, makeParameter, modelParameter, yearParameter, colorParameter, styleParameter, ownerNameParameter, ownerAddr1Parameter, ownerAddr2Parameter, lienNameParameter, lienAddr1Parameter, lienAddr2Parameter, lastResponseParameter, owner2NameParameter, owner2Addr1Parameter, owner2Addr2Parameter, towingIdParameter, stolenParameter, userIdParameter);
         }
+    
+        public virtual int SaveTowModuleDataLog(Nullable<System.DateTime> createdDate, string towModuleDataId, string towEventType, string towType, string towTruckId, string ticketNum, string violationDesc, string towEventComments, string towReason, string vIN, string licensePlate, string licensePlateState, string make, string color, string model, string year, string towFromLocation, string towFromLocationGPS, string towTruckType, string towTruckOperatorName, string towCompany, string towCompanyAddr, string towToLocation, string towToLocationGPS, string arrivalOnSceneDateTime, string departureFromSceneDateTime, string towToDateTime, string notes, string createDateTimeFromT, string result, string tCN)
+        {
+            var createdDateParameter = createdDate.HasValue ?
+                new ObjectParameter("CreatedDate", createdDate) :
+                new ObjectParameter("CreatedDate", typeof(System.DateTime));
+    
+            var towModuleDataIdParameter = towModuleDataId != null ?
+                new ObjectParameter("TowModuleDataId", towModuleDataId) :
+                new ObjectParameter("TowModuleDataId", typeof(string));
+    
+            var towEventTypeParameter = towEventType != null ?
+                new ObjectParameter("TowEventType", towEventType) :
+                new ObjectParameter("TowEventType", typeof(string));
+    
+            var towTypeParameter = towType != null ?
+                new ObjectParameter("TowType", towType) :
+                new ObjectParameter("TowType", typeof(string));
+    
+            var towTruckIdParameter = towTruckId != null ?
+                new ObjectParameter("TowTruckId", towTruckId) :
+                new ObjectParameter("TowTruckId", typeof(string));
+    
+            var ticketNumParameter = ticketNum != null ?
+                new ObjectParameter("TicketNum", ticketNum) :
+                new ObjectParameter("TicketNum", typeof(string));
+    
+            var violationDescParameter = violationDesc != null ?
+                new ObjectParameter("ViolationDesc", violationDesc) :
+                new ObjectParameter("ViolationDesc", typeof(string));
+    
+            var towEventCommentsParameter = towEventComments != null ?
+                new ObjectParameter("TowEventComments", towEventComments) :
+                new ObjectParameter("TowEventComments", typeof(string));
+    
+            var towReasonParameter = towReason != null ?
+                new ObjectParameter("TowReason", towReason) :
+                new ObjectParameter("TowReason", typeof(string));
+    
+            var vINParameter = vIN != null ?
+                new ObjectParameter("VIN", vIN) :
+                new ObjectParameter("VIN", typeof(string));
+    
+            var licensePlateParameter = licensePlate != null ?
+                new ObjectParameter("LicensePlate", licensePlate) :
+                new ObjectParameter("LicensePlate", typeof(string));
+    
+            var licensePlateStateParameter = licensePlateState != null ?
+                new ObjectParameter("LicensePlateState", licensePlateState) :
+                new ObjectParameter("LicensePlateState", typeof(string));
+    
+            var makeParameter = make != null ?
+                new ObjectParameter("Make", make) :
+                new ObjectParameter("Make", typeof(string));
+    
+            var colorParameter = color != null ?
+                new ObjectParameter("Color", color) :
+                new ObjectParameter("Color", typeof(string));
+    
+            var modelParameter = model != null ?
+                new ObjectParameter("Model", model) :
+                new ObjectParameter("Model", typeof(string));
+    
+            var yearParameter = year != null ?
+                new ObjectParameter("Year", year) :
+                new ObjectParameter("Year", typeof(string));
+    
+            var towFromLocationParameter = towFromLocation != null ?
+                new ObjectParameter("TowFromLocation", towFromLocation) :
+                new ObjectParameter("TowFromLocation", typeof(string));
+    
+            var towFromLocationGPSParameter = towFromLocationGPS != null ?
+                new ObjectParameter("TowFromLocationGPS", towFromLocationGPS) :
+                new ObjectParameter("TowFromLocationGPS", typeof(string));
+    
+            var towTruckTypeParameter = towTruckType != null ?
+                new ObjectParameter("TowTruckType", towTruckType) :
+                new ObjectParameter("TowTruckType", typeof(string));
+    
+            var towTruckOperatorNameParameter = towTruckOperatorName != null ?
+                new ObjectParameter("TowTruckOperatorName", towTruckOperatorName) :
+                new ObjectParameter("TowTruckOperatorName", typeof(string));
+    
+            var towCompanyParameter = towCompany != null ?
+                new ObjectParameter("TowCompany", towCompany) :
+                new ObjectParameter("TowCompany", typeof(string));
+    
+            var towCompanyAddrParameter = towCompanyAddr != null ?
+                new ObjectParameter("TowCompanyAddr", towCompanyAddr) :
+                new ObjectParameter("TowCompanyAddr", typeof(string));
+    
+            var towToLocationParameter = towToLocation != null ?
+                new ObjectParameter("TowToLocation", towToLocation) :
+                new ObjectParameter("TowToLocation", typeof(string));
+    
+            var towToLocationGPSParameter = towToLocationGPS != null ?
+                new ObjectParameter("TowToLocationGPS", towToLocationGPS) :
+                new ObjectParameter("TowToLocationGPS", typeof(string));
+    
+            var arrivalOnSceneDateTimeParameter = arrivalOnSceneDateTime != null ?
+                new ObjectParameter("ArrivalOnSceneDateTime", arrivalOnSceneDateTime) :
+                new ObjectParameter("ArrivalOnSceneDateTime", typeof(string));
+    
+            var departureFromSceneDateTimeParameter = departureFromSceneDateTime != null ?
+                new ObjectParameter("DepartureFromSceneDateTime", departureFromSceneDateTime) :
+                new ObjectParameter("DepartureFromSceneDateTime", typeof(string));
+    
+            var towToDateTimeParameter = towToDateTime != null ?
+                new ObjectParameter("TowToDateTime", towToDateTime) :
+                new ObjectParameter("TowToDateTime", typeof(string));
+    
+            var notesParameter = notes != null ?
+                new ObjectParameter("Notes", notes) :
+                new ObjectParameter("Notes", typeof(string));
+    
+            var createDateTimeFromTParameter = createDateTimeFromT != null ?
+                new ObjectParameter("CreateDateTimeFromT", createDateTimeFromT) :
+                new ObjectParameter("CreateDateTimeFromT", typeof(string));
+    
+            var resultParameter = result != null ?
+                new ObjectParameter("Result", result) :
+                new ObjectParameter("Result", typeof(string));
+    
+            var tCNParameter = tCN != null ?
+                new ObjectParameter("TCN", tCN) :
+                new ObjectParameter("TCN", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("SaveTowModuleDataLog", createdDateParameter, towModuleDataIdParameter, towEventTypeParameter, towTypeParameter, towTruckIdParameter, ticketNumParameter, violationDescParameter, towEventCommentsParameter, towReasonParameter, vINParameter, licensePlateParameter, licensePlateStateParameter, makeParameter, colorParameter, modelParameter, yearParameter, towFromLocationParameter, towFromLocationGPSParameter, towTruckTypeParameter, towTruckOperatorNameParameter, towCompanyParameter, towCompanyAddrParameter, towToLocationParameter, towToLocationGPSParameter, arrivalOnSceneDateTimeParameter, departureFromSceneDateTimeParameter, towToDateTimeParameter, notesParameter, createDateTimeFromTParameter, resultParameter, tCNParameter);
+        }
+    
+        public virtual ObjectResult<Load_Wrecker_Result> FI_Load_Wrecker(Nullable<bool> isActive)
+        {
+            var isActiveParameter = isActive.HasValue ?
+                new ObjectParameter("IsActive", isActive) :
+                new ObjectParameter("IsActive", typeof(bool));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Load_Wrecker_Result>("FI_Load_Wrecker", isActiveParameter);
+        }
+    
+        public virtual ObjectResult<Load_Wrecker_Result> Load_Wrecker(Nullable<bool> isActive)
+        {
+            var isActiveParameter = isActive.HasValue ?
+                new ObjectParameter("IsActive", isActive) :
+                new ObjectParameter("IsActive", typeof(bool));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Load_Wrecker_Result>("Load_Wrecker", isActiveParameter);
+        }
+    
+        public virtual int SP_TowModule_Save_Dispatch(Nullable<int> dispatch_Id, Nullable<int> wrecker_Id, string operater_Name, Nullable<int> tow_Reason_Id, Nullable<int> special_Event_Id, string tag_No, Nullable<int> license_State, string vin_Num, Nullable<int> year, Nullable<int> make, Nullable<int> model, Nullable<int> color, Nullable<int> damage_Notified, string tow_From, string tow_To, Nullable<int> storage_Lot_Id, Nullable<System.DateTime> dispatch_Arrival_Date_Time, Nullable<System.DateTime> dispatch_Depart_Date_Time, Nullable<int> delete_Flag, Nullable<int> created_By, Nullable<int> modified_By, Nullable<System.DateTime> delivery_Arrival_Date_Time, Nullable<System.DateTime> delivery_Depart_Date_Time, Nullable<int> dispatch_Type_Id, string tow_Type, Nullable<int> unit_Id, Nullable<int> crane_Type_Id, Nullable<int> rotationalType, string other_Event, string violation_Info, string comments, string towed_To_Location, Nullable<int> state_Id, string tCN, Nullable<int> crane_Operater_Id, string ticketNumber, Nullable<int> wreckerUnitId, Nullable<int> towModuleId, ObjectParameter aId)
+        {
+            var dispatch_IdParameter = dispatch_Id.HasValue ?
+                new ObjectParameter("Dispatch_Id", dispatch_Id) :
+                new ObjectParameter("Dispatch_Id", typeof(int));
+    
+            var wrecker_IdParameter = wrecker_Id.HasValue ?
+                new ObjectParameter("Wrecker_Id", wrecker_Id) :
+                new ObjectParameter("Wrecker_Id", typeof(int));
+    
+            var operater_NameParameter = operater_Name != null ?
+                new ObjectParameter("Operater_Name", operater_Name) :
+                new ObjectParameter("Operater_Name", typeof(string));
+    
+            var tow_Reason_IdParameter = tow_Reason_Id.HasValue ?
+                new ObjectParameter("Tow_Reason_Id", tow_Reason_Id) :
+                new ObjectParameter("Tow_Reason_Id", typeof(int));
+    
+            var special_Event_IdParameter = special_Event_Id.HasValue ?
+                new ObjectParameter("Special_Event_Id", special_Event_Id) :
+                new ObjectParameter("Special_Event_Id", typeof(int));
+    
+            var tag_NoParameter = tag_No != null ?
+                new ObjectParameter("Tag_No", tag_No) :
+                new ObjectParameter("Tag_No", typeof(string));
+    
+            var license_StateParameter = license_State.HasValue ?
+                new ObjectParameter("License_State", license_State) :
+                new ObjectParameter("License_State", typeof(int));
+    
+            var vin_NumParameter = vin_Num != null ?
+                new ObjectParameter("Vin_Num", vin_Num) :
+                new ObjectParameter("Vin_Num", typeof(string));
+    
+            var yearParameter = year.HasValue ?
+                new ObjectParameter("Year", year) :
+                new ObjectParameter("Year", typeof(int));
+    
+            var makeParameter = make.HasValue ?
+                new ObjectParameter("Make", make) :
+                new ObjectParameter("Make", typeof(int));
+    
+            var modelParameter = model.HasValue ?
+                new ObjectParameter("Model", model) :
+                new ObjectParameter("Model", typeof(int));
+    
+            var colorParameter = color.HasValue ?
+                new ObjectParameter("Color", color) :
+                new ObjectParameter("Color", typeof(int));
+    
+            var damage_NotifiedParameter = damage_Notified.HasValue ?
+                new ObjectParameter("Damage_Notified", damage_Notified) :
+                new ObjectParameter("Damage_Notified", typeof(int));
+    
+            var tow_FromParameter = tow_From != null ?
+                new ObjectParameter("Tow_From", tow_From) :
+                new ObjectParameter("Tow_From", typeof(string));
+    
+            var tow_ToParameter = tow_To != null ?
+                new ObjectParameter("Tow_To", tow_To) :
+                new ObjectParameter("Tow_To", typeof(string));
+    
+            var storage_Lot_IdParameter = storage_Lot_Id.HasValue ?
+                new ObjectParameter("Storage_Lot_Id", storage_Lot_Id) :
+                new ObjectParameter("Storage_Lot_Id", typeof(int));
+    
+            var dispatch_Arrival_Date_TimeParameter = dispatch_Arrival_Date_Time.HasValue ?
+                new ObjectParameter("Dispatch_Arrival_Date_Time", dispatch_Arrival_Date_Time) :
+                new ObjectParameter("Dispatch_Arrival_Date_Time", typeof(System.DateTime));
+    
+            var dispatch_Depart_Date_TimeParameter = dispatch_Depart_Date_Time.HasValue ?
+                new ObjectParameter("Dispatch_Depart_Date_Time", dispatch_Depart_Date_Time) :
+                new ObjectParameter("Dispatch_Depart_Date_Time", typeof(System.DateTime));
+    
+            var delete_FlagParameter = delete_Flag.HasValue ?
+                new ObjectParameter("Delete_Flag", delete_Flag) :
+                new ObjectParameter("Delete_Flag", typeof(int));
+    
+            var created_ByParameter = created_By.HasValue ?
+                new ObjectParameter("Created_By", created_By) :
+                new ObjectParameter("Created_By", typeof(int));
+    
+            var modified_ByParameter = modified_By.HasValue ?
+                new ObjectParameter("Modified_By", modified_By) :
+                new ObjectParameter("Modified_By", typeof(int));
+    
+            var delivery_Arrival_Date_TimeParameter = delivery_Arrival_Date_Time.HasValue ?
+                new ObjectParameter("Delivery_Arrival_Date_Time", delivery_Arrival_Date_Time) :
+                new ObjectParameter("Delivery_Arrival_Date_Time", typeof(System.DateTime));
+    
+            var delivery_Depart_Date_TimeParameter = delivery_Depart_Date_Time.HasValue ?
+                new ObjectParameter("Delivery_Depart_Date_Time", delivery_Depart_Date_Time) :
+                new ObjectParameter("Delivery_Depart_Date_Time", typeof(System.DateTime));
+    
+            var dispatch_Type_IdParameter = dispatch_Type_Id.HasValue ?
+                new ObjectParameter("Dispatch_Type_Id", dispatch_Type_Id) :
+                new ObjectParameter("Dispatch_Type_Id", typeof(int));
+    
+            var tow_TypeParameter = tow_Type != null ?
+                new ObjectParameter("Tow_Type", tow_Type) :
+                new ObjectParameter("Tow_Type", typeof(string));
+    
+            var unit_IdParameter = unit_Id.HasValue ?
+                new ObjectParameter("Unit_Id", unit_Id) :
+                new ObjectParameter("Unit_Id", typeof(int));
+    
+            var crane_Type_IdParameter = crane_Type_Id.HasValue ?
+                new ObjectParameter("Crane_Type_Id", crane_Type_Id) :
+                new ObjectParameter("Crane_Type_Id", typeof(int));
+    
+            var rotationalTypeParameter = rotationalType.HasValue ?
+                new ObjectParameter("RotationalType", rotationalType) :
+                new ObjectParameter("RotationalType", typeof(int));
+    
+            var other_EventParameter = other_Event != null ?
+                new ObjectParameter("Other_Event", other_Event) :
+                new ObjectParameter("Other_Event", typeof(string));
+    
+            var violation_InfoParameter = violation_Info != null ?
+                new ObjectParameter("Violation_Info", violation_Info) :
+                new ObjectParameter("Violation_Info", typeof(string));
+    
+            var commentsParameter = comments != null ?
+                new ObjectParameter("Comments", comments) :
+                new ObjectParameter("Comments", typeof(string));
+    
+            var towed_To_LocationParameter = towed_To_Location != null ?
+                new ObjectParameter("Towed_To_Location", towed_To_Location) :
+                new ObjectParameter("Towed_To_Location", typeof(string));
+    
+            var state_IdParameter = state_Id.HasValue ?
+                new ObjectParameter("State_Id", state_Id) :
+                new ObjectParameter("State_Id", typeof(int));
+    
+            var tCNParameter = tCN != null ?
+                new ObjectParameter("TCN", tCN) :
+                new ObjectParameter("TCN", typeof(string));
+    
+            var crane_Operater_IdParameter = crane_Operater_Id.HasValue ?
+                new ObjectParameter("Crane_Operater_Id", crane_Operater_Id) :
+                new ObjectParameter("Crane_Operater_Id", typeof(int));
+    
+            var ticketNumberParameter = ticketNumber != null ?
+                new ObjectParameter("TicketNumber", ticketNumber) :
+                new ObjectParameter("TicketNumber", typeof(string));
+    
+            var wreckerUnitIdParameter = wreckerUnitId.HasValue ?
+                new ObjectParameter("WreckerUnitId", wreckerUnitId) :
+                new ObjectParameter("WreckerUnitId", typeof(int));
+    
+            var towModuleIdParameter = towModuleId.HasValue ?
+                new ObjectParameter("TowModuleId", towModuleId) :
+                new ObjectParameter("TowModuleId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("SP_TowModule_Save_Dispatch", dispatch_IdParameter, wrecker_IdParameter, operater_NameParameter, tow_Reason_IdParameter, special_Event_IdParameter, tag_NoParameter, license_StateParameter, vin_NumParameter, yearParameter, makeParameter, modelParameter, colorParameter, damage_NotifiedParameter, tow_FromParameter, tow_ToParameter, storage_Lot_IdParameter, dispatch_Arrival_Date_TimeParameter, dispatch_Depart_Date_TimeParameter, delete_FlagParameter, created_ByParameter, modified_ByParameter, delivery_Arrival_Date_TimeParameter, delivery_Depart_Date_TimeParameter, dispatch_Type_IdParameter, tow_TypeParameter, unit_IdParameter, crane_Type_IdParameter, rotationalTypeParameter, other_EventParameter, violation_InfoParameter, commentsParameter, towed_To_LocationParameter, state_IdParameter, tCNParameter, crane_Operater_IdParameter, ticketNumberParameter, wreckerUnitIdParameter, towModuleIdParameter, aId);
+        }
+    
+        public virtual int SaveAgencyCommunications(string agencyGuid, string communicationType, string communicationDate, string communicationTime, string receivedBy, string comment, string actionTaken, string communicationStatus, string createdBy, string subject, string screen, ObjectParameter aId)
+        {
+            var agencyGuidParameter = agencyGuid != null ?
+                new ObjectParameter("AgencyGuid", agencyGuid) :
+                new ObjectParameter("AgencyGuid", typeof(string));
+    
+            var communicationTypeParameter = communicationType != null ?
+                new ObjectParameter("CommunicationType", communicationType) :
+                new ObjectParameter("CommunicationType", typeof(string));
+    
+            var communicationDateParameter = communicationDate != null ?
+                new ObjectParameter("CommunicationDate", communicationDate) :
+                new ObjectParameter("CommunicationDate", typeof(string));
+    
+            var communicationTimeParameter = communicationTime != null ?
+                new ObjectParameter("CommunicationTime", communicationTime) :
+                new ObjectParameter("CommunicationTime", typeof(string));
+    
+            var receivedByParameter = receivedBy != null ?
+                new ObjectParameter("ReceivedBy", receivedBy) :
+                new ObjectParameter("ReceivedBy", typeof(string));
+    
+            var commentParameter = comment != null ?
+                new ObjectParameter("Comment", comment) :
+                new ObjectParameter("Comment", typeof(string));
+    
+            var actionTakenParameter = actionTaken != null ?
+                new ObjectParameter("ActionTaken", actionTaken) :
+                new ObjectParameter("ActionTaken", typeof(string));
+    
+            var communicationStatusParameter = communicationStatus != null ?
+                new ObjectParameter("CommunicationStatus", communicationStatus) :
+                new ObjectParameter("CommunicationStatus", typeof(string));
+    
+            var createdByParameter = createdBy != null ?
+                new ObjectParameter("CreatedBy", createdBy) :
+                new ObjectParameter("CreatedBy", typeof(string));
+    
+            var subjectParameter = subject != null ?
+                new ObjectParameter("Subject", subject) :
+                new ObjectParameter("Subject", typeof(string));
+    
+            var screenParameter = screen != null ?
+                new ObjectParameter("Screen", screen) :
+                new ObjectParameter("Screen", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("SaveAgencyCommunications", agencyGuidParameter, communicationTypeParameter, communicationDateParameter, communicationTimeParameter, receivedByParameter, commentParameter, actionTakenParameter, communicationStatusParameter, createdByParameter, subjectParameter, screenParameter, aId);
+        }
+    
+        public virtual int SaveComplaint(Nullable<int> complaintId, Nullable<int> complaint_Type_Id, string name, string email, string phone, string complaintDate, string description, ObjectParameter complaintIdOut)
+        {
+            var complaintIdParameter = complaintId.HasValue ?
+                new ObjectParameter("ComplaintId", complaintId) :
+                new ObjectParameter("ComplaintId", typeof(int));
+    
+            var complaint_Type_IdParameter = complaint_Type_Id.HasValue ?
+                new ObjectParameter("Complaint_Type_Id", complaint_Type_Id) :
+                new ObjectParameter("Complaint_Type_Id", typeof(int));
+    
+            var nameParameter = name != null ?
+                new ObjectParameter("Name", name) :
+                new ObjectParameter("Name", typeof(string));
+    
+            var emailParameter = email != null ?
+                new ObjectParameter("Email", email) :
+                new ObjectParameter("Email", typeof(string));
+    
+            var phoneParameter = phone != null ?
+                new ObjectParameter("Phone", phone) :
+                new ObjectParameter("Phone", typeof(string));
+    
+            var complaintDateParameter = complaintDate != null ?
+                new ObjectParameter("ComplaintDate", complaintDate) :
+                new ObjectParameter("ComplaintDate", typeof(string));
+    
+            var descriptionParameter = description != null ?
+                new ObjectParameter("Description", description) :
+                new ObjectParameter("Description", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("SaveComplaint", complaintIdParameter, complaint_Type_IdParameter, nameParameter, emailParameter, phoneParameter, complaintDateParameter, descriptionParameter, complaintIdOut);
+        }
+    
+        public virtual ObjectResult<GetEffectivedates_Result> GetEffectivedates(Nullable<int> zoneId, Nullable<int> wreckerType)
+        {
+            var zoneIdParameter = zoneId.HasValue ?
+                new ObjectParameter("ZoneId", zoneId) :
+                new ObjectParameter("ZoneId", typeof(int));
+    
+            var wreckerTypeParameter = wreckerType.HasValue ?
+                new ObjectParameter("WreckerType", wreckerType) :
+                new ObjectParameter("WreckerType", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetEffectivedates_Result>("GetEffectivedates", zoneIdParameter, wreckerTypeParameter);
+        }
+    
+        public virtual ObjectResult<WreckerRotations> GetWreckerRotation1(string wreckerType, Nullable<int> zoneId, Nullable<int> rRId, Nullable<int> mode)
+        {
+            var wreckerTypeParameter = wreckerType != null ?
+                new ObjectParameter("WreckerType", wreckerType) :
+                new ObjectParameter("WreckerType", typeof(string));
+    
+            var zoneIdParameter = zoneId.HasValue ?
+                new ObjectParameter("ZoneId", zoneId) :
+                new ObjectParameter("ZoneId", typeof(int));
+    
+            var rRIdParameter = rRId.HasValue ?
+                new ObjectParameter("RRId", rRId) :
+                new ObjectParameter("RRId", typeof(int));
+    
+            var modeParameter = mode.HasValue ?
+                new ObjectParameter("Mode", mode) :
+                new ObjectParameter("Mode", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<WreckerRotations>("GetWreckerRotation1", wreckerTypeParameter, zoneIdParameter, rRIdParameter, modeParameter);
+        }
+    
+        public virtual ObjectResult<GetZones_Result> GetZones()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetZones_Result>("GetZones");
+        }
+    
+        public virtual ObjectResult<Select_control_data_ByRole_Result> Select_control_data_ByRole(Nullable<int> userId, Nullable<int> pageId)
+        {
+            var userIdParameter = userId.HasValue ?
+                new ObjectParameter("UserId", userId) :
+                new ObjectParameter("UserId", typeof(int));
+    
+            var pageIdParameter = pageId.HasValue ?
+                new ObjectParameter("PageId", pageId) :
+                new ObjectParameter("PageId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Select_control_data_ByRole_Result>("Select_control_data_ByRole", userIdParameter, pageIdParameter);
+        }
+    
+        public virtual ObjectResult<SelectRequestNotification_Result> SelectRequestNotification(Nullable<int> userId)
+        {
+            var userIdParameter = userId.HasValue ?
+                new ObjectParameter("UserId", userId) :
+                new ObjectParameter("UserId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<SelectRequestNotification_Result>("SelectRequestNotification", userIdParameter);
+        }
+    
+        public virtual int UpdateRequestNotification(Nullable<int> requestDetaiId, Nullable<int> userId)
+        {
+            var requestDetaiIdParameter = requestDetaiId.HasValue ?
+                new ObjectParameter("RequestDetaiId", requestDetaiId) :
+                new ObjectParameter("RequestDetaiId", typeof(int));
+    
+            var userIdParameter = userId.HasValue ?
+                new ObjectParameter("UserId", userId) :
+                new ObjectParameter("UserId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("UpdateRequestNotification", requestDetaiIdParameter, userIdParameter);
+        }
+    
+        public virtual int UpdateNotesNotification(Nullable<int> requestDetaiId, Nullable<int> userId)
+        {
+            var requestDetaiIdParameter = requestDetaiId.HasValue ?
+                new ObjectParameter("RequestDetaiId", requestDetaiId) :
+                new ObjectParameter("RequestDetaiId", typeof(int));
+    
+            var userIdParameter = userId.HasValue ?
+                new ObjectParameter("UserId", userId) :
+                new ObjectParameter("UserId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("UpdateNotesNotification", requestDetaiIdParameter, userIdParameter);
+        }
+    
+        public virtual int FI_Save_Wrecker(Nullable<int> wrecker_Id, string wrecker_Name, string aSL_Num, string aSL_Expiry_Month, string aSL_Expiry_Year, string tDLR, string tDLR_Expiry_Month, string tDLR_Expiry_Year, string address1, string address2, string city, Nullable<int> state, string zip, string telephone, string fax, string contact_Name, string contact_Phone, string email, string website, Nullable<int> created_By, Nullable<int> modified_By, Nullable<bool> is_Deleted, string code, Nullable<int> numberofUnits, ObjectParameter wid)
+        {
+            var wrecker_IdParameter = wrecker_Id.HasValue ?
+                new ObjectParameter("Wrecker_Id", wrecker_Id) :
+                new ObjectParameter("Wrecker_Id", typeof(int));
+    
+            var wrecker_NameParameter = wrecker_Name != null ?
+                new ObjectParameter("Wrecker_Name", wrecker_Name) :
+                new ObjectParameter("Wrecker_Name", typeof(string));
+    
+            var aSL_NumParameter = aSL_Num != null ?
+                new ObjectParameter("ASL_Num", aSL_Num) :
+                new ObjectParameter("ASL_Num", typeof(string));
+    
+            var aSL_Expiry_MonthParameter = aSL_Expiry_Month != null ?
+                new ObjectParameter("ASL_Expiry_Month", aSL_Expiry_Month) :
+                new ObjectParameter("ASL_Expiry_Month", typeof(string));
+    
+            var aSL_Expiry_YearParameter = aSL_Expiry_Year != null ?
+                new ObjectParameter("ASL_Expiry_Year", aSL_Expiry_Year) :
+                new ObjectParameter("ASL_Expiry_Year", typeof(string));
+    
+            var tDLRParameter = tDLR != null ?
+                new ObjectParameter("TDLR", tDLR) :
+                new ObjectParameter("TDLR", typeof(string));
+    
+            var tDLR_Expiry_MonthParameter = tDLR_Expiry_Month != null ?
+                new ObjectParameter("TDLR_Expiry_Month", tDLR_Expiry_Month) :
+                new ObjectParameter("TDLR_Expiry_Month", typeof(string));
+    
+            var tDLR_Expiry_YearParameter = tDLR_Expiry_Year != null ?
+                new ObjectParameter("TDLR_Expiry_Year", tDLR_Expiry_Year) :
+                new ObjectParameter("TDLR_Expiry_Year", typeof(string));
+    
+            var address1Parameter = address1 != null ?
+                new ObjectParameter("Address1", address1) :
+                new ObjectParameter("Address1", typeof(string));
+    
+            var address2Parameter = address2 != null ?
+                new ObjectParameter("Address2", address2) :
+                new ObjectParameter("Address2", typeof(string));
+    
+            var cityParameter = city != null ?
+                new ObjectParameter("City", city) :
+                new ObjectParameter("City", typeof(string));
+    
+            var stateParameter = state.HasValue ?
+                new ObjectParameter("State", state) :
+                new ObjectParameter("State", typeof(int));
+    
+            var zipParameter = zip != null ?
+                new ObjectParameter("Zip", zip) :
+                new ObjectParameter("Zip", typeof(string));
+    
+            var telephoneParameter = telephone != null ?
+                new ObjectParameter("Telephone", telephone) :
+                new ObjectParameter("Telephone", typeof(string));
+    
+            var faxParameter = fax != null ?
+                new ObjectParameter("Fax", fax) :
+                new ObjectParameter("Fax", typeof(string));
+    
+            var contact_NameParameter = contact_Name != null ?
+                new ObjectParameter("Contact_Name", contact_Name) :
+                new ObjectParameter("Contact_Name", typeof(string));
+    
+            var contact_PhoneParameter = contact_Phone != null ?
+                new ObjectParameter("Contact_Phone", contact_Phone) :
+                new ObjectParameter("Contact_Phone", typeof(string));
+    
+            var emailParameter = email != null ?
+                new ObjectParameter("Email", email) :
+                new ObjectParameter("Email", typeof(string));
+    
+            var websiteParameter = website != null ?
+                new ObjectParameter("Website", website) :
+                new ObjectParameter("Website", typeof(string));
+    
+            var created_ByParameter = created_By.HasValue ?
+                new ObjectParameter("Created_By", created_By) :
+                new ObjectParameter("Created_By", typeof(int));
+    
+            var modified_ByParameter = modified_By.HasValue ?
+                new ObjectParameter("Modified_By", modified_By) :
+                new ObjectParameter("Modified_By", typeof(int));
+    
+            var is_DeletedParameter = is_Deleted.HasValue ?
+                new ObjectParameter("Is_Deleted", is_Deleted) :
+                new ObjectParameter("Is_Deleted", typeof(bool));
+    
+            var codeParameter = code != null ?
+                new ObjectParameter("Code", code) :
+                new ObjectParameter("Code", typeof(string));
+    
+            var numberofUnitsParameter = numberofUnits.HasValue ?
+                new ObjectParameter("NumberofUnits", numberofUnits) :
+                new ObjectParameter("NumberofUnits", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("FI_Save_Wrecker", wrecker_IdParameter, wrecker_NameParameter, aSL_NumParameter, aSL_Expiry_MonthParameter, aSL_Expiry_YearParameter, tDLRParameter, tDLR_Expiry_MonthParameter, tDLR_Expiry_YearParameter, address1Parameter, address2Parameter, cityParameter, stateParameter, zipParameter, telephoneParameter, faxParameter, contact_NameParameter, contact_PhoneParameter, emailParameter, websiteParameter, created_ByParameter, modified_ByParameter, is_DeletedParameter, codeParameter, numberofUnitsParameter, wid);
+        }
+    
+        public virtual ObjectResult<Load_Wrecker_Result> FI_Wreckers(Nullable<int> userId)
+        {
+            var userIdParameter = userId.HasValue ?
+                new ObjectParameter("UserId", userId) :
+                new ObjectParameter("UserId", typeof(int));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Load_Wrecker_Result>("FI_Wreckers", userIdParameter);
+        }
     }
 }

@@ -452,10 +452,10 @@ namespace DLMSWebAPI.Controllers
                 string touchWriteToCAD = string.Empty;
                 if (Convert.ToString(System.Configuration.ConfigurationManager.AppSettings.Get("Version")) == "Prod")
                 {
-                    AIMSHelp.TowModuleCADCall towModuleCADCall = new AIMSHelp.TowModuleCADCall();
+                    TowModuleCADCall towModuleCADCall = new TowModuleCADCall();
                     Models.VehicleDetails vehicleDtls = new VehicleDetails();
                     vehicleDtls.ColorId = color;
-                    vehicleDtls.LicenseStateId = (int)StateOfLicense;
+                    vehicleDtls.LicenseStateId = StateOfLicense ?? 0;
                     vehicleDtls.MakeId = make;
                     vehicleDtls.ModelId = model;
                     vehicleDtls.StorageId = null;
@@ -463,7 +463,7 @@ namespace DLMSWebAPI.Controllers
                     vehicleDtls.Tcn = null;
                     vehicleDtls.TowedFrom = tmt.TowFromLocation;
                     vehicleDtls.Vin = tmt.VIN;
-                    vehicleDtls.Year = tmt.Year.ToString();
+                    vehicleDtls.Year = tmt.Year;
                     vehicleDtls.UserId = (int)craneOper;
                     vehicleDtls.TowingId = towingId;
                     string Message = string.Empty;

@@ -25,7 +25,8 @@ namespace DLMSWebAPI.Controllers
             try
             {
                 TALRATOEntities mobiledbContext = new TALRATOEntities();
-
+                foreach (var item in mobiledbContext.FI_Wreckers(UserId))
+                    Wreckers.Add(new Wreckers(item.Wrecker_Id, item.Wrecker_Name));
             }
             catch (Exception Ex)
             { }
