@@ -497,3 +497,125 @@ CREATE TABLE dbo.dmv_response (
 
 -- The report is mailed to the user who asks for it.
 ALTER TABLE dbo.users ADD COLUMN IF NOT EXISTS email text;
+
+-- Tow module, tow companies, wrecker notifications, rotations, communications and complaints (issue 6).
+-- A tow company's address, licences (city ASL, state TDLR), contact and whether it is still in use.
+ALTER TABLE dbo.wrecker
+    ADD COLUMN IF NOT EXISTS address1          text,
+    ADD COLUMN IF NOT EXISTS address2          text,
+    ADD COLUMN IF NOT EXISTS city              text,
+    ADD COLUMN IF NOT EXISTS state             int REFERENCES dbo.state,
+    ADD COLUMN IF NOT EXISTS zip               text,
+    ADD COLUMN IF NOT EXISTS fax               text,
+    ADD COLUMN IF NOT EXISTS email             text,
+    ADD COLUMN IF NOT EXISTS website           text,
+    ADD COLUMN IF NOT EXISTS contact_name      text,
+    ADD COLUMN IF NOT EXISTS contact_phone     text,
+    ADD COLUMN IF NOT EXISTS asl_num           text,
+    ADD COLUMN IF NOT EXISTS asl_expiry_month  text,
+    ADD COLUMN IF NOT EXISTS asl_expiry_year   text,
+    ADD COLUMN IF NOT EXISTS tdlr              text,
+    ADD COLUMN IF NOT EXISTS tdlr_expiry_month text,
+    ADD COLUMN IF NOT EXISTS tdlr_expiry_year  text,
+    ADD COLUMN IF NOT EXISTS code              text,
+    ADD COLUMN IF NOT EXISTS number_of_units   int,
+    ADD COLUMN IF NOT EXISTS latitude          text,
+    ADD COLUMN IF NOT EXISTS longitude         text,
+    ADD COLUMN IF NOT EXISTS is_deleted        boolean NOT NULL DEFAULT false,
+    ADD COLUMN IF NOT EXISTS created_by        int,
+    ADD COLUMN IF NOT EXISTS created_date      timestamp NOT NULL DEFAULT now(),
+    ADD COLUMN IF NOT EXISTS modified_by       int,
+    ADD COLUMN IF NOT EXISTS modified_date     timestamp;
+
+-- The Tow Module's own id of a tow it pushed as a dispatch.
+ALTER TABLE dbo.dispatch ADD COLUMN IF NOT EXISTS tow_module_id int;
+
+-- Each message the Tow Module pushed, as it came.
+CREATE TABLE dbo.tow_module_data_log (
+    id                             serial PRIMARY KEY,
+    created_date                   timestamp NOT NULL DEFAULT now(),
+    tow_module_data_id             text,
+    tow_event_type                 text,
+    tow_type                       text,
+    tow_truck_id                   text,
+    ticket_num                     text,
+    violation_desc                 text,
+    tow_event_comments             text,
+    tow_reason                     text,
+    vin                            text,
+    license_plate                  text,
+    license_plate_state            text,
+    make                           text,
+    color                          text,
+    model                          text,
+    year                           text,
+    tow_from_location              text,
+    tow_from_location_gps          text,
+    tow_truck_type                 text,
+    tow_truck_operator_name        text,
+    tow_company                    text,
+    tow_company_addr               text,
+    tow_to_location                text,
+    tow_to_location_gps            text,
+    arrival_on_scene_date_time     text,
+    departure_from_scene_date_time text,
+    tow_to_date_time               text,
+    notes                          text,
+    create_date_time_from_t        text,
+    result                         text,
+    tcn                            text
+);
+
+-- What a user has seen of a dispatch request of their wrecker: the request, and its notes.
+CREATE TABLE dbo.request_notification (
+    dispatch_id       int NOT NULL REFERENCES dbo.dispatch,
+    user_id           int NOT NULL REFERENCES dbo.users,
+    request_seen_date timestamp,
+    notes_seen_date   timestamp,
+    PRIMARY KEY (dispatch_id, user_id)
+);
+
+-- Which controls of a page each role sees.
+CREATE TABLE dbo.page_control_permission (
+    per_id     serial PRIMARY KEY,
+    role_id    int NOT NULL,
+    page_id    int NOT NULL,
+    control_id int NOT NULL,
+    view_hide  boolean NOT NULL DEFAULT true,
+    UNIQUE (role_id, page_id, control_id)
+);
+
+-- The communications with the agency of a dispatch (calls, e-mails, ...), logged from the screens.
+CREATE TABLE dbo.agency_communication (
+    communication_id     serial PRIMARY KEY,
+    dispatch_id          int NOT NULL REFERENCES dbo.dispatch,
+    communication_type   text,
+    communication_date   date,
+    communication_time   time,
+    received_by          text,
+    comment              text,
+    action_taken         text,
+    communication_status text,
+    subject              text,
+    screen               text,
+    created_by           text,
+    created_date         timestamp NOT NULL DEFAULT now()
+);
+
+-- Citizens' complaints.
+CREATE TABLE dbo.complaint_type (
+    complaint_type_id int PRIMARY KEY,
+    description       text NOT NULL
+);
+
+CREATE TABLE dbo.complaint (
+    complaint_id      serial PRIMARY KEY,
+    complaint_type_id int REFERENCES dbo.complaint_type,
+    name              text NOT NULL,
+    email             text,
+    phone             text,
+    complaint_date    timestamp NOT NULL DEFAULT now(),
+    description       text,
+    created_date      timestamp NOT NULL DEFAULT now(),
+    modified_date     timestamp
+);
