@@ -95,13 +95,12 @@ VALUES (9003, 'RPT9003', '1FTFW1ET5DFC09003', '06', '2027', 'FORD', 'F15', '2013
         'SAMPLETOWN ST 00000', 'FIRST EXAMPLE BANK', 'PO BOX 100', 'SAMPLETOWN ST 00000', '2026-12-05', '2026-12-06');
 -- Tow module, tow companies, notifications, rotations, communications and complaints (issue 6):
 -- the Tow Module's user (107, the id its pushes are saved under) and a tow truck operator of its
--- role 7; an east zone served by its own lot, with two wreckers of its own and a user of one of
+-- role 7; the south lot serving the south zone (no rotation yet), two wreckers and a user of one of
 -- them (601); the controls of the rotation page (page 41) for the lot clerks' role; complaint types.
 INSERT INTO dbo.users (user_id, user_name, password, role_id, wrecker_id, first_name, last_name)
 VALUES (107, 'towmodule', 'AAABAgMEBQYHCAkKCwwNDg8Ny5MctOp1Pvx95MHT51+idJCMjsMro5jO+zjg6pdUOg==', 1, 0, 'Tow', 'Module'),
        (602, 'tmoperator', 'AAABAgMEBQYHCAkKCwwNDg8Ny5MctOp1Pvx95MHT51+idJCMjsMro5jO+zjg6pdUOg==', 7, 1, 'Tom', 'Mover');
-INSERT INTO dbo.zone (zone_id, zone_name) VALUES (601, 'EAST ZONE');
-INSERT INTO dbo.storage_lot (storage_id, location_name, zone_id) VALUES (601, 'EAST LOT', 601);
+UPDATE dbo.storage_lot SET zone_id = 2 WHERE storage_id = 2;
 INSERT INTO dbo.wrecker (wrecker_id, wrecker_name, telephone, city) VALUES (601, 'EAST TOWING', '555-0601', 'EASTON'),
        (602, 'HARBOR WRECKERS', '555-0602', 'EASTON');
 INSERT INTO dbo.users (user_id, user_name, password, role_id, wrecker_id, first_name, last_name)

@@ -89,7 +89,8 @@ END
 $$;
 
 -- A tow pushed by the Tow Module, saved as a new dispatch with its tow (as FI_SaveDispatch saves
--- one) and marked with the Tow Module's id. aid is the new tow's id.
+-- one) and marked with the Tow Module's id. The tow is done: a tow company given is the one that
+-- did it, so only a tow of no company given takes the rotation's wrecker. aid is the new tow's id.
 CREATE OR REPLACE FUNCTION dbo.sp_towmodule_save_dispatch(dispatch_id int, wrecker_id int, operater_name text,
     tow_reason_id int, special_event_id int, tag_no text, license_state int, vin_num text, year int, make int,
     model int, color int, damage_notified int, tow_from text, tow_to text, storage_lot_id int,
@@ -105,7 +106,7 @@ DECLARE
 BEGIN
     SELECT s.aid, s.towing_id INTO v_dispatch, v_towing
       FROM dbo.fi_savedispatch($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19,
-           $20, $21, $22, $23, $24, $25, $26, $27, $28, $29, $30, $31, $32, $33, $34, $35, $36, $37, NULL, NULL, NULL,
+           $20, $21, $22, $23, $24, $25, $26, $27, CASE WHEN $2 IS NULL THEN $28 ELSE -2 END, $29, $30, $31, $32, $33, $34, $35, $36, $37, NULL, NULL, NULL,
            NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL) s;
     UPDATE dbo.dispatch d SET tow_module_id = $38 WHERE d.dispatch_id = v_dispatch;
     aid := coalesce(v_towing, 0);
