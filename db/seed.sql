@@ -106,3 +106,17 @@ SELECT n, 'T2600' || n, 'AUC' || n, 'NY', '1FADP3F2XEL00' || n, 2010 + n % 10, 1
   FROM generate_series(7001, 7012) n;
 INSERT INTO dbo.row_space (space_id, row_id, space_name, towing_id) VALUES (7001, 1, 'A1-70', 7001);
 UPDATE dbo.towing SET space_id = 7001 WHERE towing_id = 7001;
+-- Tow module, tow companies, notifications, rotations, communications and complaints (issue 6):
+-- the Tow Module's user (107, the id its pushes are saved under) and a tow truck operator of its
+-- role 7; the south lot serving the south zone (no rotation yet), two wreckers and a user of one of
+-- them (601); the controls of the rotation page (page 41) for the lot clerks' role; complaint types.
+INSERT INTO dbo.users (user_id, user_name, password, role_id, wrecker_id, first_name, last_name)
+VALUES (107, 'towmodule', 'AAABAgMEBQYHCAkKCwwNDg8Ny5MctOp1Pvx95MHT51+idJCMjsMro5jO+zjg6pdUOg==', 1, 0, 'Tow', 'Module'),
+       (602, 'tmoperator', 'AAABAgMEBQYHCAkKCwwNDg8Ny5MctOp1Pvx95MHT51+idJCMjsMro5jO+zjg6pdUOg==', 7, 1, 'Tom', 'Mover');
+UPDATE dbo.storage_lot SET zone_id = 2 WHERE storage_id = 2;
+INSERT INTO dbo.wrecker (wrecker_id, wrecker_name, telephone, city) VALUES (601, 'EAST TOWING', '555-0601', 'EASTON'),
+       (602, 'HARBOR WRECKERS', '555-0602', 'EASTON');
+INSERT INTO dbo.users (user_id, user_name, password, role_id, wrecker_id, first_name, last_name)
+VALUES (601, 'eastdispatch', 'AAABAgMEBQYHCAkKCwwNDg8Ny5MctOp1Pvx95MHT51+idJCMjsMro5jO+zjg6pdUOg==', 3, 601, 'Eve', 'Easton');
+INSERT INTO dbo.page_control_permission (role_id, page_id, control_id, view_hide) VALUES (2, 41, 1, true), (2, 41, 2, false);
+INSERT INTO dbo.complaint_type VALUES (1, 'DAMAGE TO VEHICLE'), (2, 'OVERCHARGE'), (3, 'STAFF CONDUCT');
