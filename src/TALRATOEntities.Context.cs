@@ -1722,5 +1722,105 @@ namespace DLMSWebAPI
     
             return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<SaveDMVRequest1_Result>("SaveDMVRequest1", licensePlateParameter, vinParameter, licMonthParameter, licYearParameter, makeParameter, modelParameter, yearParameter, colorParameter, styleParameter, ownerNameParameter, ownerAddr1Parameter, ownerAddr2Parameter, lienNameParameter, lienAddr1Parameter, lienAddr2Parameter, lastResponseParameter, owner2NameParameter, owner2Addr1Parameter, owner2Addr2Parameter, towingIdParameter, stolenParameter, userIdParameter);
         }
+    
+        public virtual ObjectResult<GetDispatchSummary_Result> GetDispatchSummary()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetDispatchSummary_Result>("GetDispatchSummary");
+        }
+    
+        public virtual ObjectResult<GetTowingSummary1_Result> GetTowingSummary1()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetTowingSummary1_Result>("GetTowingSummary1");
+        }
+    
+        public virtual ObjectResult<GetReleasedSummary1_Result> GetReleasedSummary1()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetReleasedSummary1_Result>("GetReleasedSummary1");
+        }
+    
+        public virtual ObjectResult<GetDispatchSummaryMonthWise_Result> GetDispatchSummaryMonthWise()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetDispatchSummaryMonthWise_Result>("GetDispatchSummaryMonthWise");
+        }
+    
+        public virtual ObjectResult<GetDispatchSummaryRecentYear1_Result> GetDispatchSummaryRecentYear1()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetDispatchSummaryRecentYear1_Result>("GetDispatchSummaryRecentYear1");
+        }
+    
+        public virtual ObjectResult<GetDispatchSummaryTowReasonWise_Result> GetDispatchSummaryTowReasonWise()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetDispatchSummaryTowReasonWise_Result>("GetDispatchSummaryTowReasonWise");
+        }
+    
+        public virtual ObjectResult<GetReleasedSummaryMonthWise_Result> GetReleasedSummaryMonthWise()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetReleasedSummaryMonthWise_Result>("GetReleasedSummaryMonthWise");
+        }
+    
+        public virtual ObjectResult<GetReleasedSummaryRecentYear_Result> GetReleasedSummaryRecentYear()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetReleasedSummaryRecentYear_Result>("GetReleasedSummaryRecentYear");
+        }
+    
+        public virtual ObjectResult<GetReleasedSummaryTowReasonWise_Result> GetReleasedSummaryTowReasonWise()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetReleasedSummaryTowReasonWise_Result>("GetReleasedSummaryTowReasonWise");
+        }
+    
+        public virtual ObjectResult<GetReceivedSummaryMonthWise_Result> GetReceivedSummaryMonthWise()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetReceivedSummaryMonthWise_Result>("GetReceivedSummaryMonthWise");
+        }
+    
+        public virtual ObjectResult<GetReceivedSummaryRecentYear_Result> GetReceivedSummaryRecentYear()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetReceivedSummaryRecentYear_Result>("GetReceivedSummaryRecentYear");
+        }
+    
+        public virtual ObjectResult<GetReceivedSummaryTowReasonWise_Result> GetReceivedSummaryTowReasonWise()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetReceivedSummaryTowReasonWise_Result>("GetReceivedSummaryTowReasonWise");
+        }
+    
+        public virtual ObjectResult<GetReceivedSummarySectionWise_Result> GetReceivedSummarySectionWise()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetReceivedSummarySectionWise_Result>("GetReceivedSummarySectionWise");
+        }
+    
+        public virtual ObjectResult<GetFeesSummaryMonthWise_Result> GetFeesSummaryMonthWise()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetFeesSummaryMonthWise_Result>("GetFeesSummaryMonthWise");
+        }
+    
+        public virtual ObjectResult<GetFeesSummaryRecentYear_Result> GetFeesSummaryRecentYear()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetFeesSummaryRecentYear_Result>("GetFeesSummaryRecentYear");
+        }
+    
+        public virtual ObjectResult<GetFeesSummaryFeeTypeWise_Result> GetFeesSummaryFeeTypeWise()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetFeesSummaryFeeTypeWise_Result>("GetFeesSummaryFeeTypeWise");
+        }
+    
+        public virtual ObjectResult<GetAuctionFeesSummary1_Result> GetAuctionFeesSummary1()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetAuctionFeesSummary1_Result>("GetAuctionFeesSummary1");
+        }
+    
+        public virtual ObjectResult<GetAuctionedSummaryMonthWise_Result> GetAuctionedSummaryMonthWise()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetAuctionedSummaryMonthWise_Result>("GetAuctionedSummaryMonthWise");
+        }
+    
+        public virtual ObjectResult<GetAuctionedSummaryRecentYear_Result> GetAuctionedSummaryRecentYear()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetAuctionedSummaryRecentYear_Result>("GetAuctionedSummaryRecentYear");
+        }
+    
+        public virtual ObjectResult<GetAuctionedSummaryTowReasonWise_Result> GetAuctionedSummaryTowReasonWise()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<GetAuctionedSummaryTowReasonWise_Result>("GetAuctionedSummaryTowReasonWise");
+        }
     }
 }
