@@ -93,3 +93,6 @@ INSERT INTO dbo.dmv_request (towing_id, license_plate, vin, license_month, licen
        lien_notified_date)
 VALUES (9003, 'RPT9003', '1FTFW1ET5DFC09003', '06', '2027', 'FORD', 'F15', '2013', 'BLK', 'PK', 'DOE JANE', '22 BIRCH LN',
         'SAMPLETOWN ST 00000', 'FIRST EXAMPLE BANK', 'PO BOX 100', 'SAMPLETOWN ST 00000', '2026-12-05', '2026-12-06');
+-- Dashboard: a space of the south lot's section A kept free for the received tow that the dashboard test parks.
+INSERT INTO dbo.section_row (row_id, section_id, row_name) VALUES (1001, 3, 'A9');
+INSERT INTO dbo.row_space (space_id, row_id, space_name) VALUES (1001, 1001, 'A9-01');
