@@ -192,5 +192,57 @@ namespace DLMSWebAPI.Tests
             Assert.Equal(0m, Amount(after, "ADMIN FEE") - Amount(types, "ADMIN FEE"));
             Assert.Equal(2, Total(after, "TotalFeesCount") - Total(types, "TotalFeesCount"));
         }
+
+        [Fact]
+        public void AuctionedCountsAndAmountsMoveByTheNewSales()
+        {
+            var amounts = Read("GetAuctionFeesDetails");
+            var months = Read("GetAuctionedSummaryMonthWise");
+            var years = Read("GetAuctionedSummaryRecentYear");
+            var reasons = Read("GetAuctionedSummaryTowReasonWise");
+
+            // Three tows on auctions of today and of a year ago; two of them sold (a bid saved), one not.
+            int Scheduled(string tag, int reasonId, DateTime auction)
+            {
+                int towingId = NewDispatch(tag, reasonId, auction.AddDays(-40)).GetProperty("TowingId").GetInt32();
+                var saved = Site.Send(HttpMethod.Post, "api/AuctionSchedule", new[]
+                {
+                    new { AuctionId = 0, TowingId = towingId, AuctionDate = auction.ToString("MM/dd/yyyy"), SaleNum = "S" + tag, UserId = 1, ConditionId = 1 }
+                }).Json();
+                Assert.Equal("Success", saved.GetProperty("Message").GetString());
+                return towingId;
+            }
+            void Sold(int towingId, decimal amount)
+            {
+                int auctionId = Site.Get($"api/AuctionSchedule?TowingId={towingId}").Json().EnumerateArray().Single().GetProperty("Schedule_Id").GetInt32();
+                var request = new HttpRequestMessage(HttpMethod.Post, "api/Auction/SaveAuctionBidder")
+                {
+                    Content = new StringContent(JsonSerializer.Serialize(new
+                    {
+                        schedule_Id = auctionId, towing_Id = towingId, first_Name = "DAN", last_Name = "BOARD", state = "NY",
+                        driver_License = "D" + towingId, created_By = 1, bid_Amount = amount
+                    }), System.Text.Encoding.UTF8, "application/json")
+                };
+                request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Basic",
+                    Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("lotclerk:Tow#2026")));
+                Assert.Equal("Success", Site.Client.SendAsync(request).Result.Json().GetProperty("Message").GetString());
+            }
+            Sold(Scheduled("DSB6001", 1, Now), 1200.25m);
+            Sold(Scheduled("DSB6002", 3, YearAgo), 800m);
+            Scheduled("DSB6003", 1, Now);
+
+            var amountsAfter = Read("GetAuctionFeesDetails");
+            double AmountMoved(string name) => amountsAfter.GetProperty(name).GetDouble() - amounts.GetProperty(name).GetDouble();
+            Assert.Equal(2000.25, AmountMoved("TotalAuctionAmount"), 2);
+            Assert.Equal(1200.25, AmountMoved("TotalAuctionYear"), 2);
+            Assert.Equal(1200.25, AmountMoved("TotalAuctionMonth"), 2);
+            Assert.Equal(1200.25, AmountMoved("TotalAuctionDay"), 2);
+            Moved(Delta(months, Read("GetAuctionedSummaryMonthWise")), ("TotalAuctionedYearCount", 1), (Month, 1));
+            RecentYearMoves(years, Read("GetAuctionedSummaryRecentYear"), "TotalAuctionedYearCount", 1, 1);
+            var after = Read("GetAuctionedSummaryTowReasonWise");
+            Assert.Equal(1, Group(after, "TowReason", "ACCIDENT", "TowReasonCount") - Group(reasons, "TowReason", "ACCIDENT", "TowReasonCount"));
+            Assert.Equal(1, Group(after, "TowReason", "ILLEGALLY PARKED", "TowReasonCount") - Group(reasons, "TowReason", "ILLEGALLY PARKED", "TowReasonCount"));
+            Assert.Equal(2, Total(after, "TotalAuctionedCount") - Total(reasons, "TotalAuctionedCount"));
+        }
     }
 }

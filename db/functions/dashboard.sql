@@ -239,3 +239,57 @@ LANGUAGE sql STABLE AS $$
      GROUP BY c.charge_type_id, c.description
      ORDER BY c.description
 $$;
+
+-- Tows sold at auction (their auction row has a bidder), by the auction's date.
+
+-- The amounts of the sales (the sale price, the winning bid until the auction closes): all, this
+-- year, this month, today.
+CREATE OR REPLACE FUNCTION dbo.getauctionfeessummary1()
+RETURNS TABLE ("TotalAuctionAmount" float8, "TotalAuctionYear" float8, "TotalAuctionMonth" float8,
+               "TotalAuctionDay" float8)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(sum(s.amount), 0)::float8,
+           coalesce(sum(s.amount) FILTER (WHERE date_trunc('year', s.at) = date_trunc('year', localtimestamp)), 0)::float8,
+           coalesce(sum(s.amount) FILTER (WHERE date_trunc('month', s.at) = date_trunc('month', localtimestamp)), 0)::float8,
+           coalesce(sum(s.amount) FILTER (WHERE s.at::date = current_date), 0)::float8
+      FROM (SELECT a.auction_date AS at, coalesce(d.sale_price, d.bid_amount) AS amount
+              FROM dbo.auction_detail d
+              JOIN dbo.auction a ON a.auction_id = d.auction_id
+             WHERE d.bidder_id IS NOT NULL) s
+$$;
+
+-- Tows sold at auctions of the current year by month.
+CREATE OR REPLACE FUNCTION dbo.getauctionedsummarymonthwise()
+RETURNS TABLE ("TotalAuctionedYearCount" int, "JanCount" int, "FebCount" int, "MarCount" int, "AprCount" int,
+               "MayCount" int, "JunCount" int, "JulCount" int, "AugCount" int, "SepCount" int, "OctCount" int,
+               "NovCount" int, "DecCount" int)
+LANGUAGE sql STABLE AS $$
+    SELECT * FROM dbo.dashboard_month_counts(ARRAY(
+        SELECT a.auction_date FROM dbo.auction_detail d JOIN dbo.auction a ON a.auction_id = d.auction_id
+         WHERE d.bidder_id IS NOT NULL))
+$$;
+
+-- Tows sold at auctions of the current and the four previous years.
+CREATE OR REPLACE FUNCTION dbo.getauctionedsummaryrecentyear()
+RETURNS TABLE ("TotalAuctionedYearCount" int, "CurrentYear" int, "PreviousYear" int, "PreviousSecondYear" int,
+               "PreviousThirdYear" int, "PreviousFourYear" int, "CurrentYearCount" int, "PreviousYearCount" int,
+               "PreviousSecondYearCount" int, "PreviousThirdYearCount" int, "PreviousFourCount" int)
+LANGUAGE sql STABLE AS $$
+    SELECT * FROM dbo.dashboard_recent_year_counts(ARRAY(
+        SELECT a.auction_date FROM dbo.auction_detail d JOIN dbo.auction a ON a.auction_id = d.auction_id
+         WHERE d.bidder_id IS NOT NULL))
+$$;
+
+-- Tows sold at auction by towing reason, with the count of all sold tows.
+CREATE OR REPLACE FUNCTION dbo.getauctionedsummarytowreasonwise()
+RETURNS TABLE ("TowReasonCount" int, "TowReason" text, "TotalAuctionedCount" int)
+LANGUAGE sql STABLE AS $$
+    SELECT count(*)::int, r.description,
+           (SELECT count(*) FROM dbo.auction_detail a WHERE a.bidder_id IS NOT NULL)::int
+      FROM dbo.auction_detail d
+      JOIN dbo.towing t ON t.towing_id = d.towing_id
+      JOIN dbo.towing_reason r ON r.towing_reason_id = t.towing_reason_id
+     WHERE d.bidder_id IS NOT NULL
+     GROUP BY r.towing_reason_id, r.description
+     ORDER BY r.description
+$$;
