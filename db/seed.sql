@@ -120,3 +120,6 @@ INSERT INTO dbo.users (user_id, user_name, password, role_id, wrecker_id, first_
 VALUES (601, 'eastdispatch', 'AAABAgMEBQYHCAkKCwwNDg8Ny5MctOp1Pvx95MHT51+idJCMjsMro5jO+zjg6pdUOg==', 3, 601, 'Eve', 'Easton');
 INSERT INTO dbo.page_control_permission (role_id, page_id, control_id, view_hide) VALUES (2, 41, 1, true), (2, 41, 2, false);
 INSERT INTO dbo.complaint_type VALUES (1, 'DAMAGE TO VEHICLE'), (2, 'OVERCHARGE'), (3, 'STAFF CONDUCT');
+-- Dashboard: a space of the south lot's section A kept free for the received tow that the dashboard test parks.
+INSERT INTO dbo.section_row (row_id, section_id, row_name) VALUES (1001, 3, 'A9');
+INSERT INTO dbo.row_space (space_id, row_id, space_name) VALUES (1001, 1001, 'A9-01');
