@@ -50,7 +50,7 @@ namespace DLMSWebAPI.Tests
             int dispatchId = saved.GetProperty("StatusId").GetInt32();
             Assert.True(dispatchId > 0);
             Assert.True(saved.GetProperty("TowingId").GetInt32() > 0);
-            Assert.Matches("^T26[0-9]{6}$", saved.GetProperty("TCN").GetString());
+            Assert.Matches("^T" + DateTime.Now.ToString("yy") + "[0-9]{6}$", saved.GetProperty("TCN").GetString());
             Assert.Contains(saved.GetProperty("WreckerId").GetInt32(), new[] { 1, 2 });
 
             var read = Site.Get($"api/Dispatch/{dispatchId}?UserId=1").Json().EnumerateArray().Single();
@@ -159,7 +159,7 @@ namespace DLMSWebAPI.Tests
             var tow = NewAgencyTow("AGY201");
             Assert.Equal("Success", tow.GetProperty("Result").GetString());
             Assert.True(tow.GetProperty("TowingId").GetInt32() > 0);
-            Assert.Matches("^R26[0-9]{6}$", tow.GetProperty("DispatchRecordId").GetString());
+            Assert.Matches("^R" + DateTime.Now.ToString("yy") + "[0-9]{6}$", tow.GetProperty("DispatchRecordId").GetString());
 
             var status = Site.Send(HttpMethod.Post, "Dispatch/SaveDispatchStatusByRecord",
                 new { RecordId = 0, StatusId = 3, Date = "2026-12-11T09:00:00", AgencyGuid = tow.GetProperty("AgencyGuid").GetString() });
@@ -220,7 +220,7 @@ namespace DLMSWebAPI.Tests
             var tow = NewTowCompanyTow("WTC301", "2012");
             Assert.Equal("Success", tow.GetProperty("Result").GetString());
             Assert.True(tow.GetProperty("TowingId").GetInt32() > 0);
-            Assert.Matches("^R26[0-9]{6}$", tow.GetProperty("RecordId").GetString());
+            Assert.Matches("^R" + DateTime.Now.ToString("yy") + "[0-9]{6}$", tow.GetProperty("RecordId").GetString());
         }
 
         [Fact]
