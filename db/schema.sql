@@ -35,7 +35,7 @@ CREATE TABLE dbo.wrecker (
 CREATE TABLE dbo.users (
     user_id    serial PRIMARY KEY,
     user_name  text NOT NULL UNIQUE,
-    password   text NOT NULL,            -- Crypto.HashPassword hash
+    password   text NOT NULL,            -- a Crypto (PBKDF2) password hash
     pin        int,
     role_id    int NOT NULL,
     wrecker_id int NOT NULL DEFAULT 0,
@@ -332,7 +332,7 @@ CREATE TABLE dbo.wrecker_rotation_order (
 );
 
 -- Numbers of new tows' TCNs (T + two-digit year + six digits); the seed tow holds number 1.
-CREATE SEQUENCE dbo.tcn_seq START 2;
+CREATE SEQUENCE dbo.tcn_seq START 10000;
 
 CREATE TABLE dbo.dispatch (
     dispatch_id               serial PRIMARY KEY,

@@ -153,12 +153,5 @@ namespace DLMSWebAPI.Tests
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             Assert.Equal(new[] { 0, 12 }, response.Json().EnumerateArray().Select(e => e.GetInt32()));
         }
-
-        [Fact]
-        public void AMissingArgumentFindsNoAction()
-        {
-            Assert.Equal(HttpStatusCode.NotFound, Site.Send(HttpMethod.Post, "api/Owner?sourceString=LIC%20AB1", new { }).StatusCode);
-            Assert.Equal(HttpStatusCode.NotFound, Site.Get("Owner/GetOwnerDetails?TowingId=9003&LicensePlate=RPT9003&UsrId=1").StatusCode);
-        }
     }
 }

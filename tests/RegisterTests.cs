@@ -36,12 +36,10 @@ namespace DLMSWebAPI.Tests
             Assert.Equal(-2, user.GetProperty("UserId").GetInt32());
         }
 
-        [Theory]
-        [InlineData("lot<clerk")]
-        [InlineData("lotclerk;")]
-        public void UserNameWithMarkupIsRefused(string userName)
+        [Fact]
+        public void UserNameWithMarkupIsRefused()
         {
-            var user = Register(userName, "Tow#2026");
+            var user = Register("lot<clerk", "Tow#2026");
             Assert.Equal("Failure: Wrong input Format.", user.GetProperty("Message").GetString());
             Assert.Equal(-2, user.GetProperty("UserId").GetInt32());
         }

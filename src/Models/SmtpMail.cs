@@ -360,7 +360,7 @@ namespace DLMSWebAPI.Models
                 em.attachment = Pdf;
                 em.fileName = FileName;
 
-                SendEmailWithAttachmentApi(em);
+                SendEmailApi(em);
 
             }
             catch (Exception ex)
@@ -421,25 +421,6 @@ namespace DLMSWebAPI.Models
 
             // The response body is read but discarded and the status code is never checked, so a
             // 4xx or 5xx reply still counts as sent.
-            var r = response.Result.Content.ReadAsStringAsync().Result;
-        }
-
-        /// <summary>
-        /// Posts a mail with its attachment to the e-mail service's attachment path, in the same
-        /// blocking way as SendEmailApi.
-        /// </summary>
-        private void SendEmailWithAttachmentApi(EmailAttachmentEntity entity)
-        {
-            var EmailApi = System.Configuration.ConfigurationManager.AppSettings["EmailApi"];
-            HttpClient client = new HttpClient();
-            client.BaseAddress = new Uri(EmailApi);
-            client.Timeout = TimeSpan.FromMinutes(3);
-
-            client.DefaultRequestHeaders.Accept.Add(
-                new MediaTypeWithQualityHeaderValue("application/json"));
-
-            Task<HttpResponseMessage> response = client.PostAsJsonAsync<EmailAttachmentEntity>("api/email/sendemailwithattachment", entity);
-
             var r = response.Result.Content.ReadAsStringAsync().Result;
         }
     }

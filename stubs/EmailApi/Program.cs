@@ -1,5 +1,5 @@
 // Stand-in for the e-mail HTTP API (AppSettings EmailApi): sends nothing, but writes each mail it is given as files into a folder.
-// POST api/email/sendemail and api/email/sendemailwithattachment take the JSON of Models.EmailAttachmentEntity.
+// POST api/email/sendemail takes the JSON of Models.EmailAttachmentEntity.
 // Each mail becomes <stem>.txt (headers and body); an attachment becomes <stem>-<fileName> beside it.
 // Listens on http://127.0.0.1:8025/ (env DLMS_MAIL_URL); the folder is env DLMS_MAIL_DIR, by default .run/mail of the repo.
 using System.Net;
@@ -55,7 +55,7 @@ namespace EmailApiStandIn
             string answer;
             try
             {
-                if (request.HttpMethod != "POST" || (path != "api/email/sendemail" && path != "api/email/sendemailwithattachment"))
+                if (request.HttpMethod != "POST" || path != "api/email/sendemail")
                 {
                     status = 404; answer = "{\"responseMessage\":\"Not found\"}";
                 }

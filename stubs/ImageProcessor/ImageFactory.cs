@@ -47,19 +47,15 @@ namespace ImageProcessor
             return this;
         }
 
-        /// <summary>Resizes to the given size; a width or height of 0 is worked out from the other, keeping the aspect ratio.</summary>
+        /// <summary>Resizes to the given size.</summary>
         public ImageFactory Resize(Size size)
         {
             Image image = LoadedImage();
-            if (size.Width < 0 || size.Height < 0 || (size.Width == 0 && size.Height == 0))
-                throw new ArgumentOutOfRangeException("size", "Give a positive width or height (or both).");
+            if (size.Width <= 0 || size.Height <= 0)
+                throw new ArgumentOutOfRangeException("size", "Give a positive width and height.");
 
             int width = size.Width;
             int height = size.Height;
-            if (width == 0)
-                width = Math.Max(1, (int)Math.Round((double)image.Width * height / image.Height));
-            if (height == 0)
-                height = Math.Max(1, (int)Math.Round((double)image.Height * width / image.Width));
 
             var resized = new Bitmap(width, height, PixelFormat.Format32bppArgb);
             if (image.HorizontalResolution > 0 && image.VerticalResolution > 0)

@@ -115,8 +115,6 @@ sealed class PgSession(NpgsqlDataSource dataSource, Action<string> log) : IAsync
         finally { await tx.DisposeAsync(); tx = null; }
     }
 
-    public async Task SaveAsync(string name) { if (tx != null) await tx.SaveAsync(name); }
-    public async Task RollbackToAsync(string name) { if (tx != null) await tx.RollbackAsync(name); }
 
     // ---- procedure calls ----
 

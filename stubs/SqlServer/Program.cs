@@ -235,13 +235,9 @@ sealed class TdsConnection
                 case 7: case 8:                                       // TM_COMMIT_XACT / TM_ROLLBACK_XACT: name, flags [, isolation, name]
                     string name = r.BVarChar();
                     bool beginNew = !r.AtEnd && (r.Byte() & 0x01) != 0;
-                    if (request == 8 && name.Length > 0) { await pg.RollbackToAsync(name); break; }
                     try { if (request == 7) await pg.CommitAsync(); else await pg.RollbackAsync(); }
                     finally { EndTransaction(w, request == 7 ? (byte)9 : (byte)10); }
                     if (beginNew) await BeginAsync(w, r.Byte());
-                    break;
-                case 9:                                               // TM_SAVE_XACT: name
-                    await pg.SaveAsync(r.BVarChar());
                     break;
                 default:
                     Log($"transaction request {request}: answered with DONE");

@@ -17,26 +17,6 @@ namespace System.Web.Helpers
         private const int Iterations = 1000;
         private const int HashSize = 1 + SaltSize + SubkeySize;
 
-        public static string HashPassword(string password)
-        {
-            if (password == null)
-                throw new ArgumentNullException("password");
-
-            byte[] salt;
-            byte[] subkey;
-            using (var pbkdf2 = new Rfc2898DeriveBytes(password, SaltSize, Iterations))
-            {
-                salt = pbkdf2.Salt;
-                subkey = pbkdf2.GetBytes(SubkeySize);
-            }
-
-            var hash = new byte[HashSize];
-            hash[0] = FormatVersion;
-            Buffer.BlockCopy(salt, 0, hash, 1, SaltSize);
-            Buffer.BlockCopy(subkey, 0, hash, 1 + SaltSize, SubkeySize);
-            return Convert.ToBase64String(hash);
-        }
-
         /// <summary>Whether the password is the one the hash was made from; false for a hash that is not in this format.</summary>
         public static bool VerifyHashedPassword(string hashedPassword, string password)
         {
