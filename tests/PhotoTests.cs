@@ -117,6 +117,10 @@ namespace DLMSWebAPI.Tests
                 .Json().GetProperty("Message").GetString());
             int userId = Site.Send(HttpMethod.Post, "api/Register", new { UserName = "yardreports", Password = "Tow#2026", Pin = 0 })
                 .Json().GetProperty("UserId").GetInt32();
+            Assert.Equal("Success", Site.Send(HttpMethod.Post, "api/AuctionSchedule", new[]
+            {
+                new { AuctionId = 0, TowingId = 9003, AuctionDate = "04/15/2027", SaleNum = "S9003", UserId = 1, ConditionId = 1 }
+            }).Json().GetProperty("Message").GetString());
 
             var response = Site.Get($"PDFGenerator/GetTowDetails?TowingId=9003&userId={userId}");
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
@@ -127,6 +131,7 @@ namespace DLMSWebAPI.Tests
             Assert.Contains("(Record Id T26009003)", text);
             Assert.Contains("(DOE JANE)", text);
             Assert.Contains("(FIRST EXAMPLE BANK)", text);
+            Assert.Contains("(04/15/2027)", text);   // the auction date
             Assert.Contains("(2)Tj", text);   // "Page N of 2": the photos are on the second page
 
             string attachment = Directory.GetFiles(MailFolder, "*-VehicleInformationReport_T26009003.pdf").Single();

@@ -52,6 +52,9 @@ namespace DLMSWebAPI.Tests
             var body = response.Json();
             Assert.Equal(0, body.GetProperty("code").GetInt32());
             Assert.Matches("^T26[0-9]{6}$", body.GetProperty("TCN").GetString());
+            // CAD got the reason's CAD reason and the truck's CAD unit (stand-in log, one line a request).
+            Assert.Contains(File.ReadLines(Path.Combine(MailFolder, "../biztalkcad.log")),
+                line => line.Contains("tag TM6101 NEWTOW ACCIDENT TOW unit ACE07 "));
         }
 
         [Fact]

@@ -431,7 +431,8 @@ LANGUAGE sql AS $$
 $$;
 
 -- A dispatched tow as CAD needs it. Its CAD unit status follows the last event CAD accepted:
--- NEWTOW assigned (1), RELOCTOW transport (2), CLOSETOW closed (3); none before the first.
+-- NEWTOW assigned (1), RELOCTOW transport (2), CLOSETOW closed (3); none before the first. A request
+-- of no event type leaves it as it is. The CAD reason and unit are the tow reason's and the wrecker unit's.
 CREATE OR REPLACE FUNCTION dbo.mob_sp_get_dispatchtow(towingid int)
 RETURNS TABLE ("Towing_Id" int, "TCN" text, "Tow_Date" text, "TAG" text, "VIN" text, "Make_Id" int, "Model_Id" int,
     "Color_Id" int, "Towed_From" text, "Storage_Id" int, "Section_Id" int, "Row_Id" int, "Space_Id" int, "Status" text,
@@ -442,7 +443,8 @@ LANGUAGE sql STABLE AS $$
     SELECT t.towing_id, t.tcn, to_char(t.tow_date, 'MM/DD/YYYY HH24:MI'), t.tag, t.vin, t.make_id, t.model_id,
            t.color_id, t.towed_from, coalesce(t.storage_id, 0), r.section_id, p.row_id, t.space_id,
            upper(s.description), t.year_of_make::text, NULL::text, d.unit, d.comments, t.towing_reason_id,
-           coalesce(d.tow_to, l.location_name), d.unit_id, d.unit, NULL::text, mk.description, md.description,
+           coalesce(d.tow_to, l.location_name), d.unit_id, coalesce(nullif(d.unit, ''), wu.cad_unit), tr.cad_reason,
+           mk.description, md.description,
            CASE cad.event_type_code WHEN 'NEWTOW' THEN 'ASSIGNED' WHEN 'RELOCTOW' THEN 'TRANSPORT'
                 WHEN 'CLOSETOW' THEN 'CLOSED' WHEN 'UPDATECLOSETOW' THEN 'CLOSED' END,
            CASE cad.event_type_code WHEN 'NEWTOW' THEN 1 WHEN 'RELOCTOW' THEN 2
@@ -452,6 +454,7 @@ LANGUAGE sql STABLE AS $$
                           ORDER BY x.dispatch_id DESC LIMIT 1) d ON true
       LEFT JOIN LATERAL (SELECT c.event_type_code FROM dbo.cad_log c
                           WHERE c.towing_id = t.towing_id AND c.status_code = 'SUCCESS'
+                            AND nullif(c.event_type_code, '') IS NOT NULL
                           ORDER BY c.cad_log_id DESC LIMIT 1) cad ON true
       LEFT JOIN dbo.storage_status s ON s.status_id = t.storage_status_id
       LEFT JOIN dbo.row_space p ON p.space_id = t.space_id
@@ -459,6 +462,8 @@ LANGUAGE sql STABLE AS $$
       LEFT JOIN dbo.storage_lot l ON l.storage_id = t.storage_id
       LEFT JOIN dbo.make mk ON mk.make_id = t.make_id
       LEFT JOIN dbo.model md ON md.model_id = t.model_id
+      LEFT JOIN dbo.towing_reason tr ON tr.towing_reason_id = t.towing_reason_id
+      LEFT JOIN dbo.wrecker_unit wu ON wu.unit_id = coalesce(d.wrecker_unit_id, d.unit_id)
      WHERE t.towing_id = $1
 $$;
 

@@ -40,7 +40,9 @@ RETURNS TABLE ("impound_num" text, "License_PlateNum" text, "Vehicle_VinNum" tex
                "LienNotDate" text, "vin_Description" text, "Email" text, "UserFullName" text)
 LANGUAGE sql STABLE AS $$
     SELECT t.tcn, t.tag, t.vin, t.year_of_make::text, mk.description, md.description, c.description,
-           NULL::text,   -- auction dates are kept by the auctions
+           (SELECT to_char(a.auction_date, 'MM/DD/YYYY') FROM dbo.auction_detail x
+              JOIN dbo.auction a ON a.auction_id = x.auction_id
+             WHERE x.towing_id = t.towing_id ORDER BY a.auction_date DESC, x.auction_detail_id DESC LIMIT 1),
            d.owner_name, nullif(concat_ws(', ', d.owner_address1, d.owner_address2), ''),
            to_char(d.owner_notified_date, 'MM/DD/YYYY'),
            d.lien_name, nullif(concat_ws(', ', d.lien_address1, d.lien_address2), ''),

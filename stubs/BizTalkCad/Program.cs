@@ -57,7 +57,8 @@ static class Program
             cmd.Parameters.Add(new NpgsqlParameter { Value = userId });
             cmd.Parameters.Add(new NpgsqlParameter { Value = data.ToString(SaveOptions.DisableFormatting) });
             int requestId = Convert.ToInt32(await cmd.ExecuteScalarAsync());
-            Console.Error.WriteLine($"AcceptDLMSRequest tow {towId} {Text("EventTypeCode")} -> request {requestId}");
+            Console.Error.WriteLine($"AcceptDLMSRequest tow {towId} tag {Text("VehicleTag")} {Text("EventTypeCode")} " +
+                $"{Text("IncidentSubType")} unit {Text("Unit")} -> request {requestId}");
 
             var answer = new XDocument(new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "s", Soap),
                 new XElement(Soap + "Body",
