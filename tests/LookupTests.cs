@@ -6,7 +6,7 @@ namespace DLMSWebAPI.Tests
 {
     /// <summary>
     /// Lookups, the yard place of a tow and its damages, on the seed's rows: tow 901 parked in NORTH LOT B/B2/B2-01,
-    /// tow 902 not parked (moved here), tow 903 (damages noted here).
+    /// tow 902 not parked (moved here; a damage list that fails to save), tow 903 (damages noted here).
     /// </summary>
     public class LookupTests
     {
@@ -199,6 +199,19 @@ namespace DLMSWebAPI.Tests
             var status = Site.Send(HttpMethod.Post, "api/DamageType", Array.Empty<object>()).Json();
             Assert.Equal(0, status.GetProperty("StatusId").GetInt32());
             Assert.Equal("Failure", status.GetProperty("Message").GetString());
+        }
+
+        [Fact]
+        public void NotingAListWhoseLaterDamageHasNoPartFailsAndNotesNoneOfIt()
+        {
+            int dent = IdOf("api/DamageType", "DamageId", "DENT"), hood = IdOf("api/Parts", "PartId", "HOOD");
+            var status = Site.Send(HttpMethod.Post, "api/DamageType", new object[]
+            {
+                new { TowingId = 902, DamageId = dent, PartId = hood, UserId = 1 },
+                new { TowingId = 902, DamageId = dent, UserId = 1 }
+            }).Json();
+            Assert.Equal("Failure", status.GetProperty("Message").GetString());
+            Assert.Equal(-2, Assert.Single(List("api/DamageType?TowingId=902")).GetProperty("DamageId").GetInt32());
         }
     }
 }

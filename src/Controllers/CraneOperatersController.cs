@@ -53,6 +53,7 @@ namespace DLMSWebAPI.Controllers
             }
             catch (Exception)
             {
+                throw;
             }
             return CL;
         }        

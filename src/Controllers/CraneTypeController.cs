@@ -22,6 +22,7 @@ namespace DLMSWebAPI.Controllers
             }
             catch (Exception)
             {
+                throw;
             }
             return VL;
         }        

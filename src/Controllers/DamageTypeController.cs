@@ -51,6 +51,7 @@ namespace DLMSWebAPI.Controllers
             }
             catch (Exception)
             {
+                throw;
             }
             return lstDamages;
         }
@@ -101,6 +102,7 @@ namespace DLMSWebAPI.Controllers
             }
             catch (Exception)
             {
+                throw;
             }
             return lstDamages;
         }
@@ -129,10 +131,15 @@ namespace DLMSWebAPI.Controllers
                     // Declarations of Database Entity
                     TALRATOEntities Lst = new TALRATOEntities();
 
-                    foreach (Damages_Noted a in DN)
+                    // One transaction for the list: an item that fails undoes the items saved before it
+                    using (var tran = Lst.Database.BeginTransaction())
                     {
-                        // saving the values
-                        Lst.FI_SaveDamages(a.TowingId, a.DamageId, a.PartId, a.UserId);
+                        foreach (Damages_Noted a in DN)
+                        {
+                            // saving the values
+                            Lst.FI_SaveDamages(a.TowingId, a.DamageId, a.PartId, a.UserId);
+                        }
+                        tran.Commit();
                     }
                     st = new Status(1, "Success");
                 }                

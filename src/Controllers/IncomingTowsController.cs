@@ -29,6 +29,7 @@ namespace DLMSWebAPI.Controllers
             }
             catch (Exception ex)
             {
+                throw;
             }
             return _SearchTows;
         }

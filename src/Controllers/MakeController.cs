@@ -30,6 +30,7 @@ namespace DLMSWebAPI.Controllers
             }
             catch (Exception ex)
             {
+                throw;
             }
             return Ret;
         }

@@ -58,6 +58,7 @@ namespace DLMSWebAPI.Controllers
             }
             catch (Exception ex)
             {
+                throw;
             }
             return Ret;
         }

@@ -11,12 +11,12 @@ namespace DLMSWebAPI.Controllers
         public IEnumerable<Vehicle_Parts> GET()
         {
             List<Vehicle_Parts> MyList = new List<Vehicle_Parts>();
-            TALRATOEntities DBEntities = new TALRATOEntities();
-
-
-            List<Parts> ResultQry = DBEntities.FI_Parts().ToList();
-            foreach (var Query in ResultQry)
-                MyList.Add(new Vehicle_Parts(Query.PartId, Query.Description));
+            using (TALRATOEntities DBEntities = new TALRATOEntities())
+            {
+                List<Parts> ResultQry = DBEntities.FI_Parts().ToList();
+                foreach (var Query in ResultQry)
+                    MyList.Add(new Vehicle_Parts(Query.PartId, Query.Description));
+            }
 
             return MyList;
         }

@@ -15,7 +15,7 @@ namespace DLMSWebAPI.Controllers
 {
     /// <summary>
     /// Returns the rows of a storage section. Missing arguments yield a single entry with id -2,
-    /// and any exception yields an empty list.
+    /// and an exception goes on to the caller as an error (500).
     /// </summary>
     public class SectionRowController : ApiController
     {
@@ -68,6 +68,7 @@ namespace DLMSWebAPI.Controllers
             }
             catch (Exception)
             {
+                throw;
             }
             return objReturn;
         }

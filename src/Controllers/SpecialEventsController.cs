@@ -8,8 +8,8 @@ using DLMSWebAPI.Models;
 namespace DLMSWebAPI.Controllers
 {
     /// <summary>
-    /// Returns all special events from the procedure. Any exception is swallowed, so the caller
-    /// gets an empty list or a partial list with no error status.
+    /// Returns all special events from the procedure. An exception goes on to the caller as an
+    /// error (500), not as an empty or partial list.
     /// </summary>
     public class SpecialEventsController : ApiController
     {
@@ -30,6 +30,7 @@ namespace DLMSWebAPI.Controllers
             }
             catch (Exception)
             {
+                throw;
             }
             return objReturn;
         }

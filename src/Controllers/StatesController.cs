@@ -14,7 +14,7 @@ namespace DLMSWebAPI.Controllers
 {
     /// <summary>
     /// Returns the states of one country. If CountryId is missing or fails the character check, the
-    /// result is a single entry with id -2; if the procedure throws, it is an empty list.
+    /// result is a single entry with id -2; if the procedure throws, the caller gets an error (500).
     /// </summary>
     public class StatesController : ApiController
     {
@@ -60,6 +60,7 @@ namespace DLMSWebAPI.Controllers
             }
             catch (Exception)
             {
+                throw;
             }
             return objReturn;
         }

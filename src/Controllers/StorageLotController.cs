@@ -9,8 +9,8 @@ using DLMSWebAPI.Models;
 namespace DLMSWebAPI.Controllers
 {
     /// <summary>
-    /// Returns all storage lots. Exceptions are swallowed, so an empty list means either that there
-    /// are no lots or that the call failed.
+    /// Returns all storage lots. An exception goes on to the caller as an error (500), so an empty
+    /// list means that there are no lots.
     /// </summary>
     public class StorageLotController : ApiController
     {
@@ -30,6 +30,7 @@ namespace DLMSWebAPI.Controllers
             }
             catch (Exception)
             {
+                throw;
             }
             return objReturn;
         }

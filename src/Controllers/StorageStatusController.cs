@@ -10,7 +10,7 @@ namespace DLMSWebAPI.Controllers
 {
     /// <summary>
     /// Returns the storage statuses. An empty result becomes one entry with id -2 and an empty
-    /// description, so callers never receive an empty list unless an exception occurred.
+    /// description, so callers never receive an empty list; an exception answers an error (500).
     /// </summary>
     public class StorageStatusController : ApiController
     {
@@ -47,7 +47,7 @@ namespace DLMSWebAPI.Controllers
 
             catch (Exception)
             {
-                
+                throw;
             }
 
             return objList;

@@ -24,7 +24,7 @@ namespace DLMSWebAPI.Controllers
                     Tow_Units.Add(new Units(dr.Unit_id, dr.Unit_Name, dr.CADUnit));
             }
             catch (Exception Ex)
-            { }
+            { throw; }
             return Tow_Units;
         }
     }

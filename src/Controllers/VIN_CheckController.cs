@@ -19,10 +19,11 @@ namespace DLMSWebAPI.Controllers
                 TALRATOEntities mobiledbContext = new TALRATOEntities();
                 List<Mob_CheckVIN_Result> lstVIN = mobiledbContext.Mob_CheckVIN(VIN_Num).ToList();
                 var row = lstVIN.FirstOrDefault();
-                objVin_Check = new Vin_Check(Convert.ToInt32(row.Make_Id.HasValue ? row.Make_Id : 0), row.Model_Id, row.Year, row.Message, row.TCN, row.VIN, row.LicPlateNum);
+                if (row != null)
+                    objVin_Check = new Vin_Check(Convert.ToInt32(row.Make_Id.HasValue ? row.Make_Id : 0), row.Model_Id, row.Year, row.Message, row.TCN, row.VIN, row.LicPlateNum);
             }
             catch (Exception Ex)
-            { }
+            { throw; }
             return objVin_Check;
         }
     }

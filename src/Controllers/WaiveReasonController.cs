@@ -16,16 +16,18 @@ namespace DLMSWebAPI.Controllers
 
             try
             {
-                TALRATOEntities mobiledbContext = new TALRATOEntities();
-                List<Get_WaiveReason_Result> lstData = mobiledbContext.Get_WaiveReason(0).ToList();
-
-                foreach (var dr in lstData)
+                using (TALRATOEntities mobiledbContext = new TALRATOEntities())
                 {
-                    MstDatas.Add(new MasterData(dr.WaiveReason_Id, dr.Description));
+                    List<Get_WaiveReason_Result> lstData = mobiledbContext.Get_WaiveReason(0).ToList();
+
+                    foreach (var dr in lstData)
+                    {
+                        MstDatas.Add(new MasterData(dr.WaiveReason_Id, dr.Description));
+                    }
                 }
             }
             catch (Exception Ex)
-            { }
+            { throw; }
             return MstDatas;
         }
     }
