@@ -201,6 +201,9 @@ namespace DLMSWebAPI.Tests
             AssertStatus(Signed(HttpMethod.Post, "api/Auction/MoveVehicle",
                 new { towing_Id = 7011, schedule_Id = auctionId, created_By = 1, nextSchedule_Id = 999999 }).Json(), 0, "Next auction is not open");
             AssertStatus(Signed(HttpMethod.Post, "api/Auction/CloseAuction?auction_Id=").Json(), 0, "Auction not found");
+            // lots are given by id: a lot name is an error, not an auction without vehicles
+            Assert.Equal(HttpStatusCode.InternalServerError,
+                Signed(HttpMethod.Get, $"api/Auction/SelectAuctionDetails?schedule_Id={auctionId}&storageId=NORTH").StatusCode);
             // an unsold tow has no sale to take back: AId 0, and the code's message stays "Success"
             AssertStatus(Signed(HttpMethod.Post, "api/Auction/RescheduleAuction",
                 new { towing_Id = 7011, schedule_Id = auctionId, reason_Id = 1, created_By = 1 }).Json(), 0, "Success");

@@ -130,10 +130,10 @@ namespace DLMSWebAPI.Tests
             Assert.Equal("lotclerk", lines[0].GetProperty("Modified_By").GetString());
 
             int towFee = lines[0].GetProperty("Actual_Id").GetInt32();
-            Assert.Equal("Success", Message(Site.Get($"api/Rates?Id={towFee}&Flag=1")));
+            Assert.Equal("Success", Message(Site.Client.DeleteAsync($"api/Rates?Id={towFee}&Flag=1").Result));
             Assert.Equal(new[] { "STORAGE 2 DAYS" },
                 Site.Get("api/Rates?TowingId=803").Json().EnumerateArray().Select(l => l.GetProperty("Description").GetString()));
-            Assert.Equal("Failure", Message(Site.Get($"api/Rates?Id={towFee}&Flag=1")));
+            Assert.Equal("Failure", Message(Site.Client.DeleteAsync($"api/Rates?Id={towFee}&Flag=1").Result));
         }
 
         [Fact]

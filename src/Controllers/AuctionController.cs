@@ -36,6 +36,7 @@ namespace DLMSWebAPI.Controllers
             catch (Exception ex)
             {
                 string err = ex.Message;
+                throw;
             }
 
             return e;
@@ -81,6 +82,7 @@ namespace DLMSWebAPI.Controllers
             catch (Exception ex)
             {
                 string err = ex.Message;
+                throw;
             }
 
             return e;
@@ -114,6 +116,7 @@ namespace DLMSWebAPI.Controllers
                 }
                 catch (Exception)
                 { 
+                    throw;
                 }
             }
             catch (Exception ex)
@@ -142,6 +145,7 @@ namespace DLMSWebAPI.Controllers
             catch (Exception ex)
             {
                 string err = ex.Message;
+                throw;
             }
 
             return e;
@@ -165,6 +169,7 @@ namespace DLMSWebAPI.Controllers
             catch (Exception ex)
             {
                 string err = ex.Message;
+                throw;
             }
 
             return e;
@@ -218,6 +223,7 @@ namespace DLMSWebAPI.Controllers
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
 
             }
@@ -269,6 +275,7 @@ namespace DLMSWebAPI.Controllers
             }
             catch (Exception)
             {
+                throw;
             }
 
             return e;

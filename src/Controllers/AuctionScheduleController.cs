@@ -202,6 +202,7 @@ namespace DLMSWebAPI.Controllers
             catch (Exception ex)
             {
                 string msg = ex.Message;
+                throw;
             }
             return SAL;
         }
@@ -210,9 +211,11 @@ namespace DLMSWebAPI.Controllers
         [HttpGet]        
         public List<GetCondition_Result> VehicleCondition()
         {
-            TALRATOEntities dle = new TALRATOEntities();
-            List<GetCondition_Result> SA = dle.GetCondition().ToList();
-            return SA;
+            using (TALRATOEntities dle = new TALRATOEntities())
+            {
+                List<GetCondition_Result> SA = dle.GetCondition().ToList();
+                return SA;
+            }
         }
 
 

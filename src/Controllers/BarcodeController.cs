@@ -146,7 +146,7 @@ namespace DLMSWebAPI.Controllers
             userName = null;
             password = null;
             authority = null;
-            return NetworkCredentials != null;
+            return false;
         }
     }
 }

@@ -29,8 +29,10 @@ namespace DLMSWebAPI.Controllers
                 MatchCollection matches = regex.Matches(test);
                 if (matches.Count == 0)
                 {
-                    TALRATOEntities objDataContext = new TALRATOEntities();
-                    objDataContext.FI_SaveImpRelease(IR.TowingId, IR.DriverMode, IR.ImpReleaseDate, IR.UserId);
+                    using (TALRATOEntities objDataContext = new TALRATOEntities())
+                    {
+                        objDataContext.FI_SaveImpRelease(IR.TowingId, IR.DriverMode, IR.ImpReleaseDate, IR.UserId);
+                    }
                     objStatus = new Status(1, "Success");
 
                     //Update towing status
@@ -46,6 +48,7 @@ namespace DLMSWebAPI.Controllers
                     }
                     catch (Exception ex)
                     {
+                        throw;
                     }
                 }
                 else

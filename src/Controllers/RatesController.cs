@@ -20,10 +20,11 @@ namespace DLMSWebAPI.Controllers
         [HttpGet]
         public IEnumerable<Select_Rates1_Result> GET([Display(Description = "Get Tow Details", ShortName = "Get Tow Details"), DataType(DataType.PhoneNumber, ErrorMessage = "Input type must be integer"), RegularExpression(@"^([0-9])$", ErrorMessage = "Invalid Data"), Required]int? TowingId)
         {
-            TALRATOEntities DBEntities = new TALRATOEntities();
-            var lstRates = DBEntities.Select_Rates1(TowingId).ToList();
-            return lstRates.ToList();
-            
+            using (TALRATOEntities DBEntities = new TALRATOEntities())
+            {
+                var lstRates = DBEntities.Select_Rates1(TowingId).ToList();
+                return lstRates.ToList();
+            }
         }
 
         /// <summary>
@@ -38,10 +39,12 @@ namespace DLMSWebAPI.Controllers
             var added = 0;
             try
             {
-                var DBEntities = new TALRATOEntities();
-                foreach (var rate in RateDetail)
+                using (var DBEntities = new TALRATOEntities())
                 {
-                    added = DBEntities.MobSaveReleaseFee(rate.Actual_Id, rate.Towing_Id, rate.Charge_Id, rate.Modified_By, rate.Total, rate.Waive_Reason, rate.Waive_Amount, rate.Exact_Amount, rate.Admin_Fees, rate.Rate, rate.Amount, rate.Tax, rate.Quantity, rate.Description, rate.Is_Deleted, rate.Other_WaiveReason);
+                    foreach (var rate in RateDetail)
+                    {
+                        added = DBEntities.MobSaveReleaseFee(rate.Actual_Id, rate.Towing_Id, rate.Charge_Id, rate.Modified_By, rate.Total, rate.Waive_Reason, rate.Waive_Amount, rate.Exact_Amount, rate.Admin_Fees, rate.Rate, rate.Amount, rate.Tax, rate.Quantity, rate.Description, rate.Is_Deleted, rate.Other_WaiveReason);
+                    }
                 }
                 result = new Status(1, "Success");
             }
@@ -73,6 +76,7 @@ namespace DLMSWebAPI.Controllers
             }
             catch (Exception ex)
             {
+                throw;
             }
             return MyList;
         }
@@ -82,7 +86,7 @@ namespace DLMSWebAPI.Controllers
         /// </summary>
         /// <returns></returns>
 
-        [HttpGet]
+        [HttpDelete]
         public Status DeleteRate(int Id, int Flag)
         {
             Status result;

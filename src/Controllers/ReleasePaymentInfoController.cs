@@ -94,7 +94,7 @@ namespace DLMSWebAPI.Controllers
                         dc_towEntities.UpdateTowingStatus(ReleaseDtl.TowingId, TowStatus.Storage_Status_Id, 1, TowStatus.ReleasedDate);
                     }
                 }
-                catch (Exception) { }
+                catch (Exception) { throw; }
             }
             catch (Exception)
             {
@@ -162,7 +162,7 @@ namespace DLMSWebAPI.Controllers
                     rsp.Add(new MasterData(paymtmode.Payment_Type_Id, paymtmode.Payment_Desc));
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             return rsp;
         }
     }
