@@ -25,7 +25,10 @@ namespace DLMSWebAPI.Tests
         {
             var user = Register("lotclerk", "tow#2026");
             Assert.Equal("Invalid User", user.GetProperty("Message").GetString());
-            Assert.Equal(1, user.GetProperty("UserId").GetInt32());
+            // the account's ids are not given away to a wrong password
+            Assert.Equal(-2, user.GetProperty("UserId").GetInt32());
+            Assert.Equal(-2, user.GetProperty("RoleId").GetInt32());
+            Assert.Equal(0, user.GetProperty("WreckerId").GetInt32());
         }
 
         [Fact]

@@ -48,7 +48,7 @@ namespace DLMSWebAPI.Controllers
                     }
                     else
                     {
-                        Response = new RegUser(context.UserId, context.RoleId, "Invalid User", context.WreckerId);
+                        Response = new RegUser(-2,-2, "Invalid User",0);
                     }
                     
                 }
