@@ -107,7 +107,8 @@ namespace SeedSimple.Filters
             {
                 if (authType == AuthType.basic)
                 {
-                    if (username == "admin" && password == "admin")
+                    global::DLMSWebAPI.Users user = new global::DLMSWebAPI.TALRATOEntities().FI_ValidateUsers(username, password, null).FirstOrDefault();
+                    if (user != null && System.Web.Helpers.Crypto.VerifyHashedPassword(user.Password, password))
                     {
                         var strconstruct = new StringBuilder();
                         strconstruct.Append("Date/Time of Exception :" + System.DateTime.Now.ToString());
