@@ -69,14 +69,17 @@ namespace DLMSWebAPI.Tests
         [Fact]
         public void APartNotNamedByATowIsRefused()
         {
-            Assert.Equal(HttpStatusCode.Unauthorized, Upload(("front", "front", Jpeg)).StatusCode);
-            Assert.Equal(HttpStatusCode.Unauthorized, Upload(("424242", "front", Jpeg)).StatusCode);
+            foreach (var refused in new[] { Upload(("front", "front", Jpeg)), Upload(("424242", "front", Jpeg)) })
+            {
+                Assert.Equal(HttpStatusCode.BadRequest, refused.StatusCode);
+                Assert.Equal("Failure", refused.Json().GetProperty("Message").GetString());
+            }
         }
 
         [Fact]
         public void AnUnknownPhotoOrTcnGivesNothing()
         {
-            Assert.Equal(HttpStatusCode.InternalServerError, Site.Get("api/HDFiles?ImageId=424242").StatusCode);
+            Assert.Equal(HttpStatusCode.NotFound, Site.Get("api/HDFiles?ImageId=424242").StatusCode);
             Assert.Empty(Site.Get("api/HDFiles?TCN=T00000000").Json().EnumerateArray());
         }
     }

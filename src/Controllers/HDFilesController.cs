@@ -37,9 +37,13 @@ namespace DLMSWebAPI.Controllers
                 if (ImageId.HasValue)
                 {
                     Mob_SP_Select_Image_Result _Mob_SP_Select_Image_Result = null;
-                    TALRATOEntities objDataContext = new TALRATOEntities();
-                    List<Mob_SP_Select_Image_Result> _Images_Result = objDataContext.Mob_SP_Select_Image(ImageId, 0).ToList();
-                    _Mob_SP_Select_Image_Result = _Images_Result.FirstOrDefault();
+                    using (TALRATOEntities objDataContext = new TALRATOEntities())
+                    {
+                        List<Mob_SP_Select_Image_Result> _Images_Result = objDataContext.Mob_SP_Select_Image(ImageId, 0).ToList();
+                        _Mob_SP_Select_Image_Result = _Images_Result.FirstOrDefault();
+                    }
+                    if (_Mob_SP_Select_Image_Result == null)
+                        return Request.CreateResponse(HttpStatusCode.NotFound);
                     arrFile = _Mob_SP_Select_Image_Result.Image_Content;
                     System.IO.MemoryStream _Ret = new System.IO.MemoryStream(arrFile);
                     result = new HttpResponseMessage(HttpStatusCode.OK);
@@ -51,6 +55,7 @@ namespace DLMSWebAPI.Controllers
             }
             catch (Exception ex)
             {
+                throw;
             }
             return result;
         }
@@ -127,7 +132,7 @@ namespace DLMSWebAPI.Controllers
                 catch (Exception exx)
                 {
                     log.Error(exx.Message);
-                    return Request.CreateErrorResponse(HttpStatusCode.Unauthorized, exx.Message);
+                    throw;
                 }
 
             }
@@ -159,6 +164,7 @@ namespace DLMSWebAPI.Controllers
             }
             catch (Exception ex)
             {
+                throw;
             }
             return Ret;
         }
