@@ -14,7 +14,7 @@ namespace DLMSWebAPI.Models
 
         /// <summary>
         /// Returns the storage root joined with RecordId and a trailing separator, or null when
-        /// RecordId escapes the root or the lookup fails.
+        /// RecordId escapes the root; a failed lookup throws.
         /// </summary>
         public string GetSharedFilePath(string RecordId)
         {
@@ -27,7 +27,7 @@ namespace DLMSWebAPI.Models
                 {
                     List<dynamic> val = GenericRepository.GetAllByStoredProc<dynamic>("GetDocumentStoragePath", parameters).ToList();
                     // Uses the Value column of the first row; no rows makes FirstOrDefault null
-                    // and the dereference throws, which the catch turns into null.
+                    // and the dereference throws.
                     string basePath = string.Format("{0}\\", val.FirstOrDefault().Value);
                     strPath = string.Format("{0}\\{1}\\", val.FirstOrDefault().Value, RecordId);
                     if (!IsWithinFolder(basePath, strPath))
@@ -39,7 +39,7 @@ namespace DLMSWebAPI.Models
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
         }
 
@@ -78,13 +78,13 @@ namespace DLMSWebAPI.Models
                         Directory.CreateDirectory(Path.Combine(NetworkPath, strPath));
                     }
 
-                    // Overwrites an existing file of the same name; all errors in this method are
-                    // swallowed, so the caller cannot tell whether the write happened.
+                    // Overwrites an existing file of the same name; an error here reaches the caller.
                     File.WriteAllBytes(filePath, bits);
                 }
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
