@@ -121,7 +121,7 @@ namespace DLMSWebAPI.Models
 
         /// <summary>
         /// Returns false when no "FOR" template exists or any step throws; a true result means only
-        /// that the post to the e-mail service was issued without an exception.
+        /// that the e-mail service accepted the post.
         /// </summary>
         public bool SendForgotPasswordEmail(string Email, string Firstname, string Lastname, int userid, string Token)
         {
@@ -140,9 +140,9 @@ namespace DLMSWebAPI.Models
                 MailSubject = data.Subject;
 
                 string APP = System.Configuration.ConfigurationManager.AppSettings["WebRootHome"];
-                // Email and Token go into the query string unencoded, so characters such as '+' or
-                // '&' in either change what the reset page receives.
-                string webPage = APP + "/FrmResetPassword.aspx?E=" + Email + "&Token=" + Token;
+                // Email and Token are URL-encoded, so characters such as '+' or '&' in either reach
+                // the reset page as they are.
+                string webPage = APP + "/FrmResetPassword.aspx?E=" + HttpUtility.UrlEncode(Email) + "&Token=" + HttpUtility.UrlEncode(Token);
 
                 MailSubject = MailSubject.Replace("{FirstName}", Firstname);
                 MailSubject = MailSubject.Replace("{ServiceManager}", AppName);
@@ -256,7 +256,7 @@ namespace DLMSWebAPI.Models
                 MailSubject = data.Subject;
 
                 string APP = System.Configuration.ConfigurationManager.AppSettings["WebRootHome"];
-                string webPage = APP + "/FrmResetPassword.aspx?E=" + Email + "&Token=" + Token;
+                string webPage = APP + "/FrmResetPassword.aspx?E=" + HttpUtility.UrlEncode(Email) + "&Token=" + HttpUtility.UrlEncode(Token);
 
                 MailSubject = MailSubject.Replace("{FirstName}", Firstname);
                 MailSubject = MailSubject.Replace("{ServiceManager}", AppName);
@@ -398,8 +398,8 @@ namespace DLMSWebAPI.Models
         #endregion
 
         /// <summary>
-        /// Blocks on Result until the service answers or the three-minute timeout passes; a timeout
-        /// or connection failure surfaces as an exception to the calling Send method.
+        /// Blocks on Result until the service answers or the three-minute timeout passes; a timeout,
+        /// connection failure or error status surfaces as an exception to the calling Send method.
         /// </summary>
         private void SendEmailApi(EmailAttachmentEntity entity)
         {
@@ -408,20 +408,23 @@ namespace DLMSWebAPI.Models
             SmtpMail sm = new SmtpMail();
 
             var EmailApi = System.Configuration.ConfigurationManager.AppSettings["EmailApi"];
-            HttpClient client = new HttpClient();
-            // EmailApi must be an absolute URI; a relative path such as "api/email/sendemail" is
-            // resolved against it, so a base without a trailing slash loses its last segment.
-            client.BaseAddress = new Uri(EmailApi);
-            client.Timeout = TimeSpan.FromMinutes(3);
+            using (HttpClient client = new HttpClient())
+            {
+                // EmailApi must be an absolute URI; a relative path such as "api/email/sendemail" is
+                // resolved against it, so a base without a trailing slash loses its last segment.
+                client.BaseAddress = new Uri(EmailApi);
+                client.Timeout = TimeSpan.FromMinutes(3);
 
-            client.DefaultRequestHeaders.Accept.Add(
-                new MediaTypeWithQualityHeaderValue("application/json"));
+                client.DefaultRequestHeaders.Accept.Add(
+                    new MediaTypeWithQualityHeaderValue("application/json"));
 
-            Task<HttpResponseMessage> response = client.PostAsJsonAsync<EmailAttachmentEntity>("api/email/sendemail", entity);
+                Task<HttpResponseMessage> response = client.PostAsJsonAsync<EmailAttachmentEntity>("api/email/sendemail", entity);
 
-            // The response body is read but discarded and the status code is never checked, so a
-            // 4xx or 5xx reply still counts as sent.
-            var r = response.Result.Content.ReadAsStringAsync().Result;
+                // The response body is read but discarded; a 4xx or 5xx reply throws, so it does
+                // not count as sent.
+                response.Result.EnsureSuccessStatusCode();
+                var r = response.Result.Content.ReadAsStringAsync().Result;
+            }
         }
     }
 }
