@@ -301,9 +301,12 @@ namespace DLMSWebAPI.Controllers
                         // Process the multiple images
                         foreach (var image in images)
                         {
-                            WebClient client = new WebClient();
-                            client.Credentials = new NetworkCredential(MediaURLUserName, MediaURLPassword);
-                            byte[] imageBytes = client.DownloadData(image.FilePath);
+                            byte[] imageBytes;
+                            using (WebClient client = new WebClient())
+                            {
+                                client.Credentials = new NetworkCredential(MediaURLUserName, MediaURLPassword);
+                                imageBytes = client.DownloadData(image.FilePath);
+                            }
                             iTextSharp.text.Image jpg = iTextSharp.text.Image.GetInstance(imageBytes);
                             // Resize the bitmap to ensure the image will fit
                             jpg.ScaleToFit(ToPoints(80f), ToPoints(80f));
@@ -350,7 +353,7 @@ namespace DLMSWebAPI.Controllers
                     catch (Exception ex)
                     {
                         log.Error(ex.Message);
-                        return null;
+                        throw;
                     }
                     finally
                     {
@@ -361,7 +364,7 @@ namespace DLMSWebAPI.Controllers
             catch (Exception ex)
             {
                 log.Error(ex.Message);
-                return null;
+                throw;
             }
             
         }
