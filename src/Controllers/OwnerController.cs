@@ -15,12 +15,14 @@ namespace DLMSWebAPI.Controllers
     {
         #region: "Variable"
         public WebBrowser webBrowser1;
-        static string returnmessage;
+        string returnmessage;
         public int j = 0;
         public int sid = 0;
         public int TowId = 0;
 
         private int UserId = 0;
+        private bool querySubmitted = false;
+        private Exception dmvError = null;
 
         public string Vin;
         public string Licenseplate;
@@ -56,19 +58,21 @@ namespace DLMSWebAPI.Controllers
                          webBrowser1.AllowNavigation = true;
                          webBrowser1.Navigate(_url);
                          webBrowser1.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(DocumentCompleted);
-                         while (webBrowser1.ReadyState != WebBrowserReadyState.Complete)
+                         while (webBrowser1.ReadyState != WebBrowserReadyState.Complete || (querySubmitted && j < 2))
                              System.Windows.Forms.Application.DoEvents();
                     }
                 });
                 t.SetApartmentState(ApartmentState.STA);
                 t.Start();
                 t.Join();
+                if (dmvError != null) throw dmvError;
 
                 if (lstDmvResponse == null)
                 {
                     Vin = "";
                     Licenseplate = LicensePlate;
                     j = 0;
+                    querySubmitted = false;
 
                     Thread t1 = new Thread(() =>
                 {
@@ -78,7 +82,7 @@ namespace DLMSWebAPI.Controllers
                         webBrowser1.AllowNavigation = true;
                         webBrowser1.Navigate(_url);
                         webBrowser1.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(DocumentCompleted);
-                        while (webBrowser1.ReadyState != WebBrowserReadyState.Complete)
+                        while (webBrowser1.ReadyState != WebBrowserReadyState.Complete || (querySubmitted && j < 2))
                             System.Windows.Forms.Application.DoEvents();
                     }
                 });
@@ -86,6 +90,7 @@ namespace DLMSWebAPI.Controllers
                     t1.SetApartmentState(ApartmentState.STA);
                     t1.Start();
                     t1.Join();
+                    if (dmvError != null) throw dmvError;
                 }
 
 
@@ -112,7 +117,14 @@ namespace DLMSWebAPI.Controllers
                 returnmessage = ResponseComplete();
                 if (TowId > 0)
                 {
-                    d.SaveDMV(returnmessage, TowId, null);
+                    try
+                    {
+                        d.SaveDMV(returnmessage, TowId, null);
+                    }
+                    catch (Exception ex)
+                    {
+                        dmvError = ex;
+                    }
                 }
 
                 if (returnmessage.IndexOf("LIC ") != -1)
@@ -313,11 +325,18 @@ namespace DLMSWebAPI.Controllers
 
 
                     string lastresponse = returnmessage;
-                    List<SaveDMVRequest1_Result> item = d.SaveDMVRequest1(licenseNo, vin, EXPLicenseMonth, EXPLicenseyear,
-                        make, model, year, color, style, ownername, owneraddress1, owneraddress2, lienname, lienaddress1,
-                        lienaddress2, lastresponse, doubleowner, doubleowneraddress1, doubleowneraddress2, TowId, stolen,UserId).ToList();
+                    try
+                    {
+                        List<SaveDMVRequest1_Result> item = d.SaveDMVRequest1(licenseNo, vin, EXPLicenseMonth, EXPLicenseyear,
+                            make, model, year, color, style, ownername, owneraddress1, owneraddress2, lienname, lienaddress1,
+                            lienaddress2, lastresponse, doubleowner, doubleowneraddress1, doubleowneraddress2, TowId, stolen,UserId).ToList();
 
-                    lstDmvResponse = item;
+                        lstDmvResponse = item;
+                    }
+                    catch (Exception ex)
+                    {
+                        dmvError = ex;
+                    }
                 }
 
                 j = j + 1;
@@ -354,6 +373,7 @@ namespace DLMSWebAPI.Controllers
                         {
                             HtmlElement cmd_Search = elc[p];
                             cmd_Search.InvokeMember("Click");
+                            querySubmitted = true;
                             Thread.Sleep(3000);
                         }
 
@@ -380,6 +400,7 @@ namespace DLMSWebAPI.Controllers
                         {
                             HtmlElement cmd_Search = elc[p];
                             cmd_Search.InvokeMember("Click");
+                            querySubmitted = true;
                             Thread.Sleep(3000);
                         }
                     }
@@ -1049,7 +1070,7 @@ namespace DLMSWebAPI.Controllers
                 {
                     if (separate[i] != null && separate[i] != "")
                     {
-                        newres = newres + separate[i].Trim().Replace(" ", "") + ',';
+                        newres = newres + Regex.Replace(separate[i].Trim(), " +", " ") + ',';
                     }
                 }
                 newres = newres.Substring(0, newres.Length - 1);
