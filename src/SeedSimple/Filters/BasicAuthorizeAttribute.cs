@@ -31,7 +31,7 @@ namespace SeedSimple.Filters
             var encodedUserPass = authHeader.Parameter;
             System.Text.Encoding encoding = System.Text.Encoding.GetEncoding("iso-8859-1");
             string something = encoding.GetString(Convert.FromBase64String(encodedUserPass));
-            string[] userPass = something.Split(':');
+            string[] userPass = something.Split(new[] { ':' }, 2);
             return userPass;
         }
         private enum AuthType
