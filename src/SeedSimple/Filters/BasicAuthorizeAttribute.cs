@@ -31,7 +31,7 @@ namespace SeedSimple.Filters
             var encodedUserPass = authHeader.Parameter;
             System.Text.Encoding encoding = System.Text.Encoding.GetEncoding("iso-8859-1");
             string something = encoding.GetString(Convert.FromBase64String(encodedUserPass));
-            string[] userPass = something.Split(':');
+            string[] userPass = something.Split(new[] { ':' }, 2);
             return userPass;
         }
         private enum AuthType
@@ -107,7 +107,8 @@ namespace SeedSimple.Filters
             {
                 if (authType == AuthType.basic)
                 {
-                    if (username == "admin" && password == "admin")
+                    global::DLMSWebAPI.Users user = new global::DLMSWebAPI.TALRATOEntities().FI_ValidateUsers(username, password, null).FirstOrDefault();
+                    if (user != null && System.Web.Helpers.Crypto.VerifyHashedPassword(user.Password, password))
                     {
                         var strconstruct = new StringBuilder();
                         strconstruct.Append("Date/Time of Exception :" + System.DateTime.Now.ToString());
