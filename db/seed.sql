@@ -123,3 +123,6 @@ INSERT INTO dbo.complaint_type VALUES (1, 'DAMAGE TO VEHICLE'), (2, 'OVERCHARGE'
 -- Dashboard: a space of the south lot's section A kept free for the received tow that the dashboard test parks.
 INSERT INTO dbo.section_row (row_id, section_id, row_name) VALUES (1001, 3, 'A9');
 INSERT INTO dbo.row_space (space_id, row_id, space_name) VALUES (1001, 1001, 'A9-01');
+-- CAD link (issue 18): a towing reason of those (ids 19-22, 37) whose CAD event is closed once the tow is in transport.
+INSERT INTO dbo.towing_reason (towing_reason_id, description, tow_module_code, cad_reason, category_id)
+VALUES (19, 'RELOCATION', 'RLC', 'RELOCATION TOW', 2);

@@ -58,6 +58,17 @@ namespace DLMSWebAPI.Tests
         }
 
         [Fact]
+        public void APushedTowOfAReasonThatCadClosesAfterItsTransportIsClosedInCad()
+        {
+            var response = Site.Send(HttpMethod.Post, "api/TowModule", Tow("6104", "TowReason", "RLC"));
+            Assert.Equal(HttpStatusCode.Created, response.StatusCode);
+            Assert.Equal("Vehicle Received Successfully. Event Closed in CAD.", response.Json().GetProperty("response").GetString());
+            // the event types CAD got for the tow, in order (the sixth word of each line of the stand-in's log)
+            Assert.Equal(new[] { "NEWTOW", "RELOCTOW", "CLOSETOW" }, File.ReadLines(Path.Combine(MailFolder, "../biztalkcad.log"))
+                .Where(line => line.Contains(" tag TM6104 ")).Select(line => line.Split(' ')[5]));
+        }
+
+        [Fact]
         public void APushWithoutItsMandatoryFieldsIs400()
         {
             var tow = Tow("6102");

@@ -136,6 +136,7 @@ namespace DLMSWebAPI.Controllers
 
                         do
                         {
+                            string sentEventCode = dName.EventTypeCode;
                             switch (nTowReason)
                             {
                                 case 19:
@@ -163,6 +164,8 @@ namespace DLMSWebAPI.Controllers
                                     }
                                     break;
                             }
+                            if (dName.EventTypeCode == sentEventCode) // the unit status asks for no new event
+                                break;
 
                             _dlmsRequestObj.DLMSData = dName;
                             try
@@ -172,7 +175,6 @@ namespace DLMSWebAPI.Controllers
 
                                 if (cadLogId > 0)
                                 {
-                                    Fstate = false;
                                     string response;
                                     if (GetCADResponse(cadLogId, VD.TowingId, out response, out strTowedto, out errMsg))
                                     {
@@ -196,6 +198,7 @@ namespace DLMSWebAPI.Controllers
                                     }
                                     else
                                     {
+                                        Fstate = false;
                                         if (_dlmsRequestObj.DLMSData.EventTypeCode == "RELOCTOW")
                                         {
                                             errMsg = "Vehicle Transport failed in CAD.";
@@ -217,12 +220,14 @@ namespace DLMSWebAPI.Controllers
                                 }
                                 else
                                 {
+                                    Fstate = false;
                                     errMsg = "Vehicle Received Successfully and Error in CAD Request. Try again Later";
                                     log.Error(errMsg);
                                 }
                             }
                             catch (Exception ex)
                             {
+                                Fstate = false;
                                 errMsg = "Vehicle Received Successfully and Error in CAD Request. Try again Later";
                                 log.Error(errMsg + ex.Message + ex.StackTrace);
                             }
@@ -312,7 +317,7 @@ namespace DLMSWebAPI.Controllers
                                 var result = dbContext.Mob_SP_Get_DispatchTow(towid);
                                 foreach (Mob_SP_Get_DispatchTow_Result resultRow2 in result)
                                 {
-                                    UnitStatus = System.Convert.ToString(resultRow2.UnitStatusName);
+                                    UnitStatus = System.Convert.ToString(resultRow2.UnitStatusName) ?? string.Empty;
 
                                     if (!string.IsNullOrEmpty(UnitStatus))
                                     {
