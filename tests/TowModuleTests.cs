@@ -174,12 +174,17 @@ namespace DLMSWebAPI.Tests
         }
 
         [Fact]
-        public void NotificationsNeedSignInAndAnExistingRequest()
+        public void NotificationsNeedSignInAsTheirUserAndAnExistingRequest()
         {
             var seen = new { RequestDetaiId = 1, UserId = 1 };
             Assert.Equal(HttpStatusCode.Unauthorized, Site.Get("api/Wreckers/GetWreckerNotification?UserId=1").StatusCode);
             Assert.Equal(HttpStatusCode.Unauthorized, Site.Send(HttpMethod.Post, "api/Wrecker/UpdateRequestNotification", seen).StatusCode);
             Assert.Equal(HttpStatusCode.Unauthorized, Site.Send(HttpMethod.Post, "api/Wrecker/UpdateNotesNotification", seen).StatusCode);
+            // the lot clerk (user 1) can't read or mark those of user 601
+            var seenByOther = new { RequestDetaiId = 1, UserId = 601 };
+            Assert.Equal(HttpStatusCode.Forbidden, Signed(HttpMethod.Get, "api/Wreckers/GetWreckerNotification?UserId=601").StatusCode);
+            Assert.Equal(HttpStatusCode.Forbidden, Signed(HttpMethod.Post, "api/Wrecker/UpdateRequestNotification", seenByOther).StatusCode);
+            Assert.Equal(HttpStatusCode.Forbidden, Signed(HttpMethod.Post, "api/Wrecker/UpdateNotesNotification", seenByOther).StatusCode);
             Assert.Equal(HttpStatusCode.InternalServerError,
                 Signed(HttpMethod.Post, "api/Wrecker/UpdateRequestNotification", new { RequestDetaiId = 999999, UserId = 1 }).StatusCode);
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Web;
 using System.Web.Http;
@@ -41,6 +42,8 @@ namespace DLMSWebAPI.Controllers
         public List<SelectRequestNotification_Result> GetWreckerNotification(int UserId)
         {
             TALRATOEntities mobiledbContext = new TALRATOEntities();
+            if (mobiledbContext.FI_ValidateUsers(User.Identity.Name, null, null).Single().UserId != UserId)
+                throw new HttpResponseException(HttpStatusCode.Forbidden);
             List<SelectRequestNotification_Result> Notifications = mobiledbContext.SelectRequestNotification(UserId).ToList();
             return Notifications;
         }
@@ -52,6 +55,8 @@ namespace DLMSWebAPI.Controllers
         public void UpdateRequestNotification(NotificationObj obj)
         {
             TALRATOEntities mobiledbContext = new TALRATOEntities();
+            if (mobiledbContext.FI_ValidateUsers(User.Identity.Name, null, null).Single().UserId != obj.UserId)
+                throw new HttpResponseException(HttpStatusCode.Forbidden);
             mobiledbContext.UpdateRequestNotification(obj.RequestDetaiId, obj.UserId);
        }
 
@@ -62,6 +67,8 @@ namespace DLMSWebAPI.Controllers
         public void UpdateNotesNotification(NotificationObj obj)
         {
             TALRATOEntities mobiledbContext = new TALRATOEntities();
+            if (mobiledbContext.FI_ValidateUsers(User.Identity.Name, null, null).Single().UserId != obj.UserId)
+                throw new HttpResponseException(HttpStatusCode.Forbidden);
             mobiledbContext.UpdateNotesNotification(obj.RequestDetaiId, obj.UserId);
         }
     }
