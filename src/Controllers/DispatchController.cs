@@ -125,7 +125,7 @@ namespace DLMSWebAPI.Controllers
                             td.Dispatch_Depart_Date_Time = obj.Dispatch_Depart_Date_Time;
                         }
                         td.UserId = Convert.ToInt32(obj.Created_By);
-                        td.Dispatch_Type = obj.Dispatch_Type_Id.Value;
+                        td.Dispatch_Type = obj.Dispatch_Type_Id == null ? 0 : Convert.ToInt32(obj.Dispatch_Type_Id);
                         td.UnitNo = obj.WreckerUnitId == null ? 0 : Convert.ToInt32(obj.WreckerUnitId);
                         td.CraneType = obj.Crane_Type_Id == null ? 0 : Convert.ToInt32(obj.Crane_Type_Id);
                         td.ViolationInfo = obj.Violation_Info;
@@ -169,6 +169,7 @@ namespace DLMSWebAPI.Controllers
             catch (Exception ex)
             {
                 tDispatch.Clear();
+                throw;
             }
             return tDispatch;
 
@@ -231,6 +232,7 @@ namespace DLMSWebAPI.Controllers
             catch (Exception ex)
             {
                 tDispatch.Clear();
+                throw;
             }
             return tDispatch;
 
@@ -256,6 +258,7 @@ namespace DLMSWebAPI.Controllers
             catch (Exception ex)
             {
                 tDispatch.Clear();
+                throw;
             }
             return tDispatch;
 
@@ -281,6 +284,7 @@ namespace DLMSWebAPI.Controllers
             catch (Exception ex)
             {
                 tDispatch.Clear();
+                throw;
             }
             return tDispatch;
 

@@ -46,7 +46,7 @@ namespace DLMSWebAPI.Controllers
 
             }
             catch (Exception ex)
-            { objlist.Clear(); }
+            { objlist.Clear(); throw; }
 
             return objlist;
         }
