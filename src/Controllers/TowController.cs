@@ -59,7 +59,8 @@ namespace DLMSWebAPI.Controllers
                 return Request.CreateResponse(HttpStatusCode.InternalServerError, -1);
             }
         }
-        
+
+        protected override void Dispose(bool disposing) { if (disposing) objDBContext.Dispose(); base.Dispose(disposing); }
     }
 
 }

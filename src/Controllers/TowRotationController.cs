@@ -24,10 +24,12 @@ namespace DLMSWebAPI.Controllers
         {
             List<GetEffectivedates_Result> Effectivedates = new List<GetEffectivedates_Result>();
 
-            TALRATOEntities mobiledbContext = new TALRATOEntities();
-            List<GetEffectivedates_Result> Gdates = mobiledbContext.GetEffectivedates(ZoneId, WreckerType).ToList();
+            using (TALRATOEntities mobiledbContext = new TALRATOEntities())
+            {
+                List<GetEffectivedates_Result> Gdates = mobiledbContext.GetEffectivedates(ZoneId, WreckerType).ToList();
 
-            return Gdates;
+                return Gdates;
+            }
         }
 
 
@@ -62,18 +64,22 @@ namespace DLMSWebAPI.Controllers
         [ValidateInput(true)]
         public List<GetZones_Result> GETZones()
         {
-            TALRATOEntities mobiledbContext = new TALRATOEntities();
-            List<GetZones_Result> Gzones = mobiledbContext.GetZones().ToList();
-            return Gzones;
+            using (TALRATOEntities mobiledbContext = new TALRATOEntities())
+            {
+                List<GetZones_Result> Gzones = mobiledbContext.GetZones().ToList();
+                return Gzones;
+            }
         }
 
         [HttpGet]
         [ValidateInput(true)]
         public List<Select_control_data_ByRole_Result> UserPermission(int PageId, int UserId)
         {
-            TALRATOEntities mobiledbContext = new TALRATOEntities();
-            List<Select_control_data_ByRole_Result> userpermission = mobiledbContext.Select_control_data_ByRole(UserId, PageId).ToList();
-            return userpermission;
+            using (TALRATOEntities mobiledbContext = new TALRATOEntities())
+            {
+                List<Select_control_data_ByRole_Result> userpermission = mobiledbContext.Select_control_data_ByRole(UserId, PageId).ToList();
+                return userpermission;
+            }
         }
         [HttpPost]
         public int SetRotation(List<WreckerRotation> objWreckerRot)
