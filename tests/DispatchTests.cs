@@ -33,12 +33,6 @@ namespace DLMSWebAPI.Tests
                 requestDateTime = "2026-12-10T10:00:00", officerName = "OFC LEE", event_Id = "EV-" + tag
             }).Json();
 
-        // The event types CAD got for a tag, in order (the sixth word of each line of the BizTalk stand-in's log).
-        static IEnumerable<string> CadEvents(string tag) =>
-            File.ReadLines(Path.Combine(Environment.GetEnvironmentVariable("DLMS_MAIL_DIR")
-                ?? Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../.run/mail")), "../biztalkcad.log"))
-                .Where(line => line.Contains(" tag " + tag + " ")).Select(line => line.Split(' ')[5]);
-
         static JsonElement NewAgencyTow(string plate, int statusId = 1) =>
             Site.Send(HttpMethod.Post, "Dispatch/SaveNewTow", new
             {
@@ -73,7 +67,7 @@ namespace DLMSWebAPI.Tests
         {
             int dispatchId = NewDispatch("DSP106").GetProperty("StatusId").GetInt32();
             Assert.Equal("Success", NewDispatch("DSP106", dispatchId).GetProperty("Message").GetString());
-            Assert.Equal(new[] { "NEWTOW", "RELOCTOW" }, CadEvents("DSP106"));
+            Assert.Equal(new[] { "NEWTOW", "RELOCTOW" }, Site.CadEvents("DSP106"));
         }
 
         [Fact]

@@ -87,10 +87,6 @@ namespace DLMSWebAPI.Tests
     /// <summary>The vehicle information report (PDFGenerator/GetTowDetails): a PDF, also mailed to the user asking.</summary>
     public class VehicleReportTests
     {
-        static string MailFolder =>
-            Environment.GetEnvironmentVariable("DLMS_MAIL_DIR")
-            ?? Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../.run/mail"));
-
         /// <summary>The text of the PDF's content streams, inflated.</summary>
         static string PdfText(byte[] pdf)
         {
@@ -137,7 +133,7 @@ namespace DLMSWebAPI.Tests
             Assert.Contains("(04/15/2027)", text);   // the auction date
             Assert.Contains("(2)Tj", text);   // "Page N of 2": the photos are on the second page
 
-            string attachment = Directory.GetFiles(MailFolder, "*-VehicleInformationReport_T26009003.pdf").Single();
+            string attachment = Directory.GetFiles(Site.MailFolder, "*-VehicleInformationReport_T26009003.pdf").Single();
             Assert.Equal(pdf, File.ReadAllBytes(attachment));
             string mail = File.ReadAllText(attachment.Substring(0, attachment.Length - "-VehicleInformationReport_T26009003.pdf".Length) + ".txt");
             Assert.Contains("To: Yard Reports <yard.reports@example.com>", mail);

@@ -24,5 +24,15 @@ namespace DLMSWebAPI.Tests
         public static string Text(this HttpResponseMessage response) => response.Content.ReadAsStringAsync().Result;
 
         public static JsonElement Json(this HttpResponseMessage response) => JsonDocument.Parse(response.Text()).RootElement;
+
+        /// <summary>Where the e-mail stand-in writes each mail; the BizTalk CAD stand-in's log is beside it.</summary>
+        public static string MailFolder =>
+            Environment.GetEnvironmentVariable("DLMS_MAIL_DIR")
+            ?? Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../.run/mail"));
+
+        /// <summary>The event types CAD got for a tag, in order (the sixth word of each line of the CAD stand-in's log).</summary>
+        public static IEnumerable<string> CadEvents(string tag) =>
+            File.ReadLines(Path.Combine(MailFolder, "../biztalkcad.log"))
+                .Where(line => line.Contains(" tag " + tag + " ")).Select(line => line.Split(' ')[5]);
     }
 }

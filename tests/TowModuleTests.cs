@@ -15,10 +15,6 @@ namespace DLMSWebAPI.Tests
     /// </summary>
     public class TowModuleTests
     {
-        static string MailFolder =>
-            Environment.GetEnvironmentVariable("DLMS_MAIL_DIR")
-            ?? Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../.run/mail"));
-
         static HttpResponseMessage Signed(HttpMethod method, string path, object body = null)
         {
             var request = new HttpRequestMessage(method, path);
@@ -53,7 +49,7 @@ namespace DLMSWebAPI.Tests
             Assert.Equal(0, body.GetProperty("code").GetInt32());
             Assert.Matches("^T26[0-9]{6}$", body.GetProperty("TCN").GetString());
             // CAD got the reason's CAD reason and the truck's CAD unit (stand-in log, one line a request).
-            Assert.Contains(File.ReadLines(Path.Combine(MailFolder, "../biztalkcad.log")),
+            Assert.Contains(File.ReadLines(Path.Combine(Site.MailFolder, "../biztalkcad.log")),
                 line => line.Contains("tag TM6101 NEWTOW ACCIDENT TOW unit ACE07 "));
         }
 
@@ -63,9 +59,7 @@ namespace DLMSWebAPI.Tests
             var response = Site.Send(HttpMethod.Post, "api/TowModule", Tow("6104", "TowReason", "RLC"));
             Assert.Equal(HttpStatusCode.Created, response.StatusCode);
             Assert.Equal("Vehicle Received Successfully. Event Closed in CAD.", response.Json().GetProperty("response").GetString());
-            // the event types CAD got for the tow, in order (the sixth word of each line of the stand-in's log)
-            Assert.Equal(new[] { "NEWTOW", "RELOCTOW", "CLOSETOW" }, File.ReadLines(Path.Combine(MailFolder, "../biztalkcad.log"))
-                .Where(line => line.Contains(" tag TM6104 ")).Select(line => line.Split(' ')[5]));
+            Assert.Equal(new[] { "NEWTOW", "RELOCTOW", "CLOSETOW" }, Site.CadEvents("TM6104"));
         }
 
         [Fact]
@@ -285,7 +279,7 @@ namespace DLMSWebAPI.Tests
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             Assert.True(response.Json().GetProperty("Id").GetInt32() > 0);
 
-            string mail = Directory.GetFiles(MailFolder, "*.txt").Select(File.ReadAllText)
+            string mail = Directory.GetFiles(Site.MailFolder, "*.txt").Select(File.ReadAllText)
                 .Single(m => m.Contains("To: Carla Compton <carla.compton@example.com>"));
             Assert.Contains("Subject: FindMyTowedCar", mail);
             Assert.Contains("Dear Carla Compton,", mail);

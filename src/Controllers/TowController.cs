@@ -60,7 +60,12 @@ namespace DLMSWebAPI.Controllers
             }
         }
 
-        protected override void Dispose(bool disposing) { if (disposing) objDBContext.Dispose(); base.Dispose(disposing); }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                objDBContext.Dispose();
+            base.Dispose(disposing);
+        }
     }
 
 }
