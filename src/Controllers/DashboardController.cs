@@ -19,9 +19,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            GetDispatchSummary_Result ObjDisp = Lst.GetDispatchSummary().FirstOrDefault();
-
-            return ObjDisp;
+            return Lst.GetDispatchSummary().FirstOrDefault();
         }
 
         /// <summary>
@@ -34,9 +32,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            GetTowingSummary1_Result ObjToing = Lst.GetTowingSummary1().FirstOrDefault();
-
-            return ObjToing;
+            return Lst.GetTowingSummary1().FirstOrDefault();
         }
 
         /// <summary>
@@ -49,9 +45,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            GetReleasedSummary1_Result ObjRelease = Lst.GetReleasedSummary1().FirstOrDefault();
-
-            return ObjRelease;
+            return Lst.GetReleasedSummary1().FirstOrDefault();
         }
 
         /// <summary>
@@ -64,9 +58,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            GetAuctionFeesSummary1_Result ObjAtn = Lst.GetAuctionFeesSummary1().FirstOrDefault();
-
-            return ObjAtn;
+            return Lst.GetAuctionFeesSummary1().FirstOrDefault();
         }
 
         #region Details form Fact Tables
@@ -82,9 +74,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            GetDispatchSummaryMonthWise_Result ObjDisp = Lst.GetDispatchSummaryMonthWise().FirstOrDefault();
-
-            return ObjDisp;
+            return Lst.GetDispatchSummaryMonthWise().FirstOrDefault();
         }
 
         /// <summary>
@@ -97,9 +87,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            GetDispatchSummaryRecentYear1_Result ObjDisp = Lst.GetDispatchSummaryRecentYear1().FirstOrDefault();
-
-            return ObjDisp;
+            return Lst.GetDispatchSummaryRecentYear1().FirstOrDefault();
         }
 
         /// <summary>
@@ -112,9 +100,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            System.Collections.Generic.List<GetDispatchSummaryTowReasonWise_Result> ObjDisp = Lst.GetDispatchSummaryTowReasonWise().ToList();
-
-            return ObjDisp;
+            return Lst.GetDispatchSummaryTowReasonWise().ToList();
         }
         #endregion
 
@@ -130,9 +116,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            GetReleasedSummaryMonthWise_Result ObjRelease = Lst.GetReleasedSummaryMonthWise().FirstOrDefault();
-
-            return ObjRelease;
+            return Lst.GetReleasedSummaryMonthWise().FirstOrDefault();
         }
 
         /// <summary>
@@ -145,9 +129,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            GetReleasedSummaryRecentYear_Result ObjRelease = Lst.GetReleasedSummaryRecentYear().FirstOrDefault();
-
-            return ObjRelease;
+            return Lst.GetReleasedSummaryRecentYear().FirstOrDefault();
         }
 
         /// <summary>
@@ -160,9 +142,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            System.Collections.Generic.List<GetReleasedSummaryTowReasonWise_Result> ObjRelease = Lst.GetReleasedSummaryTowReasonWise().ToList();
-
-            return ObjRelease;
+            return Lst.GetReleasedSummaryTowReasonWise().ToList();
         }
         #endregion
 
@@ -177,9 +157,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            GetAuctionedSummaryMonthWise_Result ObjAuctioned = Lst.GetAuctionedSummaryMonthWise().FirstOrDefault();
-
-            return ObjAuctioned;
+            return Lst.GetAuctionedSummaryMonthWise().FirstOrDefault();
         }
 
         /// <summary>
@@ -192,9 +170,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            GetAuctionedSummaryRecentYear_Result ObjAuctioned = Lst.GetAuctionedSummaryRecentYear().FirstOrDefault();
-
-            return ObjAuctioned;
+            return Lst.GetAuctionedSummaryRecentYear().FirstOrDefault();
         }
 
         /// <summary>
@@ -207,9 +183,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            var ObjAuctioned = Lst.GetAuctionedSummaryTowReasonWise().ToList();
-
-            return ObjAuctioned;
+            return Lst.GetAuctionedSummaryTowReasonWise().ToList();
         }
         #endregion
 
@@ -225,9 +199,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            GetReceivedSummaryMonthWise_Result ObjRecieved = Lst.GetReceivedSummaryMonthWise().FirstOrDefault();
-
-            return ObjRecieved;
+            return Lst.GetReceivedSummaryMonthWise().FirstOrDefault();
         }
 
         /// <summary>
@@ -240,9 +212,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            GetReceivedSummaryRecentYear_Result ObjRecieved = Lst.GetReceivedSummaryRecentYear().FirstOrDefault();
-
-            return ObjRecieved;
+            return Lst.GetReceivedSummaryRecentYear().FirstOrDefault();
         }
 
         /// <summary>
@@ -255,9 +225,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            System.Collections.Generic.List<GetReceivedSummaryTowReasonWise_Result> ObjRecieved = Lst.GetReceivedSummaryTowReasonWise().ToList();
-
-            return ObjRecieved;
+            return Lst.GetReceivedSummaryTowReasonWise().ToList();
         }
 
         /// <summary>
@@ -270,9 +238,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            System.Collections.Generic.List<GetReceivedSummarySectionWise_Result> ObjRecieved = Lst.GetReceivedSummarySectionWise().ToList();
-
-            return ObjRecieved;
+            return Lst.GetReceivedSummarySectionWise().ToList();
         }
         #endregion
 
@@ -287,9 +253,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            GetFeesSummaryMonthWise_Result ObjFees = Lst.GetFeesSummaryMonthWise().FirstOrDefault();
-
-            return ObjFees;
+            return Lst.GetFeesSummaryMonthWise().FirstOrDefault();
         }
 
         /// <summary>
@@ -302,9 +266,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            GetFeesSummaryRecentYear_Result ObjFees = Lst.GetFeesSummaryRecentYear().FirstOrDefault();
-
-            return ObjFees;
+            return Lst.GetFeesSummaryRecentYear().FirstOrDefault();
         }
 
         /// <summary>
@@ -317,9 +279,7 @@ namespace DLMSWebAPI.Controllers
         {
             TALRATOEntities Lst = new TALRATOEntities();
 
-            System.Collections.Generic.List<GetFeesSummaryFeeTypeWise_Result> ObjFees = Lst.GetFeesSummaryFeeTypeWise().ToList();
-
-            return ObjFees;
+            return Lst.GetFeesSummaryFeeTypeWise().ToList();
         }
         #endregion
 
