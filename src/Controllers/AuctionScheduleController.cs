@@ -213,8 +213,7 @@ namespace DLMSWebAPI.Controllers
         {
             using (TALRATOEntities dle = new TALRATOEntities())
             {
-                List<GetCondition_Result> SA = dle.GetCondition().ToList();
-                return SA;
+                return dle.GetCondition().ToList();
             }
         }
 
