@@ -55,8 +55,8 @@ namespace DLMSWebAPI.Controllers
                 {
                     try
                     {
-                        var userProfile = new iTextSharp.text.Font();
-                        userProfile.Size = 10;
+                        var valueFont = new iTextSharp.text.Font();
+                        valueFont.Size = 10;
 
                         PdfPTable reportIdTbl = new PdfPTable(1);
                         reportIdTbl.WidthPercentage = 90f;
@@ -98,43 +98,43 @@ namespace DLMSWebAPI.Controllers
 
                         // -- License Plate ----
                         vehicleInfoTable.AddCell(new Phrase("License Plate", boldSectionFont));
-                        vehicleInfoTable.AddCell(new Phrase(data.License_PlateNum, userProfile));
+                        vehicleInfoTable.AddCell(new Phrase(data.License_PlateNum, valueFont));
 
                         // --VIN----
                         vehicleInfoTable.AddCell(new Phrase("VIN", boldSectionFont));
-                        vehicleInfoTable.AddCell(new Phrase(data.Vehicle_VinNum, userProfile));
+                        vehicleInfoTable.AddCell(new Phrase(data.Vehicle_VinNum, valueFont));
 
                         //-- Year ---
                         vehicleInfoTable.AddCell(new Phrase("Year", boldSectionFont));
-                        vehicleInfoTable.AddCell(new Phrase(data.Year_of_Make, userProfile));
+                        vehicleInfoTable.AddCell(new Phrase(data.Year_of_Make, valueFont));
 
                         //--Make ---
                         vehicleInfoTable.AddCell(new Phrase("Make", boldSectionFont));
-                        vehicleInfoTable.AddCell(new Phrase(data.MakeDesc, userProfile));
+                        vehicleInfoTable.AddCell(new Phrase(data.MakeDesc, valueFont));
 
                         //--Model ---
                         vehicleInfoTable.AddCell(new Phrase("Model", boldSectionFont));
-                        vehicleInfoTable.AddCell(new Phrase(data.ModDesc, userProfile));
+                        vehicleInfoTable.AddCell(new Phrase(data.ModDesc, valueFont));
 
                         //--- Odometer ---    
                         vehicleInfoTable.AddCell(new Phrase("Odometer", boldSectionFont));
-                        vehicleInfoTable.AddCell(new Phrase("", userProfile));
+                        vehicleInfoTable.AddCell(new Phrase("", valueFont));
 
                         //--Body Style ----
                         vehicleInfoTable.AddCell(new Phrase("Body Style", boldSectionFont));
-                        vehicleInfoTable.AddCell(new Phrase("", userProfile));
+                        vehicleInfoTable.AddCell(new Phrase("", valueFont));
 
                         //--- Color ----
                         vehicleInfoTable.AddCell(new Phrase("Color", boldSectionFont));
-                        vehicleInfoTable.AddCell(new Phrase(data.Color, userProfile));
+                        vehicleInfoTable.AddCell(new Phrase(data.Color, valueFont));
 
                         //--- Impound Date ---
                         vehicleInfoTable.AddCell(new Phrase("Impound Date", boldSectionFont));
-                        vehicleInfoTable.AddCell(new Phrase("", userProfile));
+                        vehicleInfoTable.AddCell(new Phrase("", valueFont));
 
                         //--- Auction Date ---
                         vehicleInfoTable.AddCell(new Phrase("Auction Date", boldSectionFont));
-                        vehicleInfoTable.AddCell(new Phrase(Convert.ToString(data.Auction_Date), userProfile));
+                        vehicleInfoTable.AddCell(new Phrase(Convert.ToString(data.Auction_Date), valueFont));
                         
                         //owner Info starts
                         PdfPTable OwnerInfoTable = new PdfPTable(1);
@@ -161,18 +161,18 @@ namespace DLMSWebAPI.Controllers
                         OwnerInfoTable1.DefaultCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
 
                         OwnerInfoTable1.AddCell(new Phrase("Name", boldSectionFont));
-                        PdfPCell OwnNameCell = new PdfPCell(new Phrase(data.Owner_Name, userProfile)) { Colspan = 3 };
+                        PdfPCell OwnNameCell = new PdfPCell(new Phrase(data.Owner_Name, valueFont)) { Colspan = 3 };
                         OwnNameCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
                         OwnerInfoTable1.AddCell(OwnNameCell);
 
                         OwnerInfoTable1.AddCell(new Phrase("Address", boldSectionFont));
-                        PdfPCell OwnAddCell = new PdfPCell(new Phrase(data.OwnerAddress, userProfile)) { Colspan = 3 };
+                        PdfPCell OwnAddCell = new PdfPCell(new Phrase(data.OwnerAddress, valueFont)) { Colspan = 3 };
                         OwnAddCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
                         OwnerInfoTable1.AddCell(OwnAddCell);
 
 
                         OwnerInfoTable1.AddCell(new Phrase("Notification Date", boldSectionFont));
-                        PdfPCell OwnNotiCell = new PdfPCell(new Phrase(Convert.ToString(data.OwnerNotDate), userProfile)) { Colspan = 3 };
+                        PdfPCell OwnNotiCell = new PdfPCell(new Phrase(Convert.ToString(data.OwnerNotDate), valueFont)) { Colspan = 3 };
                         OwnNotiCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
                         OwnerInfoTable1.AddCell(OwnNotiCell);
 
@@ -203,17 +203,17 @@ namespace DLMSWebAPI.Controllers
                         LienInfoTable1.DefaultCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
 
                         LienInfoTable1.AddCell(new Phrase("Name", boldSectionFont));
-                        PdfPCell LNameCell = new PdfPCell(new Phrase(data.Lien_Holder_Name, userProfile)) { Colspan = 3 };
+                        PdfPCell LNameCell = new PdfPCell(new Phrase(data.Lien_Holder_Name, valueFont)) { Colspan = 3 };
                         LNameCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
                         LienInfoTable1.AddCell(LNameCell);
 
                         LienInfoTable1.AddCell(new Phrase("Address", boldSectionFont));
-                        PdfPCell LAddCell = new PdfPCell(new Phrase(data.LienAddress, userProfile)) { Colspan = 3 };
+                        PdfPCell LAddCell = new PdfPCell(new Phrase(data.LienAddress, valueFont)) { Colspan = 3 };
                         LAddCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
                         LienInfoTable1.AddCell(LAddCell);
 
                         LienInfoTable1.AddCell(new Phrase("Notification Date", boldSectionFont));
-                        PdfPCell LNotiCell = new PdfPCell(new Phrase((Convert.ToString(data.LienNotDate)), userProfile)) { Colspan = 3 };
+                        PdfPCell LNotiCell = new PdfPCell(new Phrase((Convert.ToString(data.LienNotDate)), valueFont)) { Colspan = 3 };
                         LNotiCell.BorderColor = iTextSharp.text.BaseColor.LightGray;
                         LienInfoTable1.AddCell(LNotiCell);
 
@@ -245,7 +245,7 @@ namespace DLMSWebAPI.Controllers
                         VinInfoTable2.DefaultCell.BorderWidth = 0;
                         VinInfoTable2.DefaultCell.HorizontalAlignment = 1;
                         VinInfoTable2.DefaultCell.VerticalAlignment = 1;
-                        VinInfoTable2.AddCell(new Phrase(data.vin_Description, userProfile));
+                        VinInfoTable2.AddCell(new Phrase(data.vin_Description, valueFont));
 
 
                         //Create MemoryStream to Hold the generated PDF
