@@ -60,7 +60,7 @@ namespace DLMSWebAPI.Controllers
 
                         PdfPTable reportIdTbl = new PdfPTable(1);
                         reportIdTbl.WidthPercentage = 90f;
-                        reportIdTbl.DefaultCell.HorizontalAlignment = 1;
+                        reportIdTbl.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
                         reportIdTbl.DefaultCell.VerticalAlignment = 1;
                         reportIdTbl.DefaultCell.BorderWidth = 0;
                         reportIdTbl.SpacingAfter = 6f;
@@ -74,7 +74,7 @@ namespace DLMSWebAPI.Controllers
 
                         var mainheaderData = new PdfPTable(1);
                         mainheaderData.WidthPercentage = 90f;
-                        mainheaderData.DefaultCell.HorizontalAlignment = 1;
+                        mainheaderData.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
                         mainheaderData.DefaultCell.VerticalAlignment = 1;
                         mainheaderData.DefaultCell.BorderWidth = 0;
                         mainheaderData.SpacingBefore = 6f;
@@ -140,7 +140,7 @@ namespace DLMSWebAPI.Controllers
                         PdfPTable OwnerInfoTable = new PdfPTable(1);
                         OwnerInfoTable.WidthPercentage = 90f;
                         vehicleInfoTable.DefaultCell.Padding = 5;
-                        OwnerInfoTable.DefaultCell.HorizontalAlignment = 1;
+                        OwnerInfoTable.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
                         OwnerInfoTable.DefaultCell.VerticalAlignment = 1;
                         OwnerInfoTable.DefaultCell.BorderWidth = 0;
                         OwnerInfoTable.SpacingBefore = 8f;
@@ -181,7 +181,7 @@ namespace DLMSWebAPI.Controllers
                         PdfPTable LienInfoTable = new PdfPTable(1);
                         LienInfoTable.WidthPercentage = 90f;
                         vehicleInfoTable.DefaultCell.Padding = 5;
-                        LienInfoTable.DefaultCell.HorizontalAlignment = 1;
+                        LienInfoTable.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
                         LienInfoTable.DefaultCell.VerticalAlignment = 1;
                         LienInfoTable.DefaultCell.BorderWidth = 0;
                         LienInfoTable.SpacingBefore = 8f;
@@ -222,7 +222,7 @@ namespace DLMSWebAPI.Controllers
                         PdfPTable VinInfoTable = new PdfPTable(1);
                         VinInfoTable.WidthPercentage = 90f;
                         VinInfoTable.DefaultCell.Padding = 5;
-                        VinInfoTable.DefaultCell.HorizontalAlignment = 1;
+                        VinInfoTable.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
                         VinInfoTable.DefaultCell.VerticalAlignment = 1;
                         VinInfoTable.DefaultCell.BorderWidth = 0;
                         VinInfoTable.SpacingBefore = 8f;
@@ -243,7 +243,7 @@ namespace DLMSWebAPI.Controllers
                         VinInfoTable2.DefaultCell.Padding = 5;
                         VinInfoTable2.WidthPercentage = 90f;
                         VinInfoTable2.DefaultCell.BorderWidth = 0;
-                        VinInfoTable2.DefaultCell.HorizontalAlignment = 1;
+                        VinInfoTable2.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
                         VinInfoTable2.DefaultCell.VerticalAlignment = 1;
                         VinInfoTable2.AddCell(new Phrase(data.vin_Description, valueFont));
 
@@ -316,7 +316,7 @@ namespace DLMSWebAPI.Controllers
                             // Set the fixed height of this row
                             cell.MinimumHeight = 20f;
                             cell.Image = jpg;
-                            cell.Border = 15;
+                            cell.Border = Rectangle.BOX;
                             cell.BorderColor = BaseColor.White;
                             cell.Padding = ToPoints(2.5f);
 
