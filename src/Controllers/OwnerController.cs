@@ -110,7 +110,7 @@ namespace DLMSWebAPI.Controllers
         /// <param name="e"></param>
         private void DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            TALRATOEntities d = new TALRATOEntities();
+            TALRATOEntities dbContext = new TALRATOEntities();
                         
             if (j == 1)
             {
@@ -119,7 +119,7 @@ namespace DLMSWebAPI.Controllers
                 {
                     try
                     {
-                        d.SaveDMV(returnmessage, TowId, null);
+                        dbContext.SaveDMV(returnmessage, TowId, null);
                     }
                     catch (Exception ex)
                     {
@@ -327,11 +327,9 @@ namespace DLMSWebAPI.Controllers
                     string lastresponse = returnmessage;
                     try
                     {
-                        List<SaveDMVRequest1_Result> item = d.SaveDMVRequest1(licenseNo, vin, EXPLicenseMonth, EXPLicenseyear,
+                        lstDmvResponse = dbContext.SaveDMVRequest1(licenseNo, vin, EXPLicenseMonth, EXPLicenseyear,
                             make, model, year, color, style, ownername, owneraddress1, owneraddress2, lienname, lienaddress1,
                             lienaddress2, lastresponse, doubleowner, doubleowneraddress1, doubleowneraddress2, TowId, stolen,UserId).ToList();
-
-                        lstDmvResponse = item;
                     }
                     catch (Exception ex)
                     {
