@@ -463,13 +463,11 @@ namespace DLMSWebAPI.Controllers
                 int row = response.IndexOf("LIC ");
                 int row1 = response.IndexOf("OLD ");
                 string name = response.Substring(row, row1 + 3);
-                string names = name;
-                string[] separate = names.Split(' ');
-                string result = separate[2].ToString();
+                string[] separate = name.Split(' ');
+                string result = separate[2];
 
                 string[] separate1 = result.Split('/');
-                string result1 = separate1[0];
-                return result1;
+                return separate1[0];
             }
             catch
             {
@@ -541,8 +539,7 @@ namespace DLMSWebAPI.Controllers
                 spaceIndex += 8;
                 int spaceIndex2 = plate1.IndexOf("/");
                 int size = (spaceIndex2 - spaceIndex);
-                string plate = plate1.Substring(spaceIndex, size);
-                return plate;
+                return plate1.Substring(spaceIndex, size);
             }
             catch
             {
@@ -560,8 +557,7 @@ namespace DLMSWebAPI.Controllers
             try
             {
                 int row = response.IndexOf("YR:");
-                string year = response.Substring(row + 3, 4);
-                return year;
+                return response.Substring(row + 3, 4);
             }
             catch
             {
@@ -579,8 +575,7 @@ namespace DLMSWebAPI.Controllers
             try
             {
                 int row2 = response.IndexOf("MAK:");
-                string model = response.Substring(row2 + 4, 4);
-                return model;
+                return response.Substring(row2 + 4, 4);
             }
             catch
             {
@@ -598,8 +593,7 @@ namespace DLMSWebAPI.Controllers
             try
             {
                 int row3 = response.IndexOf("MODL:");
-                string lplatemonth = response.Substring(row3 + 5, 3);
-                return lplatemonth;
+                return response.Substring(row3 + 5, 3);
             }
             catch
             {
@@ -648,8 +642,7 @@ namespace DLMSWebAPI.Controllers
                 row3 += 5;
                 vin1 = vin1.Substring(row3);
                 int spaceIndex = vin1.IndexOf(" ");
-                string vin = vin1.Substring(0, spaceIndex);
-                return vin.Trim();
+                return vin1.Substring(0, spaceIndex).Trim();
             }
             catch
             {
