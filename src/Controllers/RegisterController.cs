@@ -40,11 +40,11 @@ namespace DLMSWebAPI.Controllers
 
                     List<Users> userMasterList = dbContext.FI_ValidateUsers(cred.UserName, cred.Password, cred.Pin).ToList();
 
-                    Users context = userMasterList.First();
-                    bool isValid = Crypto.VerifyHashedPassword(context.Password, cred.Password);
+                    Users user = userMasterList.First();
+                    bool isValid = Crypto.VerifyHashedPassword(user.Password, cred.Password);
                     if (isValid)
                     {
-                        Response = new RegUser(context.UserId, context.RoleId, "Success", context.WreckerId);
+                        Response = new RegUser(user.UserId, user.RoleId, "Success", user.WreckerId);
                     }
                     else
                     {
@@ -81,7 +81,7 @@ namespace DLMSWebAPI.Controllers
                     if (mobUserDetailsList.Count > 0)
                     {
 
-                        Mob_ValidateUser_Result dataContext = mobUserDetailsList.FirstOrDefault();
+                        Mob_ValidateUser_Result userDetails = mobUserDetailsList.FirstOrDefault();
 
                         // Generating token username
                         RandomNumberGenerator generator = new RNGCryptoServiceProvider();
@@ -102,7 +102,7 @@ namespace DLMSWebAPI.Controllers
 
                         // Send token to User EMail Address
                         SmtpMail Mail = new SmtpMail();
-                        if (Mail.SendForgotPasswordEmail(Convert.ToString(dataContext.Email), Convert.ToString(dataContext.First_Name), Convert.ToString(dataContext.Last_Name), Convert.ToInt32(dataContext.User_Id), token))
+                        if (Mail.SendForgotPasswordEmail(Convert.ToString(userDetails.Email), Convert.ToString(userDetails.First_Name), Convert.ToString(userDetails.Last_Name), Convert.ToInt32(userDetails.User_Id), token))
                         {
                             result = 1;
                         }
