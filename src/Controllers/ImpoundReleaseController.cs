@@ -38,8 +38,8 @@ namespace DLMSWebAPI.Controllers
                     //Update towing status
                     try
                     {
-                        TALRATOEntities objVehicleDetail = new TALRATOEntities();
-                        MobGetVehicleDetail_Result _MobGetVehicleDetail_Result = objVehicleDetail.MobGetVehicleDetail(IR.TowingId).FirstOrDefault();
+                        TALRATOEntities dbContext = new TALRATOEntities();
+                        MobGetVehicleDetail_Result _MobGetVehicleDetail_Result = dbContext.MobGetVehicleDetail(IR.TowingId).FirstOrDefault();
                         if (_MobGetVehicleDetail_Result != null)
                         {
                             TOWSEntities objTOWSEntities = new TOWSEntities();
