@@ -52,12 +52,12 @@ namespace DLMSWebAPI.Controllers
                     // rather than a failure entry.
                     if (match1.Count == 0)
                     {
-                        TALRATOEntities dsub = new TALRATOEntities();
+                        TALRATOEntities dbContext = new TALRATOEntities();
                         // The nullable arguments are passed straight to the procedure; ToList runs
                         // the query inside the try block.
-                        List<SectionRow> res = dsub.FI_LotRow(storage_Id, section_Id, select_all).ToList();
-                        foreach (SectionRow b in res)
-                            objReturn.Add(new DLMSWebAPI.Models.Section_Row(Convert.ToInt32(b.Row_Id),b.Row_Name));
+                        List<SectionRow> res = dbContext.FI_LotRow(storage_Id, section_Id, select_all).ToList();
+                        foreach (SectionRow item in res)
+                            objReturn.Add(new DLMSWebAPI.Models.Section_Row(Convert.ToInt32(item.Row_Id),item.Row_Name));
                     }
                 }
                 else

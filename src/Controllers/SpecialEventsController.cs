@@ -23,10 +23,10 @@ namespace DLMSWebAPI.Controllers
             try
             {
                 // The context is created per request and not disposed here.
-                TALRATOEntities dsub = new TALRATOEntities();
-                List<SpecialEvent> res = dsub.FI_SpecialEvent().ToList();
-                foreach (SpecialEvent b in res)
-                    objReturn.Add(new DLMSWebAPI.Models.Special_Event(Convert.ToInt32(b.Special_Event_Id), b.Description));
+                TALRATOEntities dbContext = new TALRATOEntities();
+                List<SpecialEvent> res = dbContext.FI_SpecialEvent().ToList();
+                foreach (SpecialEvent item in res)
+                    objReturn.Add(new DLMSWebAPI.Models.Special_Event(Convert.ToInt32(item.Special_Event_Id), item.Description));
             }
             catch (Exception)
             {

@@ -41,11 +41,11 @@ namespace DLMSWebAPI.Controllers
                     MatchCollection match1 = stringregex.Matches(requestString);
                     if (match1.Count==0)
                     {
-                        TALRATOEntities dsub = new TALRATOEntities();
+                        TALRATOEntities dbContext = new TALRATOEntities();
                         // ToList makes the procedure run here, so its failures are caught below.
-                        List<TowStates> res = dsub.FI_States(CountryId).ToList();
-                        foreach (TowStates b in res)
-                            objReturn.Add(new DLMSWebAPI.Models.States(Convert.ToInt32(b.State_Id), b.State_Name));
+                        List<TowStates> res = dbContext.FI_States(CountryId).ToList();
+                        foreach (TowStates item in res)
+                            objReturn.Add(new DLMSWebAPI.Models.States(Convert.ToInt32(item.State_Id), item.State_Name));
                     }
                     else
                     {

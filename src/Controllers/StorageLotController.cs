@@ -23,10 +23,10 @@ namespace DLMSWebAPI.Controllers
             List<Storage_Lot> objReturn = new List<Storage_Lot>();
             try
             {
-                TALRATOEntities dsub = new TALRATOEntities();
-                List<StorageLot> res = dsub.FI_StorageLots().ToList();
-                foreach (StorageLot b in res)
-                    objReturn.Add(new DLMSWebAPI.Models.Storage_Lot(Convert.ToInt32(b.Storage_Id), b.Location_Name));
+                TALRATOEntities dbContext = new TALRATOEntities();
+                List<StorageLot> res = dbContext.FI_StorageLots().ToList();
+                foreach (StorageLot item in res)
+                    objReturn.Add(new DLMSWebAPI.Models.Storage_Lot(Convert.ToInt32(item.Storage_Id), item.Location_Name));
             }
             catch (Exception)
             {

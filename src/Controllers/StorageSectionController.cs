@@ -48,13 +48,13 @@ namespace DLMSWebAPI.Controllers
                     MatchCollection match1 = stringregex.Matches(requestString);
                     if (match1.Count==0)
                     {
-                        TALRATOEntities dsub = new TALRATOEntities();
+                        TALRATOEntities dbContext = new TALRATOEntities();
 
                         // The arguments go to the procedure as nullable values; ToList runs it
                         // inside the try block.
-                        List<StorageSection> res = dsub.FI_LotSection(Storage_Id, Towing_Id, Select_All).ToList();
-                        foreach (StorageSection b in res) 
-                            objReturn.Add(new DLMSWebAPI.Models.Storage_Section(Convert.ToInt32(b.Section_Id), b.Section_Name));
+                        List<StorageSection> res = dbContext.FI_LotSection(Storage_Id, Towing_Id, Select_All).ToList();
+                        foreach (StorageSection item in res) 
+                            objReturn.Add(new DLMSWebAPI.Models.Storage_Section(Convert.ToInt32(item.Section_Id), item.Section_Name));
                     }
                     else
                     {

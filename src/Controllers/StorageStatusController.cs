@@ -21,17 +21,17 @@ namespace DLMSWebAPI.Controllers
             StorageStatus objReturn;
             try
             {
-                TALRATOEntities dsub = new TALRATOEntities();
-                List<MOB_Select_Storage_Status_Result> res = dsub.MOB_Select_Storage_Status().ToList();
+                TALRATOEntities dbContext = new TALRATOEntities();
+                List<MOB_Select_Storage_Status_Result> res = dbContext.MOB_Select_Storage_Status().ToList();
                 if (res.Count > 0)
                 {
-                    foreach (MOB_Select_Storage_Status_Result b in res)
+                    foreach (MOB_Select_Storage_Status_Result item in res)
                     {
                         // A new instance is created per row, so the list entries never share
                         // state.
                         objReturn = new StorageStatus();
-                        objReturn.Status_Id = b.Status_id;
-                        objReturn.Description = b.Description;
+                        objReturn.Status_Id = item.Status_id;
+                        objReturn.Description = item.Description;
                         objList.Add(objReturn);
                     }
                 }else

@@ -18,9 +18,9 @@ namespace DLMSWebAPI.Controllers
        
        public List<GetTicketTypes_Result> GetTicketTypes()
        {
-           TALRATOEntities dsub = new TALRATOEntities();
+           TALRATOEntities dbContext = new TALRATOEntities();
            
-           List<GetTicketTypes_Result> res = dsub.GetTicketTypes().ToList();
+           List<GetTicketTypes_Result> res = dbContext.GetTicketTypes().ToList();
            return res;
        }
     }
