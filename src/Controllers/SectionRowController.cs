@@ -57,7 +57,7 @@ namespace DLMSWebAPI.Controllers
                         // the query inside the try block.
                         List<SectionRow> res = dbContext.FI_LotRow(storage_Id, section_Id, select_all).ToList();
                         foreach (SectionRow item in res)
-                            objReturn.Add(new DLMSWebAPI.Models.Section_Row(Convert.ToInt32(item.Row_Id),item.Row_Name));
+                            objReturn.Add(new DLMSWebAPI.Models.Section_Row(item.Row_Id,item.Row_Name));
                     }
                 }
                 else

@@ -26,7 +26,7 @@ namespace DLMSWebAPI.Controllers
                 TALRATOEntities dbContext = new TALRATOEntities();
                 List<SpecialEvent> res = dbContext.FI_SpecialEvent().ToList();
                 foreach (SpecialEvent item in res)
-                    objReturn.Add(new DLMSWebAPI.Models.Special_Event(Convert.ToInt32(item.Special_Event_Id), item.Description));
+                    objReturn.Add(new DLMSWebAPI.Models.Special_Event(item.Special_Event_Id, item.Description));
             }
             catch (Exception)
             {

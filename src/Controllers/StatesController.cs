@@ -45,7 +45,7 @@ namespace DLMSWebAPI.Controllers
                         // ToList makes the procedure run here, so its failures are caught below.
                         List<TowStates> res = dbContext.FI_States(CountryId).ToList();
                         foreach (TowStates item in res)
-                            objReturn.Add(new DLMSWebAPI.Models.States(Convert.ToInt32(item.State_Id), item.State_Name));
+                            objReturn.Add(new DLMSWebAPI.Models.States(item.State_Id, item.State_Name));
                     }
                     else
                     {

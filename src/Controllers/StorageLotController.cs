@@ -26,7 +26,7 @@ namespace DLMSWebAPI.Controllers
                 TALRATOEntities dbContext = new TALRATOEntities();
                 List<StorageLot> res = dbContext.FI_StorageLots().ToList();
                 foreach (StorageLot item in res)
-                    objReturn.Add(new DLMSWebAPI.Models.Storage_Lot(Convert.ToInt32(item.Storage_Id), item.Location_Name));
+                    objReturn.Add(new DLMSWebAPI.Models.Storage_Lot(item.Storage_Id, item.Location_Name));
             }
             catch (Exception)
             {

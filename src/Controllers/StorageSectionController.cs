@@ -54,7 +54,7 @@ namespace DLMSWebAPI.Controllers
                         // inside the try block.
                         List<StorageSection> res = dbContext.FI_LotSection(Storage_Id, Towing_Id, Select_All).ToList();
                         foreach (StorageSection item in res) 
-                            objReturn.Add(new DLMSWebAPI.Models.Storage_Section(Convert.ToInt32(item.Section_Id), item.Section_Name));
+                            objReturn.Add(new DLMSWebAPI.Models.Storage_Section(item.Section_Id, item.Section_Name));
                     }
                     else
                     {
