@@ -47,10 +47,10 @@ namespace DLMSWebAPI.Controllers
                     // match.
                     string requestString = AntiXssEncoder.HtmlEncode(Convert.ToString(section_Id), false);
                     System.Text.RegularExpressions.Regex stringregex = new System.Text.RegularExpressions.Regex(@"[@<>{}\[\];\&(a-z)(A-Z)]", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled);
-                    MatchCollection match1 = stringregex.Matches(requestString);
+                    MatchCollection matches = stringregex.Matches(requestString);
                     // When the check matches, nothing is added, so the caller gets an empty list
                     // rather than a failure entry.
-                    if (match1.Count == 0)
+                    if (matches.Count == 0)
                     {
                         TALRATOEntities dbContext = new TALRATOEntities();
                         // The nullable arguments are passed straight to the procedure; ToList runs

@@ -38,8 +38,8 @@ namespace DLMSWebAPI.Controllers
                     // check passes for any value that reached this point.
                     string requestString = AntiXssEncoder.HtmlEncode(Convert.ToString(CountryId), false);
                     System.Text.RegularExpressions.Regex stringregex = new System.Text.RegularExpressions.Regex(@"[@<>{}\[\];\&(a-z)(A-Z)]", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled);
-                    MatchCollection match1 = stringregex.Matches(requestString);
-                    if (match1.Count==0)
+                    MatchCollection matches = stringregex.Matches(requestString);
+                    if (matches.Count==0)
                     {
                         TALRATOEntities dbContext = new TALRATOEntities();
                         // ToList makes the procedure run here, so its failures are caught below.

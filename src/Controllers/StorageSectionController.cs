@@ -45,8 +45,8 @@ namespace DLMSWebAPI.Controllers
                     // unchecked. An int's text never contains the matched characters.
                     string requestString = AntiXssEncoder.HtmlEncode(Convert.ToString(Storage_Id), false);
                     System.Text.RegularExpressions.Regex stringregex = new System.Text.RegularExpressions.Regex(@"[@<>{}\[\];\&(a-z)(A-Z)]", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled);
-                    MatchCollection match1 = stringregex.Matches(requestString);
-                    if (match1.Count==0)
+                    MatchCollection matches = stringregex.Matches(requestString);
+                    if (matches.Count==0)
                     {
                         TALRATOEntities dbContext = new TALRATOEntities();
 
