@@ -446,8 +446,7 @@ namespace DLMSWebAPI.Controllers
                 int row1 = response.IndexOf("PREV");
                 row = row + 7;
                 int rows = (row1 - row) - 1;
-                string name = response.Substring(row, rows);
-                return name.Trim();
+                return response.Substring(row, rows).Trim();
             }
             catch
             {
