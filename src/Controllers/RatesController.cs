@@ -22,8 +22,7 @@ namespace DLMSWebAPI.Controllers
         {
             using (TALRATOEntities DBEntities = new TALRATOEntities())
             {
-                var lstRates = DBEntities.Select_Rates1(TowingId).ToList();
-                return lstRates.ToList();
+                return DBEntities.Select_Rates1(TowingId).ToList();
             }
         }
 

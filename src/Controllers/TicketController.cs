@@ -20,8 +20,7 @@ namespace DLMSWebAPI.Controllers
        {
            TALRATOEntities dbContext = new TALRATOEntities();
            
-           List<GetTicketTypes_Result> res = dbContext.GetTicketTypes().ToList();
-           return res;
+           return dbContext.GetTicketTypes().ToList();
        }
     }
 }

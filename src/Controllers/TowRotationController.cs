@@ -26,9 +26,7 @@ namespace DLMSWebAPI.Controllers
 
             using (TALRATOEntities mobiledbContext = new TALRATOEntities())
             {
-                List<GetEffectivedates_Result> Gdates = mobiledbContext.GetEffectivedates(ZoneId, WreckerType).ToList();
-
-                return Gdates;
+                return mobiledbContext.GetEffectivedates(ZoneId, WreckerType).ToList();
             }
         }
 
@@ -66,8 +64,7 @@ namespace DLMSWebAPI.Controllers
         {
             using (TALRATOEntities mobiledbContext = new TALRATOEntities())
             {
-                List<GetZones_Result> Gzones = mobiledbContext.GetZones().ToList();
-                return Gzones;
+                return mobiledbContext.GetZones().ToList();
             }
         }
 
@@ -77,8 +74,7 @@ namespace DLMSWebAPI.Controllers
         {
             using (TALRATOEntities mobiledbContext = new TALRATOEntities())
             {
-                List<Select_control_data_ByRole_Result> userpermission = mobiledbContext.Select_control_data_ByRole(UserId, PageId).ToList();
-                return userpermission;
+                return mobiledbContext.Select_control_data_ByRole(UserId, PageId).ToList();
             }
         }
         [HttpPost]

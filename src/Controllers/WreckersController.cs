@@ -44,8 +44,7 @@ namespace DLMSWebAPI.Controllers
             TALRATOEntities mobiledbContext = new TALRATOEntities();
             if (mobiledbContext.FI_ValidateUsers(User.Identity.Name, null, null).Single().UserId != UserId)
                 throw new HttpResponseException(HttpStatusCode.Forbidden);
-            List<SelectRequestNotification_Result> Notifications = mobiledbContext.SelectRequestNotification(UserId).ToList();
-            return Notifications;
+            return mobiledbContext.SelectRequestNotification(UserId).ToList();
         }
 
         [ValidateInput(true)]
