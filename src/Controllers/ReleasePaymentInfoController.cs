@@ -33,8 +33,7 @@ namespace DLMSWebAPI.Controllers
                 dt.Columns.Add("OtherPayee");
                 dt.AcceptChanges();
 
-                List<PaymentDetail> list = new List<PaymentDetail>();
-                list = ReleaseDtl.PaymentStruct;
+                List<PaymentDetail> list = ReleaseDtl.PaymentStruct;
                 foreach (var payment in list)
                 {
                     DataRow dr = dt.NewRow();

@@ -60,8 +60,7 @@ namespace DLMSWebAPI.Controllers
             reportViewer.ServerReport.Refresh();
 
             byte[] bytes = reportViewer.ServerReport.Render(reportType, deviceInfo, out mimeType, out encoding, out fileNameExtension, out streams, out warnings);
-            byte[] streamBytes = bytes;
-            rsp.Receipt = streamBytes;
+            rsp.Receipt = bytes;
 
             return rsp;
         }
