@@ -110,7 +110,7 @@ namespace DLMSWebAPI.Controllers
         /// <param name="e"></param>
         private void DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            TALRATOEntities d = new TALRATOEntities();
+            TALRATOEntities dbContext = new TALRATOEntities();
                         
             if (j == 1)
             {
@@ -119,7 +119,7 @@ namespace DLMSWebAPI.Controllers
                 {
                     try
                     {
-                        d.SaveDMV(returnmessage, TowId, null);
+                        dbContext.SaveDMV(returnmessage, TowId, null);
                     }
                     catch (Exception ex)
                     {
@@ -327,11 +327,9 @@ namespace DLMSWebAPI.Controllers
                     string lastresponse = returnmessage;
                     try
                     {
-                        List<SaveDMVRequest1_Result> item = d.SaveDMVRequest1(licenseNo, vin, EXPLicenseMonth, EXPLicenseyear,
+                        lstDmvResponse = dbContext.SaveDMVRequest1(licenseNo, vin, EXPLicenseMonth, EXPLicenseyear,
                             make, model, year, color, style, ownername, owneraddress1, owneraddress2, lienname, lienaddress1,
                             lienaddress2, lastresponse, doubleowner, doubleowneraddress1, doubleowneraddress2, TowId, stolen,UserId).ToList();
-
-                        lstDmvResponse = item;
                     }
                     catch (Exception ex)
                     {
@@ -448,8 +446,7 @@ namespace DLMSWebAPI.Controllers
                 int row1 = response.IndexOf("PREV");
                 row = row + 7;
                 int rows = (row1 - row) - 1;
-                string name = response.Substring(row, rows);
-                return name.Trim();
+                return response.Substring(row, rows).Trim();
             }
             catch
             {
@@ -465,13 +462,11 @@ namespace DLMSWebAPI.Controllers
                 int row = response.IndexOf("LIC ");
                 int row1 = response.IndexOf("OLD ");
                 string name = response.Substring(row, row1 + 3);
-                string names = name;
-                string[] separate = names.Split(' ');
-                string result = separate[2].ToString();
+                string[] separate = name.Split(' ');
+                string result = separate[2];
 
                 string[] separate1 = result.Split('/');
-                string result1 = separate1[0];
-                return result1;
+                return separate1[0];
             }
             catch
             {
@@ -543,8 +538,7 @@ namespace DLMSWebAPI.Controllers
                 spaceIndex += 8;
                 int spaceIndex2 = plate1.IndexOf("/");
                 int size = (spaceIndex2 - spaceIndex);
-                string plate = plate1.Substring(spaceIndex, size);
-                return plate;
+                return plate1.Substring(spaceIndex, size);
             }
             catch
             {
@@ -562,8 +556,7 @@ namespace DLMSWebAPI.Controllers
             try
             {
                 int row = response.IndexOf("YR:");
-                string year = response.Substring(row + 3, 4);
-                return year;
+                return response.Substring(row + 3, 4);
             }
             catch
             {
@@ -581,8 +574,7 @@ namespace DLMSWebAPI.Controllers
             try
             {
                 int row2 = response.IndexOf("MAK:");
-                string model = response.Substring(row2 + 4, 4);
-                return model;
+                return response.Substring(row2 + 4, 4);
             }
             catch
             {
@@ -600,8 +592,7 @@ namespace DLMSWebAPI.Controllers
             try
             {
                 int row3 = response.IndexOf("MODL:");
-                string lplatemonth = response.Substring(row3 + 5, 3);
-                return lplatemonth;
+                return response.Substring(row3 + 5, 3);
             }
             catch
             {
@@ -650,8 +641,7 @@ namespace DLMSWebAPI.Controllers
                 row3 += 5;
                 vin1 = vin1.Substring(row3);
                 int spaceIndex = vin1.IndexOf(" ");
-                string vin = vin1.Substring(0, spaceIndex);
-                return vin.Trim();
+                return vin1.Substring(0, spaceIndex).Trim();
             }
             catch
             {

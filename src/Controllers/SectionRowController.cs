@@ -47,17 +47,17 @@ namespace DLMSWebAPI.Controllers
                     // match.
                     string requestString = AntiXssEncoder.HtmlEncode(Convert.ToString(section_Id), false);
                     System.Text.RegularExpressions.Regex stringregex = new System.Text.RegularExpressions.Regex(@"[@<>{}\[\];\&(a-z)(A-Z)]", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled);
-                    MatchCollection match1 = stringregex.Matches(requestString);
+                    MatchCollection matches = stringregex.Matches(requestString);
                     // When the check matches, nothing is added, so the caller gets an empty list
                     // rather than a failure entry.
-                    if (match1.Count == 0)
+                    if (matches.Count == 0)
                     {
-                        TALRATOEntities dsub = new TALRATOEntities();
+                        TALRATOEntities dbContext = new TALRATOEntities();
                         // The nullable arguments are passed straight to the procedure; ToList runs
                         // the query inside the try block.
-                        List<SectionRow> res = dsub.FI_LotRow(storage_Id, section_Id, select_all).ToList();
-                        foreach (SectionRow b in res)
-                            objReturn.Add(new DLMSWebAPI.Models.Section_Row(Convert.ToInt32(b.Row_Id),b.Row_Name));
+                        List<SectionRow> res = dbContext.FI_LotRow(storage_Id, section_Id, select_all).ToList();
+                        foreach (SectionRow item in res)
+                            objReturn.Add(new DLMSWebAPI.Models.Section_Row(item.Row_Id,item.Row_Name));
                     }
                 }
                 else

@@ -38,14 +38,14 @@ namespace DLMSWebAPI.Controllers
                     // check passes for any value that reached this point.
                     string requestString = AntiXssEncoder.HtmlEncode(Convert.ToString(CountryId), false);
                     System.Text.RegularExpressions.Regex stringregex = new System.Text.RegularExpressions.Regex(@"[@<>{}\[\];\&(a-z)(A-Z)]", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled);
-                    MatchCollection match1 = stringregex.Matches(requestString);
-                    if (match1.Count==0)
+                    MatchCollection matches = stringregex.Matches(requestString);
+                    if (matches.Count==0)
                     {
-                        TALRATOEntities dsub = new TALRATOEntities();
+                        TALRATOEntities dbContext = new TALRATOEntities();
                         // ToList makes the procedure run here, so its failures are caught below.
-                        List<TowStates> res = dsub.FI_States(CountryId).ToList();
-                        foreach (TowStates b in res)
-                            objReturn.Add(new DLMSWebAPI.Models.States(Convert.ToInt32(b.State_Id), b.State_Name));
+                        List<TowStates> res = dbContext.FI_States(CountryId).ToList();
+                        foreach (TowStates item in res)
+                            objReturn.Add(new DLMSWebAPI.Models.States(item.State_Id, item.State_Name));
                     }
                     else
                     {

@@ -45,16 +45,16 @@ namespace DLMSWebAPI.Controllers
                     // unchecked. An int's text never contains the matched characters.
                     string requestString = AntiXssEncoder.HtmlEncode(Convert.ToString(Storage_Id), false);
                     System.Text.RegularExpressions.Regex stringregex = new System.Text.RegularExpressions.Regex(@"[@<>{}\[\];\&(a-z)(A-Z)]", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled);
-                    MatchCollection match1 = stringregex.Matches(requestString);
-                    if (match1.Count==0)
+                    MatchCollection matches = stringregex.Matches(requestString);
+                    if (matches.Count==0)
                     {
-                        TALRATOEntities dsub = new TALRATOEntities();
+                        TALRATOEntities dbContext = new TALRATOEntities();
 
                         // The arguments go to the procedure as nullable values; ToList runs it
                         // inside the try block.
-                        List<StorageSection> res = dsub.FI_LotSection(Storage_Id, Towing_Id, Select_All).ToList();
-                        foreach (StorageSection b in res) 
-                            objReturn.Add(new DLMSWebAPI.Models.Storage_Section(Convert.ToInt32(b.Section_Id), b.Section_Name));
+                        List<StorageSection> res = dbContext.FI_LotSection(Storage_Id, Towing_Id, Select_All).ToList();
+                        foreach (StorageSection item in res) 
+                            objReturn.Add(new DLMSWebAPI.Models.Storage_Section(item.Section_Id, item.Section_Name));
                     }
                     else
                     {
