@@ -16,9 +16,7 @@ namespace DLMSWebAPI.Repository
             DynamicParameters parameters = new DynamicParameters();
             parameters.Add("@TowingId", TowingId);
             parameters.Add("@UserId", userId);
-            List<dynamic> arry = GenericRepository.GetAllByStoredProc<dynamic>("[dbo].[SPOpenRecords]", parameters).ToList();
-
-            return arry;
+            return GenericRepository.GetAllByStoredProc<dynamic>("[dbo].[SPOpenRecords]", parameters).ToList();
         }
         /// <summary>
         /// Parameter names are passed in the case the procedure declares; ToList materializes rows
@@ -31,9 +29,7 @@ namespace DLMSWebAPI.Repository
             parameters.Add("@imageId", imageId);
             parameters.Add("@towingid", TowingId);
 
-            List<dynamic> arry = GenericRepository.GetAllByStoredProc<dynamic>("[dbo].[Mob_SP_Select_Image]", parameters).ToList();
-
-            return arry;
+            return GenericRepository.GetAllByStoredProc<dynamic>("[dbo].[Mob_SP_Select_Image]", parameters).ToList();
         }
     }
 }
