@@ -125,7 +125,7 @@ namespace DLMSWebAPI.Models
         /// </summary>
         public bool SendForgotPasswordEmail(string Email, string Firstname, string Lastname, int userid, string Token)
         {
-            bool b = true;
+            bool sent = true;
             try
             {
                 List<GetMailTemplates_Result> lstMail = dbCtx.GetMailTemplates("FOR").ToList();
@@ -172,10 +172,10 @@ namespace DLMSWebAPI.Models
             }
             catch (Exception ex)
             {
-                b = false;
+                sent = false;
             }
 
-            return b;
+            return sent;
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace DLMSWebAPI.Models
         /// </summary>
         public bool SendPasswordChangeEmail(string Email, string Firstname, string Lastname, int userid)
         {
-            bool b = true;
+            bool sent = true;
             try
             {
                 List<GetMailTemplates_Result> lstMail = dbCtx.GetMailTemplates("CHG").ToList();
@@ -230,10 +230,10 @@ namespace DLMSWebAPI.Models
             }
             catch (Exception ex)
             {
-                b = false;
+                sent = false;
             }
 
-            return b;
+            return sent;
         }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace DLMSWebAPI.Models
         /// </summary>
         public bool SendForgotUsernameEmail(string Email, string Firstname, string Lastname, string Username, int userid, string Token)
         {
-            bool b = true;
+            bool sent = true;
             try
             {
                 List<GetMailTemplates_Result> lstMail = dbCtx.GetMailTemplates("USR").ToList();
@@ -287,10 +287,10 @@ namespace DLMSWebAPI.Models
             }
             catch (Exception ex)
             {
-                b = false;
+                sent = false;
             }
 
-            return b;
+            return sent;
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace DLMSWebAPI.Models
         /// </summary>
         public bool SendComplaintEmail(string Name, string Email)
         {
-            bool b = true;
+            bool sent = true;
             try
             {
                 String MailSubject = "";
@@ -331,9 +331,9 @@ namespace DLMSWebAPI.Models
             }
             catch (Exception ex)
             {
-                b = false;
+                sent = false;
             }
-            return b;
+            return sent;
         }
 
         /// <summary>
@@ -342,7 +342,7 @@ namespace DLMSWebAPI.Models
         /// </summary>
         public bool SendVehicleInfoEmailWithPdf(string Name, string Subject, string Body, string Email, byte[] Pdf, string FileName)
         {
-            bool b = true;
+            bool sent = true;
             try
             {
                 EmailAttachmentEntity em = new EmailAttachmentEntity();
@@ -365,9 +365,9 @@ namespace DLMSWebAPI.Models
             }
             catch (Exception ex)
             {
-                b = false;
+                sent = false;
             }
-            return b;
+            return sent;
         }
 
         #region "HELPERS"
@@ -423,7 +423,7 @@ namespace DLMSWebAPI.Models
                 // The response body is read but discarded; a 4xx or 5xx reply throws, so it does
                 // not count as sent.
                 response.Result.EnsureSuccessStatusCode();
-                var r = response.Result.Content.ReadAsStringAsync().Result;
+                var body = response.Result.Content.ReadAsStringAsync().Result;
             }
         }
     }
