@@ -25,11 +25,11 @@ namespace DLMSWebAPI.Models
 
                 using (ConnectionFactory.GetConnection())
                 {
-                    List<dynamic> val = GenericRepository.GetAllByStoredProc<dynamic>("GetDocumentStoragePath", parameters).ToList();
+                    List<dynamic> rows = GenericRepository.GetAllByStoredProc<dynamic>("GetDocumentStoragePath", parameters).ToList();
                     // Uses the Value column of the first row; no rows makes FirstOrDefault null
                     // and the dereference throws.
-                    string basePath = string.Format("{0}\\", val.FirstOrDefault().Value);
-                    strPath = string.Format("{0}\\{1}\\", val.FirstOrDefault().Value, RecordId);
+                    string basePath = string.Format("{0}\\", rows.FirstOrDefault().Value);
+                    strPath = string.Format("{0}\\{1}\\", rows.FirstOrDefault().Value, RecordId);
                     if (!IsWithinFolder(basePath, strPath))
                     {
                         return null;
@@ -57,11 +57,11 @@ namespace DLMSWebAPI.Models
             {
                 DynamicParameters parameters = new DynamicParameters();
 
-                using (var context = ConnectionFactory.GetConnection())
+                using (var connection = ConnectionFactory.GetConnection())
                 {
-                    List<dynamic> val = GenericRepository.GetAllByStoredProc<dynamic>("GetDocumentStoragePath", parameters).ToList();
+                    List<dynamic> rows = GenericRepository.GetAllByStoredProc<dynamic>("GetDocumentStoragePath", parameters).ToList();
 
-                    NetworkPath = string.Format("{0}\\", val.FirstOrDefault().Value);
+                    NetworkPath = string.Format("{0}\\", rows.FirstOrDefault().Value);
                     string strPath = string.Format("{0}\\", RecordId);
                     string folderPath = NetworkPath + strPath;
                     string filePath = folderPath + LocalFile;
