@@ -5,15 +5,15 @@ namespace DLMSWebAPI.Models
 {
     public class VehicleList
     {
-         GetVehicleDetail_Result VehicleDetailsList;
+         GetVehicleDetail_Result VehicleDetail;
          List<GetOwnerDetails_Result> OwnerDetailsList;
          List<GetLienDetails_Result> LienDetailsList;
           public GetVehicleDetail_Result VehicleDetails
         {
-            get { return VehicleDetailsList; }
+            get { return VehicleDetail; }
             set
             {
-                VehicleDetailsList = value;
+                VehicleDetail = value;
             }
         }
         public List<GetOwnerDetails_Result> OwnerList
