@@ -314,20 +314,20 @@ namespace DLMSWebAPI.DLMSBiztalkSrv {
         
         public event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
-                global::System.ComponentModel.PropertyChangedEventHandler propertyChanged2 = this.propertyChanged;
-                global::System.ComponentModel.PropertyChangedEventHandler propertyChanged3;
+                global::System.ComponentModel.PropertyChangedEventHandler current = this.propertyChanged;
+                global::System.ComponentModel.PropertyChangedEventHandler expected;
                 do {
-                    propertyChanged3 = propertyChanged2;
-                    propertyChanged2 = global::System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, propertyChanged3 + value, propertyChanged3);
-                } while (propertyChanged2 != propertyChanged3);
+                    expected = current;
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, expected + value, expected);
+                } while (current != expected);
             }
             remove {
-                global::System.ComponentModel.PropertyChangedEventHandler propertyChanged2 = this.propertyChanged;
-                global::System.ComponentModel.PropertyChangedEventHandler propertyChanged3;
+                global::System.ComponentModel.PropertyChangedEventHandler current = this.propertyChanged;
+                global::System.ComponentModel.PropertyChangedEventHandler expected;
                 do {
-                    propertyChanged3 = propertyChanged2;
-                    propertyChanged2 = global::System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, propertyChanged3 - value, propertyChanged3);
-                } while (propertyChanged2 != propertyChanged3);
+                    expected = current;
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, expected - value, expected);
+                } while (current != expected);
             }
         }
 
@@ -586,20 +586,20 @@ namespace DLMSWebAPI.DLMSBiztalkSrv {
         
         public event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
-                global::System.ComponentModel.PropertyChangedEventHandler propertyChanged2 = this.propertyChanged;
-                global::System.ComponentModel.PropertyChangedEventHandler propertyChanged3;
+                global::System.ComponentModel.PropertyChangedEventHandler current = this.propertyChanged;
+                global::System.ComponentModel.PropertyChangedEventHandler expected;
                 do {
-                    propertyChanged3 = propertyChanged2;
-                    propertyChanged2 = global::System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, propertyChanged3 + value, propertyChanged3);
-                } while (propertyChanged2 != propertyChanged3);
+                    expected = current;
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, expected + value, expected);
+                } while (current != expected);
             }
             remove {
-                global::System.ComponentModel.PropertyChangedEventHandler propertyChanged2 = this.propertyChanged;
-                global::System.ComponentModel.PropertyChangedEventHandler propertyChanged3;
+                global::System.ComponentModel.PropertyChangedEventHandler current = this.propertyChanged;
+                global::System.ComponentModel.PropertyChangedEventHandler expected;
                 do {
-                    propertyChanged3 = propertyChanged2;
-                    propertyChanged2 = global::System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, propertyChanged3 - value, propertyChanged3);
-                } while (propertyChanged2 != propertyChanged3);
+                    expected = current;
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, expected - value, expected);
+                } while (current != expected);
             }
         }
 
