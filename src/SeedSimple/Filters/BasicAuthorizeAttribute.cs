@@ -19,20 +19,15 @@ namespace SeedSimple.Filters
 
             byte[] encodedDataAsBytes = System.Convert.FromBase64String(encodedData);
 
-            string returnValue =
-
-           System.Text.ASCIIEncoding.ASCII.GetString(encodedDataAsBytes);
-
-            return returnValue;
+            return System.Text.ASCIIEncoding.ASCII.GetString(encodedDataAsBytes);
 
         }
         private string[] GetCredentials(System.Net.Http.Headers.AuthenticationHeaderValue authHeader)
         {
             var encodedUserPass = authHeader.Parameter;
             System.Text.Encoding encoding = System.Text.Encoding.GetEncoding("iso-8859-1");
-            string something = encoding.GetString(Convert.FromBase64String(encodedUserPass));
-            string[] userPass = something.Split(new[] { ':' }, 2);
-            return userPass;
+            string userPass = encoding.GetString(Convert.FromBase64String(encodedUserPass));
+            return userPass.Split(new[] { ':' }, 2);
         }
         private enum AuthType
         {
@@ -57,9 +52,9 @@ namespace SeedSimple.Filters
                     {
                         if (authHeader.Scheme.Equals("basic", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrWhiteSpace(authHeader.Parameter))
                         {
-                            string[] restult=GetCredentials(authHeader);
-                            username = restult[0];
-                            password = restult[1];
+                            string[] credentials=GetCredentials(authHeader);
+                            username = credentials[0];
+                            password = credentials[1];
                             bReturn = true;
                         }
                     }
@@ -149,8 +144,7 @@ namespace SeedSimple.Filters
 
         private bool isAuthorized(string username)
         {
-            bool bReturn = true;
-            return bReturn;
+            return true;
         }
 
         public override void OnAuthorization(HttpActionContext actionContext)
