@@ -126,7 +126,7 @@ CREATE TABLE dbo.tms_tow (
     status_date        timestamp
 );
 
--- Lookups, yard places and damages (issue 4)
+-- Lookups, yard places and damages
 CREATE TABLE dbo.country (
     country_id   serial PRIMARY KEY,
     country_name text NOT NULL
@@ -203,7 +203,7 @@ ALTER TABLE dbo.towing_reason
     ADD COLUMN cad_reason      text,
     ADD COLUMN category_id     int NOT NULL DEFAULT 0;
 
--- Releases, payments and fees (issue 8).
+-- Releases, payments and fees.
 CREATE TABLE dbo.payment_type (
     payment_type_id int PRIMARY KEY,
     description     text NOT NULL
@@ -498,7 +498,7 @@ CREATE TABLE dbo.dmv_response (
 -- The report is mailed to the user who asks for it.
 ALTER TABLE dbo.users ADD COLUMN IF NOT EXISTS email text;
 
--- Auctions (issue 7): the auctions (sale days), the tows put on them with their sale numbers,
+-- Auctions: the auctions (sale days), the tows put on them with their sale numbers,
 -- advertisement dates and winning bids, the bidders, vehicle conditions, and reverted sales.
 CREATE TABLE dbo.vehicle_condition (
     condition_id serial PRIMARY KEY,
@@ -574,7 +574,7 @@ CREATE TABLE dbo.auction_revert (
     created_date    timestamp NOT NULL DEFAULT now()
 );
 
--- Tow module, tow companies, wrecker notifications, rotations, communications and complaints (issue 6).
+-- Tow module, tow companies, wrecker notifications, rotations, communications and complaints.
 -- A tow company's address, licences (city ASL, state TDLR), contact and whether it is still in use.
 ALTER TABLE dbo.wrecker
     ADD COLUMN IF NOT EXISTS address1          text,

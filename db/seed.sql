@@ -17,7 +17,7 @@ INSERT INTO dbo.towing (tcn, tag, lic_state, vin, year_of_make, make_id, model_i
 VALUES ('T26000001', 'ABC1234', 'NY', '1FTFW1ET5DFC10312', 2013, 1, 1, 1, 1, 1, 1, 1, '100 MAIN ST',
         '2026-12-01 08:30', 1);
 
--- Lookups, yard places and damages (issue 4)
+-- Lookups, yard places and damages
 INSERT INTO dbo.make (description) VALUES ('HONDA');
 UPDATE dbo.towing_reason SET tow_module_code = 'ACC', cad_reason = 'ACCIDENT TOW', category_id = 1 WHERE description = 'ACCIDENT';
 UPDATE dbo.towing_reason SET tow_module_code = 'ABD', cad_reason = 'ABANDONED VEHICLE', category_id = 2 WHERE description = 'ABANDONED';
@@ -50,7 +50,7 @@ VALUES (901, 'T26000901', 'YRD901', 'NJ', '4T1BF1FK5HU300901', 2017, 2, 3, 2, 2,
         '2026-12-04 10:00', '2026-12-04 11:00', 1);
 UPDATE dbo.row_space SET towing_id = 901 WHERE space_id = 901;
 
--- Releases, payments and fees (issue 8): payment modes, charge types, and received tows to release
+-- Releases, payments and fees: payment modes, charge types, and received tows to release
 -- with payments (801), to release from impound (802) and to carry fee lines (803).
 INSERT INTO dbo.payment_type VALUES (1, 'CASH'), (2, 'CHECK'), (3, 'CREDIT CARD');
 INSERT INTO dbo.charge_type VALUES (1, 'TOW FEE', 125.00), (2, 'STORAGE FEE', 35.00), (3, 'ADMIN FEE', 50.00);
@@ -93,7 +93,7 @@ INSERT INTO dbo.dmv_request (towing_id, license_plate, vin, license_month, licen
        lien_notified_date)
 VALUES (9003, 'RPT9003', '1FTFW1ET5DFC09003', '06', '2027', 'FORD', 'F15', '2013', 'BLK', 'PK', 'DOE JANE', '22 BIRCH LN',
         'SAMPLETOWN ST 00000', 'FIRST EXAMPLE BANK', 'PO BOX 100', 'SAMPLETOWN ST 00000', '2026-12-05', '2026-12-06');
--- Auctions (issue 7): vehicle conditions, revert reasons, and received tows to put on auctions
+-- Auctions: vehicle conditions, revert reasons, and received tows to put on auctions
 -- (7001-7012; 7001 parked in NORTH LOT A1-70, 7002 in SOUTH LOT).
 INSERT INTO dbo.vehicle_condition (name, is_salvage) VALUES ('RUNS AND DRIVES', false), ('DOES NOT RUN', false),
        ('SALVAGE', true);
@@ -106,7 +106,7 @@ SELECT n, 'T2600' || n, 'AUC' || n, 'NY', '1FADP3F2XEL00' || n, 2010 + n % 10, 1
   FROM generate_series(7001, 7012) n;
 INSERT INTO dbo.row_space (space_id, row_id, space_name, towing_id) VALUES (7001, 1, 'A1-70', 7001);
 UPDATE dbo.towing SET space_id = 7001 WHERE towing_id = 7001;
--- Tow module, tow companies, notifications, rotations, communications and complaints (issue 6):
+-- Tow module, tow companies, notifications, rotations, communications and complaints:
 -- the Tow Module's user (107, the id its pushes are saved under) and a tow truck operator of its
 -- role 7; the south lot serving the south zone (no rotation yet), two wreckers and a user of one of
 -- them (601); the controls of the rotation page (page 41) for the lot clerks' role; complaint types.
@@ -123,6 +123,6 @@ INSERT INTO dbo.complaint_type VALUES (1, 'DAMAGE TO VEHICLE'), (2, 'OVERCHARGE'
 -- Dashboard: a space of the south lot's section A kept free for the received tow that the dashboard test parks.
 INSERT INTO dbo.section_row (row_id, section_id, row_name) VALUES (1001, 3, 'A9');
 INSERT INTO dbo.row_space (space_id, row_id, space_name) VALUES (1001, 1001, 'A9-01');
--- CAD link (issue 18): a towing reason of those (ids 19-22, 37) whose CAD event is closed once the tow is in transport.
+-- CAD link: a towing reason of those (ids 19-22, 37) whose CAD event is closed once the tow is in transport.
 INSERT INTO dbo.towing_reason (towing_reason_id, description, tow_module_code, cad_reason, category_id)
 VALUES (19, 'RELOCATION', 'RLC', 'RELOCATION TOW', 2);
