@@ -1,4 +1,4 @@
--- Lookup rows and the first user, lot and tow that the jobs need.
+-- Lookup rows, users, lots and tows that the site's routes and the tests need.
 INSERT INTO dbo.storage_status VALUES (1, 'Dispatched'), (2, 'Received'), (3, 'Released'), (4, 'On Auction'), (5, 'Sold');
 INSERT INTO dbo.make (description) VALUES ('FORD'), ('TOYOTA');
 INSERT INTO dbo.model (make_id, description) VALUES (1, 'F150'), (1, 'FOCUS'), (2, 'CAMRY');
