@@ -25,9 +25,9 @@ namespace DLMSWebAPI.Controllers
             try
             {
                 AuctionDetail get = new AuctionDetail();
-                TALRATOEntities CorpusDB = new TALRATOEntities();
+                TALRATOEntities dbContext = new TALRATOEntities();
 
-                List<MobSelectAuctionDetails_Result> data = CorpusDB.MobSelectAuctionDetails(schedule_Id, storageId).ToList();
+                List<MobSelectAuctionDetails_Result> data = dbContext.MobSelectAuctionDetails(schedule_Id, storageId).ToList();
                 foreach (MobSelectAuctionDetails_Result sg in data)
                 {
                     e.Add(new SelectAuctionDetails(sg.TOWING_ID, sg.BIDDER_ID, sg.STORAGE_STATUS_ID, sg.advertisement_date, sg.BIDDER_NAME, sg.BID_AMOUNT, sg.TCN, sg.VEHICLE_VINNUM, sg.YEAR_OF_MAKE, sg.MAKE_DESC));
@@ -48,10 +48,10 @@ namespace DLMSWebAPI.Controllers
             Status r = null;
             try
             {
-                TALRATOEntities CorpusDB = new TALRATOEntities();
+                TALRATOEntities dbContext = new TALRATOEntities();
                 ObjectParameter Result = new ObjectParameter("ErrorLine", typeof(int));
                 ObjectParameter ErrorMessage = new ObjectParameter("ErrorMessage", typeof(string));
-                CorpusDB.SaveAuctionAdvDate(ad.scheduleId, ad.advDate, ad.storageId, ad.towingId, Result, ErrorMessage);
+                dbContext.SaveAuctionAdvDate(ad.scheduleId, ad.advDate, ad.storageId, ad.towingId, Result, ErrorMessage);
                 r = new Status(Convert.ToInt32(Result.Value), Convert.ToString(ErrorMessage.Value));
             }
             catch (Exception ex)
@@ -70,9 +70,9 @@ namespace DLMSWebAPI.Controllers
             try
             {
                 AuctionDetail get = new AuctionDetail();
-                TALRATOEntities CorpusDB = new TALRATOEntities();
+                TALRATOEntities dbContext = new TALRATOEntities();
 
-                List<Check_Bidder_Exists_Result> data = CorpusDB.Check_Bidder_Exists(driver_License, null, null, null, null, null).ToList();
+                List<Check_Bidder_Exists_Result> data = dbContext.Check_Bidder_Exists(driver_License, null, null, null, null, null).ToList();
                 foreach (Check_Bidder_Exists_Result sg in data)
                 {
                     e.Add(new CheckBidders(sg.Bidder_ID, sg.First_Name, sg.Last_Name, sg.City, sg.State, sg.Zip, sg.Driver_License, sg.Phone_Number,sg.Address,sg.Address1,
@@ -94,24 +94,24 @@ namespace DLMSWebAPI.Controllers
             Status r = null;
             try
             {
-                TALRATOEntities CorpusDB = new TALRATOEntities();
+                TALRATOEntities dbContext = new TALRATOEntities();
                 ObjectParameter Result = new ObjectParameter("ErrorLine", typeof(int));
                 ObjectParameter ErrorMessage = new ObjectParameter("ErrorMessage", typeof(string));
-                CorpusDB.SaveAuctionBidder(ab.schedule_Id, ab.towing_Id, ab.first_Name, ab.last_Name, ab.middle_Name,ab.city, ab.state, ab.zip, ab.driver_License, ab.phone_Number, ab.address,ab.address1, ab.emailAddress, ab.created_By, ab.bid_Amount,
+                dbContext.SaveAuctionBidder(ab.schedule_Id, ab.towing_Id, ab.first_Name, ab.last_Name, ab.middle_Name,ab.city, ab.state, ab.zip, ab.driver_License, ab.phone_Number, ab.address,ab.address1, ab.emailAddress, ab.created_By, ab.bid_Amount,
                     ab.bidder_Id,Result, ErrorMessage);
                 r = new Status(Convert.ToInt32(Result.Value), Convert.ToString(ErrorMessage.Value));
 
                 //Update Awaiting Payment - TMS Online
                 try
                 {
-                    TALRATOEntities CorpusDB1 = new TALRATOEntities();
+                    TALRATOEntities vehicleContext = new TALRATOEntities();
 
-                    MobGetVehicleDetail_Result get1 = CorpusDB1.MobGetVehicleDetail(ab.towing_Id).FirstOrDefault();
+                    MobGetVehicleDetail_Result vehicle = vehicleContext.MobGetVehicleDetail(ab.towing_Id).FirstOrDefault();
 
-                    if (get1 != null)
+                    if (vehicle != null)
                     {
                         TOWSEntities towsdb = new TOWSEntities();
-                        towsdb.UpdateTowingStatus(ab.towing_Id, get1.Storage_Status_Id, 1, get1.ReleasedDate);
+                        towsdb.UpdateTowingStatus(ab.towing_Id, vehicle.Storage_Status_Id, 1, vehicle.ReleasedDate);
                     }
                 }
                 catch (Exception)
@@ -133,9 +133,9 @@ namespace DLMSWebAPI.Controllers
             List<RevertReasonList> e = new List<RevertReasonList>();
             try
             {
-                TALRATOEntities CorpusDB = new TALRATOEntities();
+                TALRATOEntities dbContext = new TALRATOEntities();
 
-                List<Select_RevertReason_List_Result> data = CorpusDB.Select_RevertReason_List().ToList();
+                List<Select_RevertReason_List_Result> data = dbContext.Select_RevertReason_List().ToList();
 
                 foreach (Select_RevertReason_List_Result sg in data)
                 {
@@ -157,9 +157,9 @@ namespace DLMSWebAPI.Controllers
             List<RevertAuctionDates> e = new List<RevertAuctionDates>();
             try
             {
-                TALRATOEntities CorpusDB = new TALRATOEntities();
+                TALRATOEntities dbContext = new TALRATOEntities();
 
-                List<GetRevertAuctionDates_Result> data = CorpusDB.GetRevertAuctionDates(auctionDate).ToList();
+                List<GetRevertAuctionDates_Result> data = dbContext.GetRevertAuctionDates(auctionDate).ToList();
 
                 foreach (GetRevertAuctionDates_Result sg in data)
                 {
@@ -181,10 +181,10 @@ namespace DLMSWebAPI.Controllers
             Status r = null;
             try
             {
-                TALRATOEntities CorpusDB = new TALRATOEntities();
+                TALRATOEntities dbContext = new TALRATOEntities();
                 ObjectParameter Result = new ObjectParameter("Error_Line", typeof(int));
                 ObjectParameter ErrorMessage = new ObjectParameter("Error_Message", typeof(string));
-                CorpusDB.SPCloseAuctionNew(auction_Id, Result, ErrorMessage);
+                dbContext.SPCloseAuctionNew(auction_Id, Result, ErrorMessage);
                 r = new Status(Convert.ToInt32(Result.Value), Convert.ToString(ErrorMessage.Value));
             }
             catch (Exception ex)
@@ -201,22 +201,22 @@ namespace DLMSWebAPI.Controllers
             Status r = null;
             try
             {
-                TALRATOEntities CorpusDB = new TALRATOEntities();
+                TALRATOEntities dbContext = new TALRATOEntities();
                 ObjectParameter Result = new ObjectParameter("AId", typeof(int));
-                CorpusDB.Revert_Auction(rs.towing_Id, rs.schedule_Id, rs.reason_Id, rs.created_By, rs.reason, rs.bidder_Id,rs.nextSchedule_Id, Result);
+                dbContext.Revert_Auction(rs.towing_Id, rs.schedule_Id, rs.reason_Id, rs.created_By, rs.reason, rs.bidder_Id,rs.nextSchedule_Id, Result);
                 r = new Status(Convert.ToInt32(Result.Value), "Success");
 
                 //Update Awaiting Payment - TMS Online
                 try
                 {
-                    TALRATOEntities CorpusDB1 = new TALRATOEntities();
+                    TALRATOEntities vehicleContext = new TALRATOEntities();
 
-                    MobGetVehicleDetail_Result get1 = CorpusDB1.MobGetVehicleDetail(rs.towing_Id).FirstOrDefault();
+                    MobGetVehicleDetail_Result vehicle = vehicleContext.MobGetVehicleDetail(rs.towing_Id).FirstOrDefault();
 
-                    if (get1!=null) {
+                    if (vehicle!=null) {
 
                         TOWSEntities towsdb = new TOWSEntities();
-                        towsdb.UpdateTowingStatus(rs.towing_Id, get1.Storage_Status_Id, 1, get1.ReleasedDate);
+                        towsdb.UpdateTowingStatus(rs.towing_Id, vehicle.Storage_Status_Id, 1, vehicle.ReleasedDate);
                     
                     }
                 
@@ -241,10 +241,10 @@ namespace DLMSWebAPI.Controllers
             Status r = null;
             try
             {
-                TALRATOEntities CorpusDB = new TALRATOEntities();
+                TALRATOEntities dbContext = new TALRATOEntities();
                 ObjectParameter Result = new ObjectParameter("ErrorLine", typeof(int));
                 ObjectParameter ErrorMessage = new ObjectParameter("ErrorMessage", typeof(string));
-                CorpusDB.Move_Vehicle(rs.towing_Id, rs.schedule_Id ,rs.created_By, rs.nextSchedule_Id, Result, ErrorMessage);
+                dbContext.Move_Vehicle(rs.towing_Id, rs.schedule_Id ,rs.created_By, rs.nextSchedule_Id, Result, ErrorMessage);
                 r = new Status(Convert.ToInt32(Result.Value), Convert.ToString(ErrorMessage.Value));
             }
             catch (Exception ex)
@@ -265,8 +265,8 @@ namespace DLMSWebAPI.Controllers
 
             try
             {
-                TALRATOEntities CorpusDB = new TALRATOEntities();
-                List<AuctionDates> data = CorpusDB.FI_AuctionDates().ToList();
+                TALRATOEntities dbContext = new TALRATOEntities();
+                List<AuctionDates> data = dbContext.FI_AuctionDates().ToList();
 
                 foreach (AuctionDates sg in data)
                 {
