@@ -24,9 +24,9 @@ namespace DLMSWebAPI.Controllers
             Status objStatus = null;
             try
             {
-                string test = AntiXssEncoder.HtmlEncode((IR.TowingId.ToString()), false);
+                string requestString = AntiXssEncoder.HtmlEncode((IR.TowingId.ToString()), false);
                 var regex = new Regex("[<>{}\\[\\];\\&]", RegexOptions.Compiled | RegexOptions.IgnoreCase);
-                MatchCollection matches = regex.Matches(test);
+                MatchCollection matches = regex.Matches(requestString);
                 if (matches.Count == 0)
                 {
                     using (TALRATOEntities objDataContext = new TALRATOEntities())

@@ -29,9 +29,9 @@ namespace DLMSWebAPI.Controllers
             {
                 if (MakeId.HasValue)
                 {
-                    string test = AntiXssEncoder.HtmlEncode((Convert.ToString(MakeId)), false);
+                    string requestString = AntiXssEncoder.HtmlEncode((Convert.ToString(MakeId)), false);
                     var regex = new Regex("[@<>{}\\[\\];\\&(a-z)(A-Z)]", RegexOptions.Compiled | RegexOptions.IgnoreCase);
-                    MatchCollection matches = regex.Matches(test);
+                    MatchCollection matches = regex.Matches(requestString);
                     if (matches.Count == 0)
                     {
                         TALRATOEntities objDataContext = new TALRATOEntities();
